@@ -1,0 +1,21 @@
+using System;
+
+using Welririx.Core;
+using Welririx.Core.Data.Paging;
+using Welririx.Core.Security;
+using Welririx.Core.Security.Authorization;
+using Welririx.Core.Utility;
+
+namespace Welririx.Cashiering
+{
+  /// <summary>
+  /// Concrete serializable collection; both constructors pass straight to the base, which sets the
+  /// key and defaults.
+  /// </summary>
+  [Serializable()]
+  public class CashRegisterTypeCollection : CashRegisterTypeCollectionBase, ICashRegisterTypeCollection
+  {
+    public CashRegisterTypeCollection() : base() { }
+    public CashRegisterTypeCollection(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+  }
+}
