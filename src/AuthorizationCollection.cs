@@ -7,7 +7,6 @@ using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Business;
-using Welririx.Core.Stores;
 using Welririx.Core.Security;
 
 namespace Welririx.Cashiering

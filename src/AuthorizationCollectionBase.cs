@@ -8,7 +8,6 @@ using Welririx.Core.Attributes;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Business;
-using Welririx.Core.Stores;
 using Welririx.Core.Security;
 
 using Welririx.Cashiering;

@@ -4,15 +4,9 @@ namespace Welririx.Cashiering {
    using System.Runtime.Serialization;
    using Welririx;
    using Welririx.Core;
-   using Welririx.Core.Analytics;
-   using Welririx.Core.Exceptions;
    using Welririx.Core.Data;
-   using Welririx.Core.Data.DBMetaData;
    using Welririx.Core.Business;
-   using Welririx.Core.Business.Messages;
-   using Welririx.Core.Messaging;
    using Welririx.Core.Attributes;
-   using Welririx.Data;
 
 
    [System.CodeDom.Compiler.GeneratedCodeAttribute("Component Code Generator Rev 8.4.0.0", "8.4.0.0")]

@@ -3,8 +3,6 @@ using System;
 using Welririx.Core;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Security;
-using Welririx.Core.Security.Authorization;
-using Welririx.Core.Utility;
 
 namespace Welririx.Cashiering
 {

@@ -1,16 +1,12 @@
 using System;
-using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Data.Common;
 using System.Runtime.Serialization;
 
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Business.MetaData;
 using Welririx.Core.Data;
 using Welririx.Core.Security;
-using Welririx.Core.Security.Authorization;
-using Welririx.Core.Utility;
 
 namespace Welririx.Cashiering
 {

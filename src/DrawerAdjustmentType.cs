@@ -6,19 +6,10 @@ using System.Xml.Serialization;
 
 
 using Welririx.Core;
-using Welririx.Core.Application;
 using Welririx.Core.Business;
-using Welririx.Core.Context;
-using Welririx.Core.Configuration;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.Exceptions;
-using Welririx.Core.Logging;
 using Welririx.Core.Security;
-using Welririx.Core.Server;
-using Welririx.Core.Messaging;
-using Welririx.Core.Data.Support;
-using Welririx.BusinessServices;
 
 
 namespace Welririx.Cashiering

@@ -1,20 +1,13 @@
 using System;
 using System.CodeDom.Compiler;
-using System.ComponentModel;
 using System.Resources;
 using System.Runtime.Serialization;
 
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.Application;
 using Welririx.Core.Data;
-using Welririx.Core.Server;
-using Welririx.Core.Context;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.Logging;
-using Welririx.Core.Exceptions;
-using Welririx.Core.Configuration;
 
 using System.Xml.Serialization;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Welririx.Core;
-using Welririx.Core.ComponentCode;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
 using Welririx.Core.Business;

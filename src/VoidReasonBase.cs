@@ -1,10 +1,8 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Runtime.Serialization;
-using System.ComponentModel;
 using System.Security.Principal;
 using Welririx.Core;
-using Welririx.Core.ComponentCode;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
 using Welririx.Core.Business;

@@ -1,0 +1,213 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.Serialization;
+using Welririx.Core.Data;
+using Welririx.Core.Data.Paging;
+
+namespace Welririx.Core.Business
+{
+	/// <summary>
+	/// A collection of components of one table. Its own data store holds the filter: Load() reads the
+	/// rows whose columns equal every filter value that is set.
+	/// </summary>
+	[Serializable]
+	public abstract class ComponentCollection : Component, IComponentCollection, IPager
+	{
+		private readonly List<IComponent> _items = new List<IComponent>();
+
+		protected ComponentCollection() { }
+
+		protected ComponentCollection(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+		protected abstract string ChildMoniker { get; }
+
+		public string MonikerName
+		{
+			get { return GetType().FullName; }
+		}
+
+		public bool AutoPage { get; set; }
+		public int MaxRecords { get; set; }
+
+		/// <summary>A collection never loads itself by key: its filter values are only set.</summary>
+		public override bool CanAutoLoad(string column)
+		{
+			return false;
+		}
+
+		public override Result LoadByKey()
+		{
+			return Load();
+		}
+
+		public override Result Load()
+		{
+			SchemaTable t = Schema;
+			if (t == null) return new Result(2020, ResultSeverity.Error, "No schema table for " + GetType().FullName);
+			try
+			{
+				List<string> where = new List<string>();
+				List<DBParameter> ps = new List<DBParameter>();
+				foreach (SchemaColumn c in t.ColumnList)
+				{
+					if (IsNull(c.Name)) continue;
+					object v = GetDataValue(c.Name);
+					if (v == null) continue;
+					where.Add(c.Name + " = @p" + ps.Count);
+					ps.Add(new DBParameter("p" + ps.Count, ValueConverter.ToDb(v, c)));
+				}
+				string sql = "SELECT * FROM " + t.QualifiedName + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where.ToArray()) : "");
+				if (t.PrimaryKeyColl.Count > 0)
+				{
+					List<string> order = new List<string>();
+					foreach (object k in t.PrimaryKeyColl) order.Add(Convert.ToString(k));
+					sql += " ORDER BY " + string.Join(", ", order.ToArray());
+				}
+				if (MaxRecords > 0) sql += " LIMIT " + MaxRecords;
+				return Take(Provider().Query(sql, ps));
+			}
+			catch (Exception ex)
+			{
+				return new Result(2021, ResultSeverity.Error, ex);
+			}
+		}
+
+		/// <summary>Makes one child component of each row.</summary>
+		protected Result Take(DataTable rows)
+		{
+			_items.Clear();
+			foreach (DataRow row in rows.Rows)
+			{
+				Component child = NewChild(ChildMoniker) as Component;
+				if (child == null) return new Result(2022, ResultSeverity.Error, "Unknown component " + ChildMoniker);
+				child.Fill(row);
+				_items.Add(child);
+			}
+			IsLoaded = true;
+			LoadAttempted = true;
+			return rows.Rows.Count == 0 ? Result.NoDataFound : Result.Success;
+		}
+
+		private void EnsureLoaded()
+		{
+			if (Parent != null && !IsLoaded && !LoadAttempted && _items.Count == 0) Load();
+		}
+
+		public int Count
+		{
+			get { EnsureLoaded(); return _items.Count; }
+		}
+
+		public IComponent this[int index]
+		{
+			get { EnsureLoaded(); return _items[index]; }
+		}
+
+		public Result Add(IComponent item)
+		{
+			_items.Add(item);
+			return Result.Success;
+		}
+
+		/// <summary>Adds every component of the collection to the database.</summary>
+		public override Result Add()
+		{
+			Result r = Result.Success;
+			foreach (IComponent c in _items) r = r.Add(c.Add());
+			return r;
+		}
+
+		public override Result Update()
+		{
+			Result r = Result.Success;
+			foreach (IComponent c in _items) r = r.Add(c.Update());
+			return r;
+		}
+
+		public override Result Delete()
+		{
+			Result r = Result.Success;
+			foreach (IComponent c in _items) r = r.Add(c.Delete());
+			return r;
+		}
+
+		public override Result Clear()
+		{
+			_items.Clear();
+			return base.Clear();
+		}
+
+		private static int FirstKey(IComponent c)
+		{
+			Component comp = c as Component;
+			if (comp == null) return 0;
+			List<string> keys = comp.KeyNames();
+			return keys.Count == 0 ? 0 : Converter.CastToInt(comp.GetDataValue(keys[0]));
+		}
+
+		public Result FindByKey(int key, ref IComponent item)
+		{
+			EnsureLoaded();
+			IComponent found = _items.Find(c => FirstKey(c) == key);
+			if (found == null) return Result.NoDataFound;
+			item = found;
+			return Result.Success;
+		}
+
+		public void RemoveByKey(int key)
+		{
+			_items.RemoveAll(c => FirstKey(c) == key);
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			EnsureLoaded();
+			return _items.ToArray().GetEnumerator();
+		}
+	}
+
+	/// <summary>A component that links two records.</summary>
+	[Serializable]
+	public abstract class LinkComponent : Component
+	{
+		protected LinkComponent() { }
+
+		protected LinkComponent(SerializationInfo info, StreamingContext context) : base(info, context) { }
+	}
+
+	/// <summary>A collection of link components.</summary>
+	[Serializable]
+	public abstract class LinkComponentCollection : ComponentCollection
+	{
+		protected LinkComponentCollection() { }
+
+		protected LinkComponentCollection(SerializationInfo info, StreamingContext context) : base(info, context) { }
+	}
+
+	/// <summary>Flags that change how a save is recorded.</summary>
+	[Flags]
+	public enum ComponentBatchFlags
+	{
+		None = 0,
+		AUDIT_DISABLE = 1,
+		NoSourceTracking = 2
+	}
+
+	public static class ComponentBatchFlagsExtensions
+	{
+		public static ComponentBatchFlags Add(this ComponentBatchFlags flags, ComponentBatchFlags flag) { return flags | flag; }
+		public static ComponentBatchFlags Remove(this ComponentBatchFlags flags, ComponentBatchFlags flag) { return flags & ~flag; }
+	}
+}
+
+namespace Welririx.Core.Data.Paging
+{
+	/// <summary>A collection that reads its rows a page at a time.</summary>
+	public interface IPager
+	{
+		bool AutoPage { get; set; }
+		int MaxRecords { get; set; }
+	}
+}
