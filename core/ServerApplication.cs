@@ -60,6 +60,7 @@ namespace Welririx.Core
 			foreach (XmlElement add in root.SelectNodes("sysconfig/add"))
 				sys[add.GetAttribute("key")] = add.GetAttribute("value");
 			_sysConfig = sys;
+			ConfigContext = new ConfigContext(root);
 			ConfigFolder = configFolder;
 			IsStarted = true;
 		}
@@ -100,7 +101,33 @@ namespace Welririx.Core
 			return DateTime.Now;
 		}
 
-		private static Type FindType(string name)
+		public static SysConfigSettings SysConfig { get; } = new SysConfigSettings();
+		public static ConfigContext ConfigContext { get; private set; }
+		public static EnumerationsConfig EnumerationsConfig { get; } = new EnumerationsConfig();
+
+		public static SchemaLoader GetSchemaLoader(CDBProvider provider)
+		{
+			return new SchemaLoader(provider);
+		}
+
+		/// <summary>An instance of the class a configured moniker names, as T.</summary>
+		public static T Resolve<T>(string moniker) where T : class
+		{
+			Type t = FindType(moniker);
+			return t == null ? null : Create(Implementation(t), null, CurrentUser) as T;
+		}
+
+		/// <summary>Runs the event handler of a key: see <see cref="EventHandler.Invoke"/>.</summary>
+		public static Result InvokeSpecificEvent(int handlerKey, IAccessUser user, ref object ret, object[] args)
+		{
+			EventHandler handler = (EventHandler)NewComponent(typeof(EventHandler).FullName, user);
+			handler.HandlerKey = handlerKey;
+			Result r = handler.LoadByKey();
+			if (!r.IsSuccess || !handler.IsLoaded) return new Result(2028, ResultSeverity.Error, Strings.Get("Component_ErrorInvalidRecord", "EventHandler " + handlerKey));
+			return handler.Invoke(user, ref ret, args);
+		}
+
+		internal static Type FindType(string name)
 		{
 			lock (Types)
 			{

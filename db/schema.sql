@@ -14,6 +14,47 @@ CREATE TABLE resources.employee (
 INSERT INTO resources.employee (empid) VALUES (' ');
 INSERT INTO resources.employee (empid, empname, supervisor) VALUES ('ADMIN', 'Administrator', 'Y');
 
+CREATE SCHEMA IF NOT EXISTS core;
+
+-- access control: groups form a tree by parentkey; each group has an access item of its own (accessid);
+-- useraccess grants access items to employees
+CREATE SEQUENCE IF NOT EXISTS core.zeq_accessgroup START 1000;
+CREATE TABLE core.accessgroup (
+    grpkey integer PRIMARY KEY,
+    grpname varchar(60),
+    parentkey integer,
+    accessid integer,
+    display varchar(1),
+    highversion varchar(20)
+);
+CREATE SEQUENCE IF NOT EXISTS core.zeq_accessitems START 1000;
+CREATE TABLE core.accessitems (
+    accessid integer PRIMARY KEY,
+    accessname varchar(60),
+    grpkey integer,
+    highversion varchar(20)
+);
+INSERT INTO core.accessitems (accessid) VALUES (1);
+CREATE TABLE core.useraccess (
+    empid varchar(12),
+    accessid integer,
+    PRIMARY KEY (empid, accessid)
+);
+
+-- event handlers: a method (classname, methodname) run by key, or for an event (moniker, eventname)
+CREATE SEQUENCE IF NOT EXISTS core.zeq_eventhandler START 1000;
+CREATE TABLE core.eventhandler (
+    handlerkey integer PRIMARY KEY,
+    moniker varchar(100),
+    eventname varchar(60),
+    classname varchar(200),
+    methodname varchar(60),
+    descript varchar(100),
+    effdate timestamp,
+    expdate timestamp
+);
+INSERT INTO core.eventhandler (handlerkey) VALUES (1);
+
 -- cashiering module tables (from the src/ schema tables)
 
 CREATE SCHEMA IF NOT EXISTS cashiering;

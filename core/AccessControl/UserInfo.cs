@@ -22,6 +22,10 @@ namespace Welririx.Core.AccessControl
 		Welririx.Resources.IEmployee Employee { get; }
 		CDBProvider GetProvider();
 		bool HasLicense(string name);
+		bool HasAccess(int accessId);
+		bool HaveAccRight(string path);
+		bool HaveAccRight(string typePath, string statusPath);
+		int GetGroupId(string path, ref Result result);
 	}
 
 	/// <summary>
@@ -65,6 +69,39 @@ namespace Welririx.Core.AccessControl
 		public bool HasLicense(string name)
 		{
 			return false;
+		}
+
+		/// <summary>True where the access right is granted to this employee and not expired.</summary>
+		public bool HasAccess(int accessId)
+		{
+			return AccessRights.HasAccess(_provider, UserID, accessId);
+		}
+
+		/// <summary>True where the right that a path of access groups (and item) names is granted.</summary>
+		public bool HaveAccRight(string path)
+		{
+			int id = AccessRights.AccessIdOf(_provider, path);
+			return id > 0 && HasAccess(id);
+		}
+
+		/// <summary>True where both rights are granted.</summary>
+		public bool HaveAccRight(string typePath, string statusPath)
+		{
+			return HaveAccRight(typePath) && HaveAccRight(statusPath);
+		}
+
+		/// <summary>The key of the access group a path names; 0 where there is none.</summary>
+		public int GetGroupId(string path, ref Result result)
+		{
+			try
+			{
+				return AccessRights.GroupId(_provider, path);
+			}
+			catch (Exception ex)
+			{
+				result += new Result(2041, ResultSeverity.Error, ex);
+				return 0;
+			}
 		}
 
 		public void Dispose()

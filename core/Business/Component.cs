@@ -283,6 +283,25 @@ namespace Welririx.Core.Business
 			return LoadByKey();
 		}
 
+		/// <summary>Loads the first record that the where items select.</summary>
+		public virtual Result Load(DBOperativeCollection wheres)
+		{
+			SchemaTable t = Schema;
+			if (t == null) return new Result(2020, ResultSeverity.Error, "No schema table for " + GetType().FullName);
+			try
+			{
+				QueryBuilder q = new QueryBuilder(t);
+				DataTable dt = Provider().Query(q.Select(null, wheres, null, 1), q.Parameters);
+				if (dt.Rows.Count == 0) return Result.NoDataFound;
+				Fill(dt.Rows[0]);
+				return Result.Success;
+			}
+			catch (Exception ex)
+			{
+				return new Result(2021, ResultSeverity.Error, ex);
+			}
+		}
+
 		public virtual Result Clear()
 		{
 			SetDefaultValues();
@@ -622,6 +641,26 @@ namespace Welririx.Core.Business
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Runs every effective handler registered for an event of a moniker, in key order; the last
+		/// one's return value comes back in ret.
+		/// </summary>
+		public Result InvokeAllAgencyEvents(string moniker, string eventName, IAccessUser user, out object ret, object[] args)
+		{
+			ret = null;
+			Result r = Result.Success;
+			List<DBParameter> ps = new List<DBParameter> { new DBParameter("Moniker", moniker), new DBParameter("EventName", eventName) };
+			DataTable handlers = Provider().Query("SELECT handlerkey FROM core.eventhandler WHERE moniker = @Moniker AND eventname = @EventName ORDER BY handlerkey", ps);
+			foreach (DataRow row in handlers.Rows)
+			{
+				EventHandler handler = (EventHandler)ServerApplication.NewComponent(typeof(EventHandler).FullName, user);
+				handler.HandlerKey = Convert.ToInt32(row[0]);
+				if (!handler.IsEffective) continue;
+				r = r.Add(handler.Invoke(user, ref ret, args));
+			}
+			return r;
+		}
 
 		#region Strings
 

@@ -44,34 +44,55 @@ namespace Welririx.Core.Business
 
 		public override Result Load()
 		{
+			return Load(null, null);
+		}
+
+		public override Result Load(DBOperativeCollection wheres)
+		{
+			return Load(null, wheres);
+		}
+
+		/// <summary>
+		/// Loads the rows that match every filter value set on the collection and the where items.
+		/// A child collection whose parent set no filter loads nothing. The select items do not narrow
+		/// the rows read: each child is a whole component.
+		/// </summary>
+		public Result Load(DBOperativeCollection selects, DBOperativeCollection wheres)
+		{
 			SchemaTable t = Schema;
 			if (t == null) return new Result(2020, ResultSeverity.Error, "No schema table for " + GetType().FullName);
 			try
 			{
-				List<string> where = new List<string>();
-				List<DBParameter> ps = new List<DBParameter>();
+				QueryBuilder q = new QueryBuilder(t);
+				List<string> filter = new List<string>();
 				foreach (SchemaColumn c in t.ColumnList)
 				{
 					if (IsNull(c.Name)) continue;
 					object v = GetDataValue(c.Name);
 					if (v == null) continue;
-					where.Add(c.Name + " = @p" + ps.Count);
-					ps.Add(new DBParameter("p" + ps.Count, ValueConverter.ToDb(v, c)));
+					filter.Add("t0." + c.Name + " = " + q.Parameter(ValueConverter.ToDb(v, c)));
 				}
-				string sql = "SELECT * FROM " + t.QualifiedName + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where.ToArray()) : "");
-				if (t.PrimaryKeyColl.Count > 0)
-				{
-					List<string> order = new List<string>();
-					foreach (object k in t.PrimaryKeyColl) order.Add(Convert.ToString(k));
-					sql += " ORDER BY " + string.Join(", ", order.ToArray());
-				}
-				if (MaxRecords > 0) sql += " LIMIT " + MaxRecords;
-				return Take(Provider().Query(sql, ps));
+				if (Parent != null && filter.Count == 0 && (wheres == null || wheres.Count == 0)) return Take(new DataTable());
+				string sql = q.Select(null, wheres, filter, MaxRecords);
+				return Take(Provider().Query(sql, q.Parameters));
 			}
 			catch (Exception ex)
 			{
 				return new Result(2021, ResultSeverity.Error, ex);
 			}
+		}
+
+		/// <summary>The database type name of a CLR type.</summary>
+		public object CastSystemTypeToSqlDbType(Type type)
+		{
+			if (type == typeof(int)) return SqlDbType.Int;
+			if (type == typeof(long)) return SqlDbType.BigInt;
+			if (type == typeof(short)) return SqlDbType.SmallInt;
+			if (type == typeof(decimal)) return SqlDbType.Decimal;
+			if (type == typeof(double)) return SqlDbType.Float;
+			if (type == typeof(DateTime)) return SqlDbType.DateTime;
+			if (type == typeof(bool)) return SqlDbType.Bit;
+			return SqlDbType.VarChar;
 		}
 
 		/// <summary>Makes one child component of each row.</summary>

@@ -40,6 +40,7 @@ namespace Welririx.Core.Business
 	{
 		int Count { get; }
 		Result Add(IComponent item);
+		Result Load(DBOperativeCollection wheres);
 	}
 
 	public interface IComponentCodeCollection : IComponentCollection
@@ -106,6 +107,29 @@ namespace Welririx.Core.Business
 			if (type == typeof(char)) return ' ';
 			if (type.IsValueType) return Activator.CreateInstance(type);
 			return null;
+		}
+	}
+}
+
+namespace Welririx.Core
+{
+	/// <summary>A plain list of components handed between modules.</summary>
+	public class ComponentList : System.Collections.Generic.List<Welririx.Core.Business.IComponent>
+	{
+	}
+
+	/// <summary>Where the agency's files are.</summary>
+	public static class AgencyUtils
+	{
+		public static AgencyConfiguration AgencyConfig { get; } = new AgencyConfiguration();
+	}
+
+	public class AgencyConfiguration
+	{
+		/// <summary>The folder the program runs from, ending in a separator.</summary>
+		public string PhysicalSourceFilePath
+		{
+			get { return System.AppDomain.CurrentDomain.BaseDirectory; }
 		}
 	}
 }
