@@ -24,4 +24,13 @@ namespace Welririx.Core
 			catch (FormatException) { return s; }
 		}
 	}
+
+	public static class StringExtensions
+	{
+		/// <summary>True for null, empty or white space only.</summary>
+		public static bool IsNullOrWhitespace(this string value)
+		{
+			return string.IsNullOrWhiteSpace(value);
+		}
+	}
 }

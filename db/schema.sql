@@ -55,6 +55,457 @@ CREATE TABLE core.eventhandler (
 );
 INSERT INTO core.eventhandler (handlerkey) VALUES (1);
 
+-- other modules' tables (Welririx.Resources, Welririx.Property, Welririx.Billing, Welririx.CDR.*)
+CREATE SCHEMA IF NOT EXISTS billing;
+CREATE SCHEMA IF NOT EXISTS cdr;
+CREATE SCHEMA IF NOT EXISTS cdr_building;
+CREATE SCHEMA IF NOT EXISTS cdr_businesslicense;
+CREATE SCHEMA IF NOT EXISTS cdr_codeenforcement;
+CREATE SCHEMA IF NOT EXISTS cdr_planning;
+CREATE SCHEMA IF NOT EXISTS cdr_project;
+CREATE SCHEMA IF NOT EXISTS cdr_tradelicense;
+CREATE SCHEMA IF NOT EXISTS cdr_use;
+CREATE SCHEMA IF NOT EXISTS property;
+
+-- Resources module (Welririx.Resources)
+CREATE SEQUENCE IF NOT EXISTS resources.zeq_budgetnumber START 1000;
+CREATE TABLE resources.budgetnumber (
+    budgetnumberkey integer, code varchar(30), descript varchar(300), effdate timestamp, expdate timestamp,
+    addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp,
+    PRIMARY KEY (budgetnumberkey)
+);
+INSERT INTO resources.budgetnumber (budgetnumberkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS resources.zeq_contact START 1000;
+CREATE TABLE resources.contact (
+    cntctkey integer, idkey integer DEFAULT 1, email varchar(100), dayphn varchar(20), evephn varchar(20),
+    fax varchar(20), mobile varchar(20), effdate timestamp, expdate timestamp, addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (cntctkey)
+);
+INSERT INTO resources.contact (cntctkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS resources.zeq_cntctid START 1000;
+CREATE TABLE resources.cntctid (
+    idkey integer, namefirst varchar(50), namemid varchar(50), namelast varchar(50), namefull varchar(150),
+    customerno varchar(30), idlast4 varchar(4), contractorid varchar(30), addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (idkey)
+);
+INSERT INTO resources.cntctid (idkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS resources.zeq_escrowacct START 1000;
+CREATE TABLE resources.escrowacct (
+    escrowacctkey integer, acctno varchar(20), acctholder integer DEFAULT 1, description varchar(300),
+    comments varchar(2000), maxbal numeric(19,4) DEFAULT 0, balance numeric(19,4) DEFAULT 0, effdate timestamp,
+    expdate timestamp, addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp,
+    PRIMARY KEY (escrowacctkey)
+);
+INSERT INTO resources.escrowacct (escrowacctkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS resources.zeq_escrowpayment START 1000;
+CREATE TABLE resources.escrowpayment (
+    escrowpaykey integer, escrowacctkey integer DEFAULT 1, cntctkey integer DEFAULT 1, regtranno integer DEFAULT 1,
+    paymethod varchar(1) DEFAULT 'C', payamt numeric(19,4) DEFAULT 0, paydttm timestamp, checkno varchar(20),
+    checkname varchar(60), checkbank varchar(60), checkid varchar(30), cardtype varchar(20), cardno varchar(20),
+    cardname varchar(60), cardauth varchar(30), cardexp timestamp, comments varchar(2000), addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (escrowpaykey)
+);
+INSERT INTO resources.escrowpayment (escrowpaykey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS resources.zeq_escrowtran START 1000;
+CREATE TABLE resources.escrowtran (
+    escrowtrankey integer, escrowacctkey integer DEFAULT 1, escrowpaykey integer DEFAULT 1, trantype varchar(1),
+    tranamt numeric(19,4) DEFAULT 0, trandttm timestamp, comments varchar(300), addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (escrowtrankey)
+);
+INSERT INTO resources.escrowtran (escrowtrankey) VALUES (1);
+
+-- Property module (Welririx.Property)
+CREATE SEQUENCE IF NOT EXISTS property.zeq_address START 1000;
+CREATE TABLE property.address (
+    addrkey integer, houseno varchar(10), streetname varchar(60), unit varchar(10), city varchar(40), state varchar(20),
+    postalcode varchar(15), addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp,
+    PRIMARY KEY (addrkey)
+);
+INSERT INTO property.address (addrkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS property.zeq_parcel START 1000;
+CREATE TABLE property.parcel (
+    prclkey integer, prclid varchar(30), addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30),
+    moddttm timestamp, PRIMARY KEY (prclkey)
+);
+INSERT INTO property.parcel (prclkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS property.zeq_propertyinformation START 1000;
+CREATE TABLE property.propertyinformation (
+    propkey integer, propid varchar(30), addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30),
+    moddttm timestamp, PRIMARY KEY (propkey)
+);
+INSERT INTO property.propertyinformation (propkey) VALUES (1);
+
+-- Billing module (Welririx.Billing)
+CREATE TABLE billing.payrevreas (
+    addby varchar(30), adddttm timestamp DEFAULT now(), code varchar(10), descript varchar(300), effdate timestamp,
+    expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
+);
+INSERT INTO billing.payrevreas (code) VALUES (' ');
+
+CREATE TABLE billing.paysrc (
+    addby varchar(30), adddttm timestamp DEFAULT now(), code varchar(10), descript varchar(300), effdate timestamp,
+    expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
+);
+INSERT INTO billing.paysrc (code) VALUES (' ');
+
+CREATE TABLE billing.paybatchsrc (
+    addby varchar(30), adddttm timestamp DEFAULT now(), code varchar(10), descript varchar(300), effdate timestamp,
+    expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
+);
+INSERT INTO billing.paybatchsrc (code) VALUES (' ');
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_paybatch START 1000;
+CREATE TABLE billing.paybatch (
+    batchkey integer, batchid varchar(20), description varchar(100), src varchar(10) DEFAULT ' ',
+    isautopost varchar(1) DEFAULT 'N', fromdttm timestamp, isbackoffice varchar(1) DEFAULT 'N',
+    drwrbatchgroup varchar(10) DEFAULT ' ', status varchar(1) DEFAULT 'O', revreason varchar(10) DEFAULT ' ',
+    addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (batchkey)
+);
+INSERT INTO billing.paybatch (batchkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_account START 1000;
+CREATE TABLE billing.account (
+    accountkey integer, accountnumber varchar(27), legacyacctno varchar(27), accountstatus varchar(1) DEFAULT 'A',
+    blngstat varchar(10), respparty integer DEFAULT 1, addrkey integer DEFAULT 1, parcelkey integer DEFAULT 1,
+    addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (accountkey)
+);
+INSERT INTO billing.account (accountkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_acctcntc START 1000;
+CREATE TABLE billing.acctcntc (
+    acctcntckey integer, accountkey integer DEFAULT 1, cntctkey integer DEFAULT 1, addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (acctcntckey)
+);
+INSERT INTO billing.acctcntc (acctcntckey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_accttran START 1000;
+CREATE TABLE billing.accttran (
+    accttrankey integer, accountkey integer DEFAULT 1, lineitemkey bigint DEFAULT 1, appfeekey integer DEFAULT 1,
+    typeindicator varchar(1), sourcekey integer DEFAULT 1, description varchar(100), tranamt numeric(19,4) DEFAULT 0,
+    unpaidamt numeric(19,4) DEFAULT 0, trandttm timestamp, addby varchar(30), adddttm timestamp DEFAULT now(),
+    modby varchar(30), moddttm timestamp, PRIMARY KEY (accttrankey)
+);
+INSERT INTO billing.accttran (accttrankey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_bill START 1000;
+CREATE TABLE billing.bill (
+    billkey integer, billno varchar(20), accountkey integer DEFAULT 1, billtypekey integer DEFAULT 1,
+    posteddttm timestamp, duedate timestamp, ispaid varchar(1) DEFAULT 'N', propaddr varchar(200), addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (billkey)
+);
+INSERT INTO billing.bill (billkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_billtype START 1000;
+CREATE TABLE billing.billtype (
+    billtypekey integer, billtype varchar(30), billingfamily varchar(1), paymentapplicationrule varchar(2),
+    addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (billtypekey)
+);
+INSERT INTO billing.billtype (billtypekey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_acctsvc START 1000;
+CREATE TABLE billing.acctsvc (
+    acctsvckey integer, accountkey integer DEFAULT 1, description varchar(100), addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (acctsvckey)
+);
+INSERT INTO billing.acctsvc (acctsvckey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_lineitem START 1000;
+CREATE TABLE billing.lineitem (
+    lineitemkey bigint, billkey integer DEFAULT 1, acctsvckey integer DEFAULT 1, lineitemsetupkey integer DEFAULT 1,
+    amount numeric(19,4) DEFAULT 0, unpaidamt numeric(19,4) DEFAULT 0, addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (lineitemkey)
+);
+INSERT INTO billing.lineitem (lineitemkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_lineitemsetup START 1000;
+CREATE TABLE billing.lineitemsetup (
+    lineitemsetupkey integer, description varchar(100), typeindicator varchar(1), isdonation varchar(1) DEFAULT 'N',
+    amount numeric(19,4) DEFAULT 0, effdate timestamp, expdate timestamp, addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (lineitemsetupkey)
+);
+INSERT INTO billing.lineitemsetup (lineitemsetupkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_adjustment START 1000;
+CREATE TABLE billing.adjustment (
+    adjustmentkey integer, accountkey integer DEFAULT 1, lineitemsetupkey integer DEFAULT 1,
+    amount numeric(19,4) DEFAULT 0, trandttm timestamp, addby varchar(30), adddttm timestamp DEFAULT now(),
+    modby varchar(30), moddttm timestamp, PRIMARY KEY (adjustmentkey)
+);
+INSERT INTO billing.adjustment (adjustmentkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_depositcharge START 1000;
+CREATE TABLE billing.depositcharge (
+    depositchargekey integer, accountkey integer DEFAULT 1, lineitemsetupkey integer DEFAULT 1,
+    amount numeric(19,4) DEFAULT 0, trandttm timestamp, addby varchar(30), adddttm timestamp DEFAULT now(),
+    modby varchar(30), moddttm timestamp, PRIMARY KEY (depositchargekey)
+);
+INSERT INTO billing.depositcharge (depositchargekey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_depositadjustment START 1000;
+CREATE TABLE billing.depositadjustment (
+    depositadjustmentkey integer, accountkey integer DEFAULT 1, lineitemsetupkey integer DEFAULT 1,
+    amount numeric(19,4) DEFAULT 0, trandttm timestamp, addby varchar(30), adddttm timestamp DEFAULT now(),
+    modby varchar(30), moddttm timestamp, PRIMARY KEY (depositadjustmentkey)
+);
+INSERT INTO billing.depositadjustment (depositadjustmentkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_oneoffcharge START 1000;
+CREATE TABLE billing.oneoffcharge (
+    oneoffchargekey integer, accountkey integer DEFAULT 1, lineitemsetupkey integer DEFAULT 1,
+    amount numeric(19,4) DEFAULT 0, trandttm timestamp, addby varchar(30), adddttm timestamp DEFAULT now(),
+    modby varchar(30), moddttm timestamp, PRIMARY KEY (oneoffchargekey)
+);
+INSERT INTO billing.oneoffcharge (oneoffchargekey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_payment START 1000;
+CREATE TABLE billing.payment (
+    paymentkey integer, batchkey integer DEFAULT 1, regtranno integer DEFAULT 1, drwrtranno integer DEFAULT 1,
+    accountkey integer DEFAULT 1, accountnumber varchar(27), amount numeric(19,4) DEFAULT 0,
+    amtconfirmed numeric(19,4) DEFAULT 0, rcvdttm timestamp, rcvby varchar(12) DEFAULT ' ',
+    iscashiering varchar(1) DEFAULT 'N', cntctkey integer DEFAULT 1, comments varchar(2000), method varchar(15),
+    checkno varchar(20), checkname varchar(60), checkbank varchar(60), checkid varchar(30), checkaccno varchar(30),
+    checkroutingno varchar(30), cardtype varchar(20), cardname varchar(60), cardauth varchar(30), cardexp timestamp,
+    cardno varchar(20), escrowacctkey integer DEFAULT 1, miscissuedby varchar(60), miscrefno varchar(30),
+    misctype varchar(10) DEFAULT ' ', isdonation varchar(1) DEFAULT 'N', donationamt numeric(19,4) DEFAULT 0,
+    status varchar(6), reverseddttm timestamp, addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30),
+    moddttm timestamp, PRIMARY KEY (paymentkey)
+);
+INSERT INTO billing.payment (paymentkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS billing.zeq_payalloc START 1000;
+CREATE TABLE billing.payalloc (
+    payallockey integer, paymentkey integer DEFAULT 1, billkey integer DEFAULT 1, adjustmentkey integer DEFAULT 1,
+    oneoffchargekey integer DEFAULT 1, depositchargekey integer DEFAULT 1, depositadjustmentkey integer DEFAULT 1,
+    apfeekey integer DEFAULT 1, lineitemkey bigint DEFAULT 1, payorder integer DEFAULT 0,
+    allocamt numeric(19,4) DEFAULT 0, payspecificbill integer DEFAULT 0, lineitemindicator integer DEFAULT 0,
+    addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (payallockey)
+);
+
+-- CDR module (Welririx.CDR, Welririx.CDR.*)
+CREATE SEQUENCE IF NOT EXISTS cdr.zeq_ap START 1000;
+CREATE TABLE cdr.ap (
+    apkey integer, apno varchar(30), cdrprodfamily integer DEFAULT 0, billacctkey integer DEFAULT 1,
+    feespaid varchar(1) DEFAULT 'N', feespaiddttm timestamp, addby varchar(30), adddttm timestamp DEFAULT now(),
+    modby varchar(30), moddttm timestamp, PRIMARY KEY (apkey)
+);
+INSERT INTO cdr.ap (apkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr.zeq_apfee START 1000;
+CREATE TABLE cdr.apfee (
+    apfeekey integer, apkey integer DEFAULT 1, apfeetypekey integer DEFAULT 1, cdrprodfamily integer DEFAULT 0,
+    feecode varchar(20), feedesc varchar(100), feeamt numeric(19,4) DEFAULT 0, paidamt numeric(19,4) DEFAULT 0,
+    stat varchar(1) DEFAULT 'U', atcost varchar(1) DEFAULT 'N', paymethodflag integer DEFAULT 0, applieddttm timestamp,
+    billacctkey integer DEFAULT 1, addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30),
+    moddttm timestamp, PRIMARY KEY (apfeekey)
+);
+INSERT INTO cdr.apfee (apfeekey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr.zeq_feepayment START 1000;
+CREATE TABLE cdr.feepayment (
+    feepaymentkey integer, apkey integer DEFAULT 1, apfeekey integer DEFAULT 1, paymentdistribution integer DEFAULT 1,
+    regtranno integer DEFAULT 1, cntctkey integer DEFAULT 1, paymentstatus varchar(1) DEFAULT 'A',
+    paymethod varchar(1) DEFAULT 'C', payamt numeric(19,4) DEFAULT 0, paydttm timestamp, comments varchar(2000),
+    checkno varchar(20), checkname varchar(60), checkbank varchar(60), checkid varchar(30), cardtype varchar(20),
+    cardname varchar(60), cardauth varchar(30), cardexp timestamp, cardno varchar(20), escrowacctkey integer DEFAULT 1,
+    miscissuedby varchar(60), miscrefno varchar(30), misctype varchar(10) DEFAULT ' ', addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (feepaymentkey)
+);
+INSERT INTO cdr.feepayment (feepaymentkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_building.zeq_bldgappl START 1000;
+CREATE TABLE cdr_building.bldgappl (
+    apbldgkey integer, apkey integer DEFAULT 1, apno varchar(30), apname varchar(60), apbldgdefnkey integer DEFAULT 1,
+    bldgapplstatus varchar(20), addrkey integer DEFAULT 1, prclkey integer DEFAULT 1, propkey integer DEFAULT 1,
+    addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (apbldgkey)
+);
+INSERT INTO cdr_building.bldgappl (apbldgkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_building.zeq_bldgapl START 1000;
+CREATE TABLE cdr_building.bldgapl (
+    apbldgaplkey integer, apbldgkey integer DEFAULT 1, cntctkey integer DEFAULT 1, capacity varchar(20),
+    isprimary varchar(1) DEFAULT 'N', isrespacct varchar(1) DEFAULT 'N', addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (apbldgaplkey)
+);
+INSERT INTO cdr_building.bldgapl (apbldgaplkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_businesslicense.zeq_licappl START 1000;
+CREATE TABLE cdr_businesslicense.licappl (
+    aplickey integer, apkey integer DEFAULT 1, licenseno varchar(30), businessname varchar(60), dbaname varchar(60),
+    licensecat varchar(20), aplicdefnkey integer DEFAULT 1, licstatus varchar(20), addrkey integer DEFAULT 1,
+    cntctkey integer DEFAULT 1, addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30),
+    moddttm timestamp, PRIMARY KEY (aplickey)
+);
+INSERT INTO cdr_businesslicense.licappl (aplickey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_businesslicense.zeq_liccntct START 1000;
+CREATE TABLE cdr_businesslicense.liccntct (
+    apliccntctkey integer, aplickey integer DEFAULT 1, cntctkey integer DEFAULT 1, capacity varchar(20),
+    isprimary varchar(1) DEFAULT 'N', isrespacct varchar(1) DEFAULT 'N', addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (apliccntctkey)
+);
+INSERT INTO cdr_businesslicense.liccntct (apliccntctkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_codeenforcement.zeq_caseinfo START 1000;
+CREATE TABLE cdr_codeenforcement.caseinfo (
+    apcasekey integer, apkey integer DEFAULT 1, apno varchar(30), casename varchar(60), apcasedefnkey integer DEFAULT 1,
+    caseinfostatus varchar(20), casegrp varchar(20), rescode varchar(20), addrkey integer DEFAULT 1,
+    prclkey integer DEFAULT 1, propkey integer DEFAULT 1, addby varchar(30), adddttm timestamp DEFAULT now(),
+    modby varchar(30), moddttm timestamp, PRIMARY KEY (apcasekey)
+);
+INSERT INTO cdr_codeenforcement.caseinfo (apcasekey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_codeenforcement.zeq_caseapl START 1000;
+CREATE TABLE cdr_codeenforcement.caseapl (
+    apcaseaplkey integer, apcasekey integer DEFAULT 1, cntctkey integer DEFAULT 1, capacity varchar(20),
+    isprimary varchar(1) DEFAULT 'N', isrespacct varchar(1) DEFAULT 'N', addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (apcaseaplkey)
+);
+INSERT INTO cdr_codeenforcement.caseapl (apcaseaplkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_planning.zeq_planappl START 1000;
+CREATE TABLE cdr_planning.planappl (
+    applankey integer, apkey integer DEFAULT 1, apno varchar(30), projname varchar(60), applandefnkey integer DEFAULT 1,
+    planapplstatus varchar(20), addrkey integer DEFAULT 1, prclkey integer DEFAULT 1, propkey integer DEFAULT 1,
+    addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (applankey)
+);
+INSERT INTO cdr_planning.planappl (applankey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_planning.zeq_planapl START 1000;
+CREATE TABLE cdr_planning.planapl (
+    applanaplkey integer, applankey integer DEFAULT 1, cntctkey integer DEFAULT 1, capacity varchar(20),
+    isprimary varchar(1) DEFAULT 'N', isrespacct varchar(1) DEFAULT 'N', addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (applanaplkey)
+);
+INSERT INTO cdr_planning.planapl (applanaplkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_project.zeq_projappl START 1000;
+CREATE TABLE cdr_project.projappl (
+    approjkey integer, apkey integer DEFAULT 1, apno varchar(30), projname varchar(60), phaseno varchar(20),
+    subdivcode varchar(20), approjdefnkey integer DEFAULT 1, projapplicationstatus varchar(20),
+    addrkey integer DEFAULT 1, prclkey integer DEFAULT 1, propkey integer DEFAULT 1, addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (approjkey)
+);
+INSERT INTO cdr_project.projappl (approjkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_project.zeq_projapl START 1000;
+CREATE TABLE cdr_project.projapl (
+    approjaplkey integer, approjkey integer DEFAULT 1, cntctkey integer DEFAULT 1, capacity varchar(20),
+    isprimary varchar(1) DEFAULT 'N', isrespacct varchar(1) DEFAULT 'N', addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (approjaplkey)
+);
+INSERT INTO cdr_project.projapl (approjaplkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_tradelicense.zeq_tradelicense START 1000;
+CREATE TABLE cdr_tradelicense.tradelicense (
+    aptradekey integer, apkey integer DEFAULT 1, licenseno varchar(30), licensecat varchar(20),
+    aptradedefnkey integer DEFAULT 1, tradelicstatus varchar(20), cntctkey integer DEFAULT 1, addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (aptradekey)
+);
+INSERT INTO cdr_tradelicense.tradelicense (aptradekey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_tradelicense.zeq_tradecontact START 1000;
+CREATE TABLE cdr_tradelicense.tradecontact (
+    aptradecontactkey integer, aptradekey integer DEFAULT 1, cntctkey integer DEFAULT 1, capacity varchar(20),
+    isprimary varchar(1) DEFAULT 'N', isrespacct varchar(1) DEFAULT 'N', addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (aptradecontactkey)
+);
+INSERT INTO cdr_tradelicense.tradecontact (aptradecontactkey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_use.zeq_useappl START 1000;
+CREATE TABLE cdr_use.useappl (
+    apusekey integer, apkey integer DEFAULT 1, apno varchar(30), apname varchar(60), apusedefnkey integer DEFAULT 1,
+    useapplstatus varchar(20), addrkey integer DEFAULT 1, prclkey integer DEFAULT 1, propkey integer DEFAULT 1,
+    addby varchar(30), adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (apusekey)
+);
+INSERT INTO cdr_use.useappl (apusekey) VALUES (1);
+
+CREATE SEQUENCE IF NOT EXISTS cdr_use.zeq_useapl START 1000;
+CREATE TABLE cdr_use.useapl (
+    apuseaplkey integer, apusekey integer DEFAULT 1, cntctkey integer DEFAULT 1, capacity varchar(20),
+    isprimary varchar(1) DEFAULT 'N', isrespacct varchar(1) DEFAULT 'N', addby varchar(30),
+    adddttm timestamp DEFAULT now(), modby varchar(30), moddttm timestamp, PRIMARY KEY (apuseaplkey)
+);
+INSERT INTO cdr_use.useapl (apuseaplkey) VALUES (1);
+
+
+-- Tables only the hand-written SQL of src/ reads (no component maps them)
+CREATE TABLE billing.deptran (
+    deptrankey integer, accountkey integer DEFAULT 1, lineitemkey bigint DEFAULT 1, appfeekey integer DEFAULT 1,
+    tranamt numeric(19,4) DEFAULT 0, PRIMARY KEY (deptrankey)
+);
+CREATE TABLE cdr.apgrp (
+    apgrpkey integer, apgrpname varchar(60), cdrprodfamily integer DEFAULT 0, PRIMARY KEY (apgrpkey)
+);
+CREATE TABLE cdr.apgrplink (
+    apgrpkey integer, apkey integer, PRIMARY KEY (apgrpkey, apkey)
+);
+CREATE TABLE cdr.feetypelineitemsetup (
+    feetypekey integer, cdrprodfamily integer, lineitemsetupkey integer DEFAULT 1,
+    PRIMARY KEY (feetypekey, cdrprodfamily)
+);
+CREATE TABLE cdr_building.bldgappltype (
+    apbldgdefnkey integer, aptype varchar(30), billtypekey integer DEFAULT 1, PRIMARY KEY (apbldgdefnkey)
+);
+INSERT INTO cdr_building.bldgappltype (apbldgdefnkey) VALUES (1);
+CREATE TABLE cdr_businesslicense.lictype (
+    aplicdefnkey integer, licensetype varchar(30), billtypekey integer DEFAULT 1, PRIMARY KEY (aplicdefnkey)
+);
+INSERT INTO cdr_businesslicense.lictype (aplicdefnkey) VALUES (1);
+CREATE TABLE cdr_businesslicense.licendrtype (
+    aplicendrtypekey integer, endrtype varchar(30), PRIMARY KEY (aplicendrtypekey)
+);
+CREATE TABLE cdr_businesslicense.licendr (
+    aplicendrkey integer, aplickey integer DEFAULT 1, aplicendrtypekey integer DEFAULT 1, PRIMARY KEY (aplicendrkey)
+);
+CREATE TABLE cdr_codeenforcement.casetype (
+    apcasedefnkey integer, casetype varchar(30), billtypekey integer DEFAULT 1, PRIMARY KEY (apcasedefnkey)
+);
+INSERT INTO cdr_codeenforcement.casetype (apcasedefnkey) VALUES (1);
+CREATE TABLE cdr_planning.planappltype (
+    applandefnkey integer, aptype varchar(30), billtypekey integer DEFAULT 1, PRIMARY KEY (applandefnkey)
+);
+INSERT INTO cdr_planning.planappltype (applandefnkey) VALUES (1);
+CREATE TABLE cdr_project.projappltype (
+    approjdefnkey integer, aptype varchar(30), billtypekey integer DEFAULT 1, PRIMARY KEY (approjdefnkey)
+);
+INSERT INTO cdr_project.projappltype (approjdefnkey) VALUES (1);
+CREATE TABLE cdr_tradelicense.tradelictype (
+    aptradedefnkey integer, licensetype varchar(30), billtypekey integer DEFAULT 1, PRIMARY KEY (aptradedefnkey)
+);
+INSERT INTO cdr_tradelicense.tradelictype (aptradedefnkey) VALUES (1);
+CREATE TABLE cdr_use.useappltype (
+    apusedefnkey integer, aptype varchar(30), billtypekey integer DEFAULT 1, PRIMARY KEY (apusedefnkey)
+);
+INSERT INTO cdr_use.useappltype (apusedefnkey) VALUES (1);
+CREATE TABLE property.addrprcl (
+    addrkey integer, prclkey integer, PRIMARY KEY (addrkey, prclkey)
+);
+CREATE TABLE property.prclhier (
+    parentkey integer, childkey integer, PRIMARY KEY (parentkey, childkey)
+);
+CREATE TABLE property.prophier (
+    parentkey integer, childkey integer, PRIMARY KEY (parentkey, childkey)
+);
+CREATE TABLE property.propaddress (
+    propkey integer, addrkey integer, PRIMARY KEY (propkey, addrkey)
+);
+CREATE TABLE property.propparcel (
+    propkey integer, prclkey integer, PRIMARY KEY (propkey, prclkey)
+);
+
+CREATE TABLE resources.miscellaneouspaymenttype (
+    addby varchar(30), adddttm timestamp DEFAULT now(), code varchar(10), descript varchar(300), effdate timestamp,
+    endorse varchar(1) DEFAULT 'Y', expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
+);
+INSERT INTO resources.miscellaneouspaymenttype (code) VALUES (' ');
+
 -- cashiering module tables (from the src/ schema tables)
 
 CREATE SCHEMA IF NOT EXISTS cashiering;
@@ -745,3 +1196,21 @@ INSERT INTO cashiering.voidreason (code) VALUES (' ');
 
 -- the cashiering setup record the code reads
 INSERT INTO cashiering.cashieringsetup (cashsukey) VALUES (1000);
+
+CREATE TABLE cashiering.cashdrawertype (
+    addby varchar(30), adddttm timestamp DEFAULT now(), code varchar(10), descript varchar(300), effdate timestamp,
+    expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
+);
+INSERT INTO cashiering.cashdrawertype (code) VALUES (' ');
+
+CREATE TABLE cashiering.chargegroup (
+    addby varchar(30), adddttm timestamp DEFAULT now(), code varchar(10), descript varchar(300), effdate timestamp,
+    expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
+);
+INSERT INTO cashiering.chargegroup (code) VALUES (' ');
+
+CREATE TABLE cashiering.draweradjustmentreason (
+    addby varchar(30), adddttm timestamp DEFAULT now(), code varchar(10), descript varchar(300), effdate timestamp,
+    expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
+);
+INSERT INTO cashiering.draweradjustmentreason (code) VALUES (' ');

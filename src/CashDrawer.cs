@@ -6,8 +6,6 @@ using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.AccessControl;
-using Welririx.Core.Configuration;
-using Welririx.Core.Workflow;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
 using Welririx.Resources;

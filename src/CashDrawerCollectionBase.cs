@@ -10,15 +10,8 @@ namespace Welririx.Cashiering
 	using Welririx.Core.Attributes;
 	using Welririx.Core.Business;
 	using Welririx.Core.Data;
-	using Welririx.Core.Logging;
 	using Welririx.Core.Security;
 	using Welririx.Core.Data.Paging;
-	using Welririx.Core.Validation;
-	using Welririx.Common;
-	using Welririx.Common.BusComponent;
-	using Welririx.Common.ServicesAdapter;
-	using Welririx.Common.SysAdmin;
-	using Welririx.Common.Validation;
 
 	/// <summary>
 	///Generated class to represent a collection of type CashDrawerBase.

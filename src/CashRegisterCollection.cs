@@ -5,15 +5,9 @@ namespace Welririx.Cashiering {
    using System.Security.Permissions;
    using System.Xml.Serialization;
    using Welririx;
-   using Welririx.Common;
    using Welririx.Core;
-   using Welririx.Core.Analytics;
    using Welririx.Core.Data;
-   using Welririx.Core.Data.DBMetaData;
    using Welririx.Core.Business;
-   using Welririx.Core.Business.Messages;
-   using Welririx.Core.Messaging;
-   using Welririx.Data;
 
 
    [Serializable]

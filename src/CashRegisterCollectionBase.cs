@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Runtime.Serialization;
 using Welririx.Core.Attributes;
 using Welririx.Core;
@@ -8,7 +7,6 @@ using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using Welririx.Core.Utility;
 using Welririx.Core.Security;
 using System.Collections.Generic;
 using Welririx.Resources;

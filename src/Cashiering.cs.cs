@@ -5,19 +5,12 @@ using System.Linq;
 using System.Web.Services;
 using System.Web.UI.HtmlControls;
 using Welririx.Core.Business;
-using Welririx.Core.Exceptions;
 using Welririx.Core.Security;
-using Welririx.Core.Server.Bases;
 using Welririx.Core.Data;
-using Welririx.Core.Log;
-using Welririx.Core.ItemMaintenance;
 using Welririx.Core;
 using Welririx.Core.AccessControl;
-using Welririx.Core.Reports;
-using Welririx.Core.TaxEngine;
 using Welririx.Resources;
 using Welririx.Cashiering;
-using Welririx.Core.Utilities.Shared;
 using System.Xml;using System.Xml.Serialization;using System.Runtime.Serialization;using Welririx.Core.Attributes;
 
 namespace Welririx.Cashiering{

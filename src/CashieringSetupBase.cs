@@ -1,9 +1,7 @@
 using System;
-using System.ComponentModel;
 using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Attributes;
-using Welririx.Core.Integration;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Security;
@@ -380,7 +378,7 @@ namespace Welririx.Cashiering
 				}
 
 				// EPMIgnoreResult
-				r = GetChild("Welririx.Resources.BudgetNumber", "CashBudgetNumber", out comp, true);
+				r = GetChild("Welririx.Resources.BudgetNumber", "CashBudgetNumber", ref comp, true);
 				if (r[0].Code == 30)
 				{
 					((Welririx.Resources.IBudgetNumberBase)comp).BudgetNumberKey = _cashieringSetupBaseData.CASHBGTNO;
@@ -1134,7 +1132,7 @@ namespace Welririx.Cashiering
 				}
 
 				// EPMIgnoreResult
-				r = GetChild("Welririx.Core.EventHandler", "ReceiptFormulaKey", out comp, true);
+				r = GetChild("Welririx.Core.EventHandler", "ReceiptFormulaKey", ref comp, true);
 				if (r[0].Code == 30)
 				{
 					((Welririx.Core.IEventHandlerBase)comp).HandlerKey = _cashieringSetupBaseData.RECEIPTFRMLAKEY;

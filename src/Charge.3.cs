@@ -612,7 +612,7 @@ namespace Welririx.Cashiering {
                      oCharge.ChargeDetails = LISetup.Description;
                      oCharge.PaymentOrder = -1;
                      string sz = string.Empty;
-                     Result += oAccount.Address.AsString(ref sz);
+                     Result += oAccount.Address.AsString(out sz);
                      oCharge.Address = sz;
                      Result += this.DiscoverAccountContacts(oCharge.InternalCharge.Account, ref oCharge);
                  }
@@ -700,7 +700,7 @@ namespace Welririx.Cashiering {
              mCharge.TenderType = (short)CashieringTenderType.AllTender;
 
              string szAccount = string.Empty;
-             Result += account.Address.AsString(ref szAccount);
+             Result += account.Address.AsString(out szAccount);
              mCharge.Address = szAccount;
              Result += this.DiscoverAccountContacts(mCharge.InternalCharge.Account, ref mCharge);
              // The duplicate check runs while ChargeKey is still 0. The key is assigned only after

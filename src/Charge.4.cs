@@ -7,9 +7,6 @@ using Welririx.Core;
 using Welririx.Core.Security;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Core.ComponentRegistry;
-using Welririx.Core.DataAccess;
-using Welririx.Core.PropertyBag;
 using Welririx.CDR;
 
 using Welririx.Billing;
@@ -79,7 +76,7 @@ namespace Welririx.Cashiering
 
                         //Address Info
                         string sAddress = string.Empty;
-                        result += AccountBilledInformation.Address.AsString(ref sAddress);
+                        result += AccountBilledInformation.Address.AsString(out sAddress);
                         tempCharge.Address = sAddress;
                         result += DiscoverAccountContacts(tempCharge.InternalCharge.Account, ref tempCharge);
 
@@ -189,7 +186,7 @@ namespace Welririx.Cashiering
                 if (oUnpaidBill.Account.Address != null)
                 {
                     string sTmpAddress = String.Empty;
-                    oResult += oUnpaidBill.Account.Address.AsString(ref sTmpAddress);
+                    oResult += oUnpaidBill.Account.Address.AsString(out sTmpAddress);
                     // oResult is cumulative, so an earlier failure in this method also blanks the
                     // address, even if AsString worked.
                     oCharge.Address = oResult.IsSuccess ? sTmpAddress : "";

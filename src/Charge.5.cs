@@ -6,11 +6,7 @@ using Welririx.Core;
 using Welririx.Core.Security;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Filtering;
-using Welririx.Core.Profile;
 using Welririx.Cashiering;
-using Welririx.Cashiering.Data;
-using Welririx.Cashiering.Business;
 using System.Transactions;
 
 namespace Welririx.Cashiering

@@ -4,7 +4,6 @@ using System.Text;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.BillingCommon;
 
 namespace Welririx.Cashiering
 {

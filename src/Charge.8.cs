@@ -6,9 +6,6 @@ using System.Collections.Generic;
 using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Logging;
-using Welririx.Configuration;
-using Welririx.Globalization;
 
 using Welririx.Billing;
 using Welririx.Resources;

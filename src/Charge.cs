@@ -13,9 +13,7 @@ using Welririx.CDR.Project;
 using Welririx.CDR.TradeLicense;
 using Welririx.CDR.Use;
 using Welririx.Core;
-using Welririx.Core.BDA;
 using Welririx.Core.Business;
-using Welririx.Security;
 
 namespace Welririx.Cashiering
 {

@@ -4,8 +4,6 @@ namespace Welririx.Cashiering {
     using Welririx.Core.Attributes;
     using Welririx.Core.Business;
     using Welririx.Core.Data;
-    using Welririx.Core.Welririx900;
-    using Welririx.Core.Threading;
     using Welririx.Resources;
     using System;
     using System.Runtime.Serialization;
@@ -199,7 +197,7 @@ namespace Welririx.Cashiering {
                     _chargeBaseData.CHARGESETUP = " ";
                     _chargeBaseData.SetNotNull("CHARGESETUP");
                 }
-                result = this.GetChild("Welririx.Cashiering.ChargeSetup", "ChargeSetup", out retComponent, true);
+                result = this.GetChild("Welririx.Cashiering.ChargeSetup", "ChargeSetup", ref retComponent, true);
                 if (((result[0].Code == ResultConstants.NullRecordWasReturned) && !(retComponent == null))) {
                     ((IChargeSetupBase)(((IChargeSetup)(retComponent)))).ChargeType = _chargeBaseData.CHARGESETUP;
                 }
@@ -277,7 +275,7 @@ namespace Welririx.Cashiering {
                     _chargeBaseData.CONTID = ((int)(1));
                     _chargeBaseData.SetNotNull("CONTID");
                 }
-                result = this.GetChild("Welririx.Resources.Contact", "Contact", out retComponent, true);
+                result = this.GetChild("Welririx.Resources.Contact", "Contact", ref retComponent, true);
                 if (((result[0].Code == ResultConstants.NullRecordWasReturned) && !(retComponent == null))) {
                     ((IContactBase)(((IContact)(retComponent)))).ContactKey = _chargeBaseData.CONTID;
                 }
@@ -325,7 +323,7 @@ namespace Welririx.Cashiering {
                     _chargeBaseData.EXTCHGKEY = ((int)(1));
                     _chargeBaseData.SetNotNull("EXTCHGKEY");
                 }
-                result = this.GetChild("Welririx.Cashiering.ExternalCharge", "ExternalCharge", out retComponent, true);
+                result = this.GetChild("Welririx.Cashiering.ExternalCharge", "ExternalCharge", ref retComponent, true);
                 if (((result[0].Code == ResultConstants.NullRecordWasReturned) && !(retComponent == null))) {
                     ((IExternalChargeBase)(((IExternalCharge)(retComponent)))).ExternalChargeKey = _chargeBaseData.EXTCHGKEY;
                 }
@@ -373,7 +371,7 @@ namespace Welririx.Cashiering {
                     _chargeBaseData.INTERNALCHARGE = ((int)(1));
                     _chargeBaseData.SetNotNull("INTERNALCHARGE");
                 }
-                result = this.GetChild("Welririx.Cashiering.InternalCharge", "InternalCharge", out retComponent, true);
+                result = this.GetChild("Welririx.Cashiering.InternalCharge", "InternalCharge", ref retComponent, true);
                 if (((result[0].Code == ResultConstants.NullRecordWasReturned) && !(retComponent == null))) {
                     ((IInternalChargeBase)(((IInternalCharge)(retComponent)))).InternalChargesKey = _chargeBaseData.INTERNALCHARGE;
                 }
@@ -515,7 +513,7 @@ namespace Welririx.Cashiering {
                     _chargeBaseData.REGTRANNO = ((int)(1));
                     _chargeBaseData.SetNotNull("REGTRANNO");
                 }
-                result = this.GetChild("Welririx.Cashiering.RegisterTransaction", "RegisterTransaction", out retComponent, true);
+                result = this.GetChild("Welririx.Cashiering.RegisterTransaction", "RegisterTransaction", ref retComponent, true);
                 if (((result[0].Code == ResultConstants.NullRecordWasReturned) && !(retComponent == null))) {
                     ((IRegisterTransactionBase)(((IRegisterTransaction)(retComponent)))).RegisterTransactionNumber = _chargeBaseData.REGTRANNO;
                 }

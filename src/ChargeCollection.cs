@@ -9,10 +9,6 @@ using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Security;
 using Welririx.Resources;
-using Welririx.Security.Core;
-using Welririx.Utilities;
-using Legacy.BillingCommon;
-using Legacy.BillingCore;
 
 namespace Welririx.Cashiering
 {
@@ -417,7 +413,7 @@ namespace Welririx.Cashiering
             if (this.Count > 0)
             {
                 //This is primarily to handle payment arrangements.
-                var arrangement = this[0];
+                var arrangement = (ICharge)this[0];
                 var allContactLinks =
                     ((IRegisterTransaction) arrangement.RegisterTransaction).PaymentDistributions.Cast
                         <IPaymentDistribution>().GroupBy(x => x.Charge.ChargeKey)

@@ -2,7 +2,6 @@
 
 using System;
 using System.Data.Common;
-using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.CodeDom.Compiler;

@@ -4,7 +4,6 @@ namespace Welririx.Cashiering
     using System;
     using System.Runtime.Serialization;
     using System.Data.SqlTypes;
-    using System.ComponentModel;
 
     using Welririx.Core;
     using Welririx.Core.Data;

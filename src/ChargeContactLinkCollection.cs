@@ -1,7 +1,6 @@
 namespace Welririx.Cashiering
 {
 	using System;
-	using Welririx.ReflectionUtility;
 	using Welririx.Core;
 	using Welririx.Core.Business;
 	using Welririx.Core.Data;

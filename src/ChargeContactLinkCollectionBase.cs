@@ -2,16 +2,10 @@ namespace Welririx.Cashiering
 {
 	using System;
 
-	using Welririx.ReflectionUtility;
 	using Welririx.Core;
 	using Welririx.Core.Business;
-	using Welririx.Core.Threading;
 	using Welririx.Core.Data;
 	using Welririx.Core.Security;
-	using Welririx.Core.Caching;
-	using Welririx.Core.Sql;
-	using BillingCommon;
-	using Welririx.Core.Messages;
 	using Welririx.Core.Attributes;
 	using System.Runtime.Serialization;
 

@@ -11,7 +11,6 @@ using Welririx.CDR;
 using Welririx.CDR.Building;
 using Welririx.CDR.BusinessLicense;
 using Welririx.CDR.CodeEnforcement;
-using Welririx.CDR.Exceptions;
 using Welririx.CDR.Planning;
 using Welririx.CDR.Project;
 using Welririx.CDR.TradeLicense;

@@ -5,10 +5,6 @@ using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.BusinessIO;
-using Welririx.Impact.Data;
-using Welririx.Impact.Data.Impact;
-using Welririx.Impact.Data.ImpactMobile;
 using Welririx.Resources;
 
 namespace Welririx.Cashiering
@@ -274,7 +270,7 @@ namespace Welririx.Cashiering
                     _chargeSetupBaseData.BGTNO = 1;
                     _chargeSetupBaseData.SetNotNull("BGTNO");
                 }
-                result = GetChild("Welririx.Resources.BudgetNumber", name : "BudgetNumber", component : out comp, isDynamic : true);
+                result = GetChild("Welririx.Resources.BudgetNumber", name : "BudgetNumber", component : ref comp, isDynamic : true);
                 if (result[0].Code == 30L)
                 {
                     ((IBudgetNumberBase)(IBudgetNumber)comp).BudgetNumberKey = _chargeSetupBaseData.BGTNO;
@@ -333,7 +329,7 @@ namespace Welririx.Cashiering
                     _chargeSetupBaseData.CHARGEGROUP = " ";
                     _chargeSetupBaseData.SetNotNull("CHARGEGROUP");
                 }
-                result = GetChild("Welririx.Cashiering.ChargeGroup", name : "ChargeGroup", component : out comp, isDynamic : true);
+                result = GetChild("Welririx.Cashiering.ChargeGroup", name : "ChargeGroup", component : ref comp, isDynamic : true);
                 if (result[0].Code == 30L)
                 {
                     ((IChargeGroupBase)(IChargeGroup)comp).Code = _chargeSetupBaseData.CHARGEGROUP;
@@ -476,7 +472,7 @@ namespace Welririx.Cashiering
                     _chargeSetupBaseData.CONVERSIONFORMULAKEY = 1;
                     _chargeSetupBaseData.SetNotNull("CONVERSIONFORMULAKEY");
                 }
-                result = GetChild("Welririx.Core.EventHandler", name : "ConversionFormula", component : out comp, isDynamic : true);
+                result = GetChild("Welririx.Core.EventHandler", name : "ConversionFormula", component : ref comp, isDynamic : true);
                 if (result[0].Code == 30L)
                 {
                     ((IEventHandlerBase)(Welririx.Core.IEventHandler)comp).HandlerKey = _chargeSetupBaseData.CONVERSIONFORMULAKEY;
@@ -576,7 +572,7 @@ namespace Welririx.Cashiering
                     _chargeSetupBaseData.DISPLAYPAGE = 1;
                     _chargeSetupBaseData.SetNotNull("DISPLAYPAGE");
                 }
-                result = GetChild("Welririx.Cashiering.CashieringDetailType", name : "DisplayDetail", component : out comp, isDynamic : true);
+                result = GetChild("Welririx.Cashiering.CashieringDetailType", name : "DisplayDetail", component : ref comp, isDynamic : true);
                 if (result[0].Code == 30L)
                 {
                     ((ICashieringDetailTypeBase)(ICashieringDetailType)comp).CashieringDetailTypeKey = _chargeSetupBaseData.DISPLAYPAGE;
@@ -1086,7 +1082,7 @@ namespace Welririx.Cashiering
                     _chargeSetupBaseData.PAYMENTFORMULA = 1;
                     _chargeSetupBaseData.SetNotNull("PAYMENTFORMULA");
                 }
-                result = GetChild("Welririx.Core.EventHandler", name : "PaymentFormula", component : out comp, isDynamic : true);
+                result = GetChild("Welririx.Core.EventHandler", name : "PaymentFormula", component : ref comp, isDynamic : true);
                 if (result[0].Code == 30L)
                 {
                     ((IEventHandlerBase)(Welririx.Core.IEventHandler)comp).HandlerKey = _chargeSetupBaseData.PAYMENTFORMULA;
@@ -1145,7 +1141,7 @@ namespace Welririx.Cashiering
                     _chargeSetupBaseData.REVERSALFORMULA = 1;
                     _chargeSetupBaseData.SetNotNull("REVERSALFORMULA");
                 }
-                result = GetChild("Welririx.Core.EventHandler", name : "ReversalFormula", component : out comp, isDynamic : true);
+                result = GetChild("Welririx.Core.EventHandler", name : "ReversalFormula", component : ref comp, isDynamic : true);
                 if (result[0].Code == 30L)
                 {
                     ((IEventHandlerBase)(Welririx.Core.IEventHandler)comp).HandlerKey = _chargeSetupBaseData.REVERSALFORMULA;
@@ -1204,7 +1200,7 @@ namespace Welririx.Cashiering
                     _chargeSetupBaseData.SEARCHPAGE = 1;
                     _chargeSetupBaseData.SetNotNull("SEARCHPAGE");
                 }
-                result = GetChild("Welririx.Cashiering.CashieringDetailType", name : "SearchDetail", component : out comp, isDynamic : true);
+                result = GetChild("Welririx.Cashiering.CashieringDetailType", name : "SearchDetail", component : ref comp, isDynamic : true);
                 if (result[0].Code == 30L)
                 {
                     ((ICashieringDetailTypeBase)(ICashieringDetailType)comp).CashieringDetailTypeKey = _chargeSetupBaseData.SEARCHPAGE;

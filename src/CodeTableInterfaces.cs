@@ -1,4 +1,5 @@
 using System;
+using Welririx.Core;
 using Welririx.Core.Business;
 
 namespace Welririx.Cashiering
@@ -16,7 +17,11 @@ namespace Welririx.Cashiering
 	public interface ICashRegisterTypeCollectionBase : IComponentCodeCollection { }
 	public interface ICashRegisterTypeCollection : ICashRegisterTypeCollectionBase { }
 
-	public interface IDrawerAdjustmentTypeBase : IComponentCode, ITransactable { }
+	public interface IDrawerAdjustmentTypeBase : IComponentCode, ITransactable
+	{
+		AdjustmentType AdjustmentDesignation { get; set; }
+		Result LoadByID();
+	}
 
 	public interface ICashieringDetailTypeBase : IComponent { int CashieringDetailTypeKey { get; set; } }
 	public interface ICashieringDetailType : ICashieringDetailTypeBase { }

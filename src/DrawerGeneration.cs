@@ -7,8 +7,6 @@ namespace Welririx.Cashiering
 	using Welririx.Core;
 	using Welririx.Core.Attributes;
 	using Welririx.Core.Business;
-	using Welririx.Core.BizProcs;
-	using Welririx.Core.Configuration;
 	using Welririx.Core.Data;
 
 	[Serializable]
@@ -37,7 +35,7 @@ namespace Welririx.Cashiering
                                 + " WHERE D.DRWRGENKEY <> 1 AND D.REGKEY = R.REGKEY";
             DBParameterCollection dbc = null;
             ds = null;
-            res = Welririx.Core.DataServices.ExecSQL(Provider, sqlStatement, dbc, out ds);
+            res = Welririx.Core.DataServices.ExecSQL(Provider, sqlStatement, dbc, ref ds);
             return res;
         }
 

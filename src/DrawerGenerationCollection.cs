@@ -3,7 +3,6 @@ using System;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.AccessControl;
-using Welririx.Core.Caching;
 using Welririx.Core.Data;
 using Welririx.Resources;
 

@@ -11,16 +11,11 @@ using Welririx.Core.Data;
 using Welririx.Core.Business;
 using Welririx.Core.Security;
 using Welririx.Core.AccessControl;
-using Welririx.Users;
 using Welririx.CDR;
-using Welririx.ExpressionEngine;
-using Welririx.Core.ExpressionEngine;
 using Welririx.Core.ConfigurationNew;
-using Welririx.Core.ConfigurationNew.Derived;
+using PaymentGatewayProvider = Welririx.Core.ConfigurationNew.Derived.PaymentGatewayProvider;
 using Welririx.Core.Attributes;
-using Welririx.Common.Mapping;
 using Welririx.CDR.Core;
-using Welririx.CDR.Fees;
 using Welririx.CDR.Building;
 using Welririx.CDR.BusinessLicense;
 using Welririx.CDR.CodeEnforcement;
@@ -544,7 +539,7 @@ namespace Welririx.Cashiering
 
 			DataSet dsOut = null;
 
-			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, out dsOut);
+			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, ref dsOut);
 
 			if(oResult.IsSuccess)
 			{
@@ -580,7 +575,7 @@ namespace Welririx.Cashiering
 			
 			DataSet dsOut = null;
 
-			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, out dsOut);
+			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, ref dsOut);
 
 			// SUM returns NULL when no rows match, so sum stays 0 in that case.
 			if(oResult.IsSuccess && dsOut.Tables[0].Rows.Count > 0 && dsOut.Tables[0].Rows[0]["TOTAL"] != DBNull.Value)
@@ -627,7 +622,7 @@ namespace Welririx.Cashiering
 
 			DataSet dsOut = null;
 
-			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, out dsOut);
+			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, ref dsOut);
 
 			if(oResult.IsSuccess && dsOut.Tables[0].Rows.Count > 0 && dsOut.Tables[0].Rows[0]["TOTAL"] != DBNull.Value)
 			{
@@ -657,7 +652,7 @@ namespace Welririx.Cashiering
 
 			DataSet dsOut = null;
 
-			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, out dsOut);
+			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, ref dsOut);
 
 			if(oResult.IsSuccess && dsOut.Tables[0].Rows.Count > 0 && dsOut.Tables[0].Rows[0]["TOTAL"] != DBNull.Value)
 			{
@@ -697,7 +692,7 @@ namespace Welririx.Cashiering
 
 			DataSet dsOut = null;
 
-			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, out dsOut);
+			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, ref dsOut);
 
 			if(oResult.IsSuccess && dsOut.Tables[0].Rows.Count > 0 && dsOut.Tables[0].Rows[0]["TOTAL"] != DBNull.Value)
 			{
@@ -728,7 +723,7 @@ namespace Welririx.Cashiering
 
 			DataSet dsOut = null;
 
-			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, out dsOut);
+			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, ref dsOut);
 
 			if(oResult.IsSuccess && dsOut.Tables[0].Rows.Count > 0 && dsOut.Tables[0].Rows[0]["TOTAL"] != DBNull.Value)
 			{
@@ -766,7 +761,7 @@ namespace Welririx.Cashiering
 			oCol.Add(new DBParameter("@StopDate", dStopDate));
 			DataSet dsOut = null;
 
-			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, out dsOut);
+			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, ref dsOut);
 
 			if(oResult.IsSuccess && dsOut.Tables[0].Rows.Count > 0 && dsOut.Tables[0].Rows[0]["TOTAL"] != DBNull.Value)
 			{
@@ -789,7 +784,7 @@ namespace Welririx.Cashiering
 
 			DataSet dsOut = null;
 
-			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, out dsOut);
+			oResult = DataServices.ExecSQL(Provider, strSQL, oCol, ref dsOut);
 
 			if(oResult.IsSuccess && dsOut.Tables[0].Rows.Count > 0 && dsOut.Tables[0].Rows[0]["TOTAL"] != DBNull.Value)
 			{
@@ -822,7 +817,7 @@ namespace Welririx.Cashiering
 
 			DataSet dsOut = null;
 
-			oResult = DataServices.ExecSQL(provider, strSQL, oCol, out dsOut);
+			oResult = DataServices.ExecSQL(provider, strSQL, oCol, ref dsOut);
 
 			if(oResult.IsSuccess && dsOut.Tables[0].Rows.Count > 0 && dsOut.Tables[0].Rows[0]["TOTAL"] != DBNull.Value)
 			{
@@ -855,7 +850,7 @@ namespace Welririx.Cashiering
 
 			DataSet dsOut = null;
 
-			oResult = DataServices.ExecSQL(provider, strSQL, oCol, out dsOut);
+			oResult = DataServices.ExecSQL(provider, strSQL, oCol, ref dsOut);
 
 			if(oResult.IsSuccess && dsOut.Tables[0].Rows.Count > 0 && dsOut.Tables[0].Rows[0]["TOTAL"] != DBNull.Value)
 			{

@@ -695,7 +695,7 @@ namespace Welririx.Cashiering
 		/// Gets or sets the type of the miscellaneous.
 		/// </summary>
 		/// <value>The type of the miscellaneous.</value>
-		public virtual Welririx.Resources.IMiscellaneousPaymentType MiscellaneousType
+		public virtual Welririx.Cashiering.IMiscellaneousPaymentType MiscellaneousType
 		{
 			get
 			{
@@ -712,7 +712,7 @@ namespace Welririx.Cashiering
 					_drawerTransactionBaseData.MISCTYPE = " ";
 					_drawerTransactionBaseData.SetNotNull("MISCTYPE");
 				}
-				res = GetChild("Welririx.Resources.MiscellaneousPaymentType", "MiscellaneousType", ref ret, true);
+				res = GetChild("Welririx.Cashiering.MiscellaneousPaymentType", "MiscellaneousType", ref ret, true);
 				// When no row matches, the new component takes this record's code. When a row is
 				// found, its code is written back and a change is raised on every read.
 				if (res[0].Code == (long)ResultCode.SuccessLoadByKeyNotFound)
@@ -724,7 +724,7 @@ namespace Welririx.Cashiering
 					_drawerTransactionBaseData.MISCTYPE = ((Welririx.Core.Business.IComponentCode)ret).Code;
 					InternalOnPropertyChanged("MISCTYPE", _drawerTransactionBaseData.MISCTYPE);
 				}
-				return (Welririx.Resources.IMiscellaneousPaymentType)ret;
+				return (Welririx.Cashiering.IMiscellaneousPaymentType)ret;
 			}
 			set
 			{
@@ -744,12 +744,12 @@ namespace Welririx.Cashiering
 				// stored, not the null default.
 				if (value == null || value.Code == "")
 				{
-					RemoveChild("Welririx.Resources.MiscellaneousPaymentType", "MiscellaneousType");
+					RemoveChild("Welririx.Cashiering.MiscellaneousPaymentType", "MiscellaneousType");
 					_drawerTransactionBaseData.MISCTYPE = " ";
 				}
 				else
 				{
-					SetChild("Welririx.Resources.MiscellaneousPaymentType", "MiscellaneousType", value);
+					SetChild("Welririx.Cashiering.MiscellaneousPaymentType", "MiscellaneousType", value);
 					_drawerTransactionBaseData.MISCTYPE = value.Code;
 				}
 

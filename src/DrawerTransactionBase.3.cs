@@ -1,23 +1,13 @@
 namespace Welririx.Cashiering {
     using System;
     using System.Xml.Serialization;
-    using System.ComponentModel;
     using System.CodeDom.Compiler;
     using System.Web.Services.Protocols;
     
     using Welririx.Core;
     using Welririx.Core.Business;
-    using Welririx.Core.Cache;
     using Welririx.Core.Data;
-    using Welririx.Core.Services;
-    using Welririx.Core.Configuration;
-    using Welririx.Core.Type;
-    using Welririx.Core.Utility;
-    using Welririx.Core.Visitors;
-    using Welririx.Core.XmlConverters;
-    using Welririx.Core.ApplicationImportExport;
     using Welririx.Core.Attributes;
-    using Welririx.Core.Logging;
     
     using Welririx.Resources;
     

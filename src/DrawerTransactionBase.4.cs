@@ -1,14 +1,8 @@
 using System;
-using System.ComponentModel;
 using System.Xml.Serialization;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Logging;
-using Welririx.Core.Preferences;
-using Welririx.Core.SecurityModel;
-using Welririx.Foundation;
-using Welririx.Utility;
 
 namespace Welririx.Cashiering
 {

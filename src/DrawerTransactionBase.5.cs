@@ -3,18 +3,11 @@ using System.Data.OleDb;
 using System.CodeDom.Compiler;
 using System.Web;
 using Welririx.Core;
-using Welririx.Core.Shared;
-using Welririx.Core.Collections;
-using Welririx.Core.Logging;
-using Welririx.Core.Cache;
 using Welririx.Core.Business;
-using Welririx.Core.Navigation;
 using Welririx.Core.Security;
-using Welririx.Core.Preferences;
 using Welririx.Core.Data;
 namespace Welririx.Cashiering
 {
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Contoso Code Generator Rev 8.4.0.0", "8.4.0.0")]
 	public abstract partial class DrawerTransactionBase : Component, IDrawerTransactionBase
 	{
 		public static Result GetSchemaTable(out SchemaTable oTable)

@@ -3,9 +3,7 @@ using System.Web;
 
 
 using Welririx.Core;
-using Welririx.Core.Audit;
 using Welririx.Core.Business;
-using Welririx.Foundation.Business;
 
 
 namespace Welririx.Cashiering

@@ -4,9 +4,6 @@ using System.Xml.Serialization;
 
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.DAL.SQLClient;
-using Welririx.ExceptionHandling;
-using Welririx.Foundation.Utility;
 
 namespace Welririx.Cashiering
 {
@@ -90,6 +87,29 @@ namespace Welririx.Cashiering
 		public class DrawerTransactionBaseData : ComponentData<DrawerTransactionBaseData>
 		{
 			#region Public Members
+
+			// The column names that the property accessors of DrawerTransactionBase.3.cs read.
+			public string Column_ADJREAS { get { return "ADJREAS"; } }
+			public string Column_ADJTYPE { get { return "ADJTYPE"; } }
+			public string Column_AUTH { get { return "AUTH"; } }
+			public string Column_BGTNO { get { return "BGTNO"; } }
+			public string Column_CASHIER { get { return "CASHIER"; } }
+			public string Column_DRWRKEY { get { return "DRWRKEY"; } }
+			public string Column_DRWRTRANNO { get { return "DRWRTRANNO"; } }
+			public string Column_ESCROWACCTKEY { get { return "ESCROWACCTKEY"; } }
+			public string Column_MISCTYPE { get { return "MISCTYPE"; } }
+			public string Column_PAYSERVERTRAN { get { return "PAYSERVERTRAN"; } }
+			public string Column_REFTRANNO { get { return "REFTRANNO"; } }
+			public string Column_REGKEY { get { return "REGKEY"; } }
+			public string Column_REGTRANNO { get { return "REGTRANNO"; } }
+			public string Column_TENDER { get { return "TENDER"; } }
+			public string Column_TRANAMT { get { return "TRANAMT"; } }
+			public string Column_TRANBY { get { return "TRANBY"; } }
+			public string Column_TRANDTTM { get { return "TRANDTTM"; } }
+			public string Column_TRANTYPE { get { return "TRANTYPE"; } }
+			public string Column_VOIDDTTM { get { return "VOIDDTTM"; } }
+			public string Column_VOIDEDBY { get { return "VOIDEDBY"; } }
+			public string Column_VOIDREAS { get { return "VOIDREAS"; } }
 
 			public string ADDBY;
 			public DateTime ADDDTTM;

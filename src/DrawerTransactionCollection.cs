@@ -8,12 +8,11 @@ using Welririx.Core.Data;
 using Welririx.Core.Business;
 using Welririx.Core.AccessControl;
 
-using Welririx.Cashiering.Data;
 
 namespace Welririx.Cashiering
 {
    [Serializable]
-   public class DrawerTransactionCollection : DrawerTransactionCollectionBase
+   public class DrawerTransactionCollection : DrawerTransactionCollectionBase, IDrawerTransactionCollection
    {
       public DrawerTransactionCollection() {}
 

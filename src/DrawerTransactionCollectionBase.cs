@@ -3,20 +3,11 @@ using System;
 using System.Xml.Serialization; 
 using System.Xml.Schema;
 using System.Runtime.Serialization; 
-using System.ComponentModel; 
 using Welririx.Core; 
 using Welririx.Core.Data; 
-using Welririx.Core.Data.Interface; 
 using Welririx.Core.Business; 
-using Welririx.Core.Business.Attributes; 
-using Welririx.Core.Business.Conversion;
-using Welririx.Configuration; 
 using Welririx.Core.Data.Paging; 
-using Welririx.AppBlock; 
-using Welririx.Core.ComponentGenerator;
-using Welririx.Core.SqlUtils;
 using System.Data.Common;
-using Welririx.Core.Platform;
 
 namespace Welririx.Cashiering
 {

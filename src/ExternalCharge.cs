@@ -5,13 +5,8 @@ using Welririx;
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.BusinessFactory;
-using Welririx.Core.BusinessRule;
 using Welririx.Core.Data;
-using Welririx.Core.Data.QueryBuilder;
 using Welririx.Core.Security;
-using Welririx.Core.State;
-using Welririx.BillingCommon;
 
 namespace Welririx.Cashiering
 {

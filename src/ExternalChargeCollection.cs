@@ -8,10 +8,7 @@ using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.Data.QueryBuilder;
 using Welririx.Core.Security;
-using Welririx.Core.State;
-using Welririx.BillingCommon;
 
 namespace Welririx.Cashiering
 {

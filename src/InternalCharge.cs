@@ -5,13 +5,11 @@ using Welririx.Core.Data;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using System.Runtime.Serialization;
-using Welririx.Core.Cache;
 using System.CodeDom.Compiler;
 using System.Security.Permissions;
 using System.Runtime.Serialization.Formatters;
 using Welririx.Core.ConfigurationNew;
 using Welririx.Core.ConfigurationNew.Derived;
-using Welririx.Core.Data.SQLServer;
 [assembly: ClientVisibility(ClientVisibility.VisibilityLevel.Hidden, TypeName = "Welririx.Cashiering.InternalCharge")]
 [assembly: ClientVisibility(ClientVisibility.VisibilityLevel.Hidden, TypeName = "Welririx.Common.IInternalCharge")]
 

@@ -5,15 +5,12 @@ using Welririx.Core.Data;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using System.Runtime.Serialization;
-using Welririx.Core.Cache;
 using System.CodeDom.Compiler;
 using System.Security.Permissions;
 using System.Runtime.Serialization.Formatters;
 using Welririx.Core.Data.Paging;
-using System.ComponentModel;
 using Welririx.Core.ConfigurationNew;
 using Welririx.Core.ConfigurationNew.Derived;
-using Welririx.Core.Data.SQLServer;
 using Welririx.Cashiering;
 [assembly: ClientVisibility(ClientVisibility.VisibilityLevel.Hidden, TypeName="Welririx.Cashiering.InternalChargeCollectionBase")]
 [assembly: ClientVisibility(ClientVisibility.VisibilityLevel.Hidden, TypeName="Welririx.Common.IInternalChargeCollectionBase")]

@@ -7,16 +7,10 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Xml.XPath;
 
-using Dorveren.Products;
 using Welririx.Core;
-using Welririx.FrameworkUtil;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
 using Welririx.Core.Attributes;
-using Welririx.Core.Provider;
-using Welririx.Foundation.Csla;
-using Welririx.Foundation.Csla.DataPortal;
-using Welririx.Core.Trace;
 
 namespace Welririx.Cashiering
 {

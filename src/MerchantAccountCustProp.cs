@@ -3,11 +3,7 @@ using System.Runtime.Serialization;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core;
-using Welririx.Logging.Business;
 using Welririx.Core.Data.Paging;
-using Welririx.Common;
-using Welririx.Billing.Business;
-using Welririx.MaintenanceClean.Business;
 
 namespace Welririx.Cashiering
 {

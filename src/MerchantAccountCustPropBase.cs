@@ -6,7 +6,6 @@ using Welririx.Core.Business;
 using Welririx.Core.Security;
 using Welririx.Core.Data;
 using Welririx.Core.Attributes;
-using Welririx.Core.Collections;
 
 namespace Welririx.Cashiering
 {

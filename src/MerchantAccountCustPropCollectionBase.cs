@@ -6,13 +6,11 @@
 //------------------------------------------------------------------------------
 
 using System;
-using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.CodeDom.Compiler;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Common;
 
 
 namespace Welririx.Cashiering

@@ -5,9 +5,7 @@ using System.Runtime.Serialization;
 using Welririx.Core.Attributes;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Collections;
 using Welririx.Core.Data;
-using Welririx.Core.Property;
 
 namespace Welririx.Cashiering
 {

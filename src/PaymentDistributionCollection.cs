@@ -17,7 +17,7 @@ namespace Welririx.Cashiering
 	/// constructor taking SerializationInfo is the one the runtime calls when it deserializes.
 	/// </summary>
 	[Serializable]
-	public class PaymentDistributionCollection : PaymentDistributionCollectionBase
+	public class PaymentDistributionCollection : PaymentDistributionCollectionBase, IPaymentDistributionCollection
 	{
 		#region Constructors
 

@@ -7,11 +7,8 @@ using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Utils;
-using Welririx.Core.Aop;
 
 using Welririx.Cashiering;
-using Welririx.Cashiering.Resources;
 namespace Welririx.Cashiering
 {
 	/// <summary>

@@ -1,11 +1,7 @@
 using System;
-using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Welririx.Core;
-using Welririx.Core.Utility;
-using Welririx.Core.State;
-using Welririx.Core.State.Interface;
 using Welririx.Core.Data;
 
 using Welririx.Core.Business;

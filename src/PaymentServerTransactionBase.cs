@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.CodeDom.Compiler;
-using System.ComponentModel;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;

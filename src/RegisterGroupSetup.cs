@@ -10,7 +10,7 @@ using Welririx.Core.Data;
 namespace Welririx.Cashiering
 {
    [Serializable]
-   public class RegisterGroupSetup : RegisterGroupSetupBase
+   public class RegisterGroupSetup : RegisterGroupSetupBase, IRegisterGroupSetup
    {
       #region Constructors
 

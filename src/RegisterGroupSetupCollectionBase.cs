@@ -7,7 +7,6 @@ using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.Serialisation;
 
 namespace Welririx.Cashiering
 {

@@ -2,14 +2,11 @@ using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.Linq;
-using Welririx.Cashiering.Resources;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Collections;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Security;
-using Welririx.Core.Trace;
 using Welririx.Core.Attributes;
 namespace Welririx.Cashiering
 {

@@ -1,15 +1,9 @@
 using System;
-using System.ComponentModel;
 using System.Runtime.Serialization;
-using Dorveren.Products.BillingCommon;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Product;
-using Welririx.Core.Data.QueryModel;
-using Welririx.Core.QueryModel;
 
-using Welririx.Common.Collections;
 
 namespace Welririx.Cashiering
 {

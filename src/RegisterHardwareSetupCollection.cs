@@ -1,13 +1,10 @@
 using System;
 using System.Runtime.Serialization;
-using Welririx.Cashiering.Resources;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Collections;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Security;
-using Welririx.Core.Trace;
 using Welririx.Core.Attributes;
 namespace Welririx.Cashiering
 {

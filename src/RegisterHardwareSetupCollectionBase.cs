@@ -1,17 +1,13 @@
 using System;
 using System.CodeDom.Compiler;
-using System.ComponentModel;
 using System.Runtime.Serialization;
 
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Collections;
 using Welririx.Core.Data;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Security;
-using Welririx.Core.Trace;
 using Welririx.Core.Attributes;
-using Welririx.Cashiering.Resources;
 namespace Welririx.Cashiering
 {
     /// <summary>

@@ -8,7 +8,6 @@ using Welririx.Core.Data.Paging;
 using Welririx.Core.Attributes;
 using System.Runtime.Serialization;
 using Welririx.Cashiering;
-using Welririx.Core.Logging.Enums;
 
 namespace Welririx.Cashiering
 {

@@ -6,7 +6,6 @@ using Welririx.Core.Business;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Attributes;
 using Welririx.Core.AccessControl;
-using Welririx.Core.Logging.Enums;
 
 namespace Welririx.Cashiering
 {

@@ -1,15 +1,12 @@
 using System;
 using System.Runtime.Serialization;
-using System.ComponentModel;
 using Welririx.Core;
 using Welririx.Core.Data;
-using Welririx.Core.Logging.Enums;
 using Welririx.Core.AccessControl;
 using Welririx.Core.Business;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Attributes;
 using Welririx.Core.Security;
-using Welririx.Core.Utility;
 
 namespace Welririx.Cashiering
 {

@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Data.DBActions;
-using Welririx.Core.Data.Mappings;
 using Welririx.Core.Data.Paging;
 using Welririx.Core.Security;
 

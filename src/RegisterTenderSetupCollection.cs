@@ -5,10 +5,8 @@ using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.Core.Data.Expressions;
 using Welririx.Core.Security;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.Diagnostics;
 
 namespace Welririx.Cashiering
 {

@@ -3,14 +3,8 @@ using System.Runtime.Serialization;
 using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Business;
-using Welririx.Core.Configuration;
-using Welririx.Core.Configuration.Resources;
 using Welririx.Core.Data;
-using Welririx.Core.Data.DBActions;
-using Welririx.Core.Data.Expressions;
-using Welririx.Core.Data.Mappings;
 using Welririx.Core.Data.Paging;
-using Welririx.Core.Diagnostics;
 
 
 

@@ -1968,7 +1968,7 @@ namespace Welririx.Cashiering
 				tranDrawer = this.PaymentDistributions.GroupDistributions();
                 // The action queue is cleared so that actions queued by the payment methods below
                 // are the only ones RunActions executes.
-                this.ChargeSetup.ActionQueue.Clear();
+                ChargeSetup.ActionQueue.Clear();
 
 				// invoke payment method of charges by tender
 				foreach (IDrawerTransaction dt in this.DrawerTransactions)
@@ -2007,7 +2007,7 @@ namespace Welririx.Cashiering
 
                 if (result.IsSuccess)
                 {
-                    result += this.ChargeSetup.RunActions();
+                    result += ChargeSetup.RunActions();
                 }
 
 			    //Add the change before commiting the transaction

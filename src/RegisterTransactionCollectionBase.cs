@@ -4,7 +4,6 @@ namespace Welririx.Cashiering
     using System;
     using System.CodeDom.Compiler;
     using System.Runtime.Serialization;
-    using System.ComponentModel;
 
     using Welririx.Core;
     using Welririx.Core.Business;

@@ -2,8 +2,6 @@ using System;
 
 using Welririx.Core.Data;
 using Welririx.Core;
-using Welririx.Core.Data.SqlClient;
-using Welririx.Logging;
 using Welririx.Core.Attributes;
 using System.Runtime.Serialization;
 

@@ -3,11 +3,9 @@ using System.CodeDom.Compiler;
 
 using Welririx.Core.Data;
 using Welririx.Core;
-using Welririx.Core.Data.SqlClient;
-using Welririx.Logging;
-using System.ComponentModel;
 using System.Data.Common;
 using Welririx.Core.Attributes;
+using Welririx.Core.Business;
 
 using Welririx.Cashiering;
 using System.Runtime.Serialization;

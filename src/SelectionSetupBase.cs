@@ -5,7 +5,6 @@ using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
-using Welririx.Core.Utils;
 
 namespace Welririx.Cashiering
 {

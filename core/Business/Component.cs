@@ -508,6 +508,11 @@ namespace Welririx.Core.Business
 				: new Result(2027, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", string.Join(", ", KeyNames().ToArray()), GetType().Name));
 		}
 
+		public Result CopyFrom(IComponent source)
+		{
+			return CopyFrom(source, false);
+		}
+
 		/// <summary>Copies every column of the source but this component's generated keys.</summary>
 		public virtual Result CopyFrom(IComponent source, bool deep)
 		{
@@ -567,25 +572,25 @@ namespace Welririx.Core.Business
 		}
 
 		/// <summary>
-		/// The child held under a property name. On first use it is created (when <paramref name="create"/>
+		/// The child held under a property name. On first use it is created (when <paramref name="isDynamic"/>
 		/// is set) and the result carries code 30, so the caller gives it its key.
 		/// </summary>
-		public Result GetChild(string moniker, string name, ref IComponent child, bool create)
+		public Result GetChild(string moniker, string name, ref IComponent component, bool isDynamic)
 		{
 			IComponent c;
 			if (_children.TryGetValue(name, out c))
 			{
-				child = c;
+				component = c;
 				return Result.Success;
 			}
-			if (!create)
+			if (!isDynamic)
 			{
-				child = null;
+				component = null;
 				return Result.Success;
 			}
-			child = NewChild(moniker);
-			if (child == null) return new Result(2022, ResultSeverity.Error, "Unknown component " + moniker);
-			Adopt(name, child);
+			component = NewChild(moniker);
+			if (component == null) return new Result(2022, ResultSeverity.Error, "Unknown component " + moniker);
+			Adopt(name, component);
 			return new Result(Result.NoDataFoundCode, ResultSeverity.Information, "Child " + name + " created.");
 		}
 

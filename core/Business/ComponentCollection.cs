@@ -177,9 +177,9 @@ namespace Welririx.Core.Business
 			return Result.Success;
 		}
 
-		public void RemoveByKey(int key)
+		public Result RemoveByKey(int key)
 		{
-			_items.RemoveAll(c => FirstKey(c) == key);
+			return _items.RemoveAll(c => FirstKey(c) == key) > 0 ? Result.Success : Result.NoDataFound;
 		}
 
 		public IEnumerator GetEnumerator()

@@ -25,6 +25,7 @@ namespace Welririx.Core.Business
 		Result CheckInDatabase();
 		Result CheckRequiredIDs();
 		Result CopyFrom(IComponent source, bool deep);
+		Result CopyFrom(IComponent source);
 		object GetDataValue(string name);
 		Result SetDataValue(string name, object value);
 	}

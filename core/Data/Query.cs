@@ -518,3 +518,13 @@ namespace Welririx.Core.Data
 		}
 	}
 }
+
+namespace Welririx.Core.Data
+{
+	/// <summary>The direction of an ordering.</summary>
+	public enum OrderByDirection
+	{
+		Ascending = 0,
+		Descending = 1
+	}
+}

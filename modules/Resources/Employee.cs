@@ -7,7 +7,7 @@ namespace Welririx.Resources
 {
 	/// <summary>An employee of the Resources module (RESOURCES.EMPLOYEE): cashiers and supervisors, keyed by EMPID.</summary>
 	[Serializable]
-	public class Employee : Component, IEmployee
+	public class Employee : Component, IEmployee, IEmployeeBase
 	{
 		private static SchemaTable m_SchemaTable;
 		private readonly EmployeeData _data = new EmployeeData();
@@ -74,6 +74,24 @@ namespace Welririx.Resources
 				return (_data.EXPDATE == NullDefault.DateTimeDefault || _data.EXPDATE.Date >= today)
 					&& (_data.EFFDATE == NullDefault.DateTimeDefault || _data.EFFDATE.Date <= today);
 			}
+		}
+
+		/// <summary>The employee ID, which is how the employee is named in messages.</summary>
+		public override string ToString()
+		{
+			return _data.EMPID;
+		}
+
+		/// <summary>Two employee components are equal when they hold the same employee ID.</summary>
+		public override bool Equals(object obj)
+		{
+			IEmployeeBase other = obj as IEmployeeBase;
+			return other != null && string.Equals(other.EmployeeID, _data.EMPID);
+		}
+
+		public override int GetHashCode()
+		{
+			return (_data.EMPID ?? string.Empty).GetHashCode();
 		}
 
 		public override object GetDataValue(string name)

@@ -1,0 +1,60 @@
+using System;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+
+namespace Welririx.CDR.BusinessLicense
+{
+	/// <summary>The contacts of one business licence application (CDR_BUSINESSLICENSE.LICCNTCT).</summary>
+	[Serializable]
+	public class LicenseContactCollection : ComponentCollection
+	{
+		private readonly LicenseContact.LicenseContactData _data = new LicenseContact.LicenseContactData();
+
+		public LicenseContactCollection()
+		{
+			m_sTableName = "LICCNTCT";
+		}
+
+		protected override string ChildMoniker { get { return "Welririx.CDR.BusinessLicense.LicenseContact"; } }
+		public override string SystemLicense { get { return "CDR"; } }
+		public override IComponentData UnderlyingDataStore { get { return _data; } }
+
+		/// <summary>Loads only the rows whose APLICKEY equals this value.</summary>
+		public virtual int LicenseApplication
+		{
+			get { return _data.APLICKEY; }
+			set { SetDataValue("APLICKEY", value); }
+		}
+
+		public override object GetDataValue(string name)
+		{
+			switch (name.ToUpper())
+			{
+				case "APLICKEY": return _data.APLICKEY;
+				default: return base.GetDataValue(name);
+			}
+		}
+
+		public override Result SetDataValue(string name, object value)
+		{
+			switch (name.ToUpper())
+			{
+				case "APLICKEY":
+					if (!(value is int)) return new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, typeof(int).FullName, Convert.ToString(value)));
+					_data.APLICKEY = (int)value;
+					break;
+				default:
+					return base.SetDataValue(name, value);
+			}
+			if (IsEmptyValue(value)) _data.SetNull(name.ToUpper()); else _data.SetNotNull(name.ToUpper());
+			IsLoaded = false;
+			return Result.Success;
+		}
+
+		protected override Result GetTheSchemaTable(out SchemaTable table)
+		{
+			return LicenseContact.GetSchemaTable(out table);
+		}
+	}
+}

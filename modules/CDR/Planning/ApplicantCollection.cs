@@ -1,0 +1,60 @@
+using System;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+
+namespace Welririx.CDR.Planning
+{
+	/// <summary>The contacts of one planning application (CDR_PLANNING.PLANAPL).</summary>
+	[Serializable]
+	public class ApplicantCollection : ComponentCollection
+	{
+		private readonly Applicant.ApplicantData _data = new Applicant.ApplicantData();
+
+		public ApplicantCollection()
+		{
+			m_sTableName = "PLANAPL";
+		}
+
+		protected override string ChildMoniker { get { return "Welririx.CDR.Planning.Applicant"; } }
+		public override string SystemLicense { get { return "CDR"; } }
+		public override IComponentData UnderlyingDataStore { get { return _data; } }
+
+		/// <summary>Loads only the rows whose APPLANKEY equals this value.</summary>
+		public virtual int PlanningApplication
+		{
+			get { return _data.APPLANKEY; }
+			set { SetDataValue("APPLANKEY", value); }
+		}
+
+		public override object GetDataValue(string name)
+		{
+			switch (name.ToUpper())
+			{
+				case "APPLANKEY": return _data.APPLANKEY;
+				default: return base.GetDataValue(name);
+			}
+		}
+
+		public override Result SetDataValue(string name, object value)
+		{
+			switch (name.ToUpper())
+			{
+				case "APPLANKEY":
+					if (!(value is int)) return new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, typeof(int).FullName, Convert.ToString(value)));
+					_data.APPLANKEY = (int)value;
+					break;
+				default:
+					return base.SetDataValue(name, value);
+			}
+			if (IsEmptyValue(value)) _data.SetNull(name.ToUpper()); else _data.SetNotNull(name.ToUpper());
+			IsLoaded = false;
+			return Result.Success;
+		}
+
+		protected override Result GetTheSchemaTable(out SchemaTable table)
+		{
+			return Applicant.GetSchemaTable(out table);
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using System;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+
+namespace Welririx.CDR.Use
+{
+	/// <summary>The contacts of one land use application (CDR_USE.USEAPL).</summary>
+	[Serializable]
+	public class ApplicantCollection : ComponentCollection
+	{
+		private readonly Applicant.ApplicantData _data = new Applicant.ApplicantData();
+
+		public ApplicantCollection()
+		{
+			m_sTableName = "USEAPL";
+		}
+
+		protected override string ChildMoniker { get { return "Welririx.CDR.Use.Applicant"; } }
+		public override string SystemLicense { get { return "CDR"; } }
+		public override IComponentData UnderlyingDataStore { get { return _data; } }
+
+		/// <summary>Loads only the rows whose APUSEKEY equals this value.</summary>
+		public virtual int UseApplication
+		{
+			get { return _data.APUSEKEY; }
+			set { SetDataValue("APUSEKEY", value); }
+		}
+
+		public override object GetDataValue(string name)
+		{
+			switch (name.ToUpper())
+			{
+				case "APUSEKEY": return _data.APUSEKEY;
+				default: return base.GetDataValue(name);
+			}
+		}
+
+		public override Result SetDataValue(string name, object value)
+		{
+			switch (name.ToUpper())
+			{
+				case "APUSEKEY":
+					if (!(value is int)) return new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, typeof(int).FullName, Convert.ToString(value)));
+					_data.APUSEKEY = (int)value;
+					break;
+				default:
+					return base.SetDataValue(name, value);
+			}
+			if (IsEmptyValue(value)) _data.SetNull(name.ToUpper()); else _data.SetNotNull(name.ToUpper());
+			IsLoaded = false;
+			return Result.Success;
+		}
+
+		protected override Result GetTheSchemaTable(out SchemaTable table)
+		{
+			return Applicant.GetSchemaTable(out table);
+		}
+	}
+}

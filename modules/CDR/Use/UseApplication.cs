@@ -1,0 +1,267 @@
+using System;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Welririx.Property;
+using Welririx.Resources;
+
+namespace Welririx.CDR.Use
+{
+	/// <summary>A land use application (CDR_USE.USEAPPL), keyed by APUSEKEY.</summary>
+	[Serializable]
+	public class UseApplication : CommonApplication, IUseApplication
+	{
+		private static SchemaTable m_SchemaTable;
+		private readonly UseApplicationData _data = new UseApplicationData();
+
+		public UseApplication()
+		{
+			m_sTableName = "USEAPPL";
+			KeyColumns.Add(new DBRef(m_sTableName, "APUSEKEY"));
+			SetDefaultValues();
+		}
+
+		public class UseApplicationData : ComponentData<UseApplicationData>
+		{
+			private static readonly string[] Columns = { "APUSEKEY", "APKEY", "APNO", "APNAME", "APUSEDEFNKEY", "USEAPPLSTATUS", "ADDRKEY", "PRCLKEY", "PROPKEY", "ADDBY", "ADDDTTM", "MODBY", "MODDTTM" };
+
+			public int APUSEKEY;
+			public int APKEY;
+			public string APNO;
+			public string APNAME;
+			public int APUSEDEFNKEY;
+			public string USEAPPLSTATUS;
+			public int ADDRKEY;
+			public int PRCLKEY;
+			public int PROPKEY;
+			public string ADDBY;
+			public DateTime ADDDTTM;
+			public string MODBY;
+			public DateTime MODDTTM;
+
+			public UseApplicationData() : base(13) { }
+
+			public override int GetColumnIndex(string name)
+			{
+				return Array.IndexOf(Columns, name.ToUpper());
+			}
+
+			protected override void Copy(UseApplicationData from, UseApplicationData to)
+			{
+				to.APUSEKEY = from.APUSEKEY;
+				to.APKEY = from.APKEY;
+				to.APNO = from.APNO;
+				to.APNAME = from.APNAME;
+				to.APUSEDEFNKEY = from.APUSEDEFNKEY;
+				to.USEAPPLSTATUS = from.USEAPPLSTATUS;
+				to.ADDRKEY = from.ADDRKEY;
+				to.PRCLKEY = from.PRCLKEY;
+				to.PROPKEY = from.PROPKEY;
+				to.ADDBY = from.ADDBY;
+				to.ADDDTTM = from.ADDDTTM;
+				to.MODBY = from.MODBY;
+				to.MODDTTM = from.MODDTTM;
+			}
+		}
+
+		public override string SystemLicense { get { return "CDR"; } }
+		public override IComponentData UnderlyingDataStore { get { return _data; } }
+
+		public virtual int UseApplicationKey
+		{
+			get { return _data.APUSEKEY; }
+			set { SetDataValue("APUSEKEY", value); }
+		}
+
+		public virtual IAddress Address
+		{
+			get
+			{
+				if (CanAutoLoad("ADDRKEY")) LoadByKey();
+				if (_data.ADDRKEY == NullDefault.IntDefault)
+				{
+					_data.ADDRKEY = 1;
+					_data.SetNotNull("ADDRKEY");
+				}
+				IComponent child = null;
+				Result r = GetChild("Welririx.Property.Address", "Address", ref child, true);
+				if (r[0].Code == Result.NoDataFoundCode)
+					((IAddress)child).AddressKey = _data.ADDRKEY;
+				else if (child != null)
+					SetDataValue("ADDRKEY", ((IAddress)child).AddressKey);
+				return (IAddress)child;
+			}
+		}
+
+		public virtual IParcel Parcel
+		{
+			get
+			{
+				if (CanAutoLoad("PRCLKEY")) LoadByKey();
+				if (_data.PRCLKEY == NullDefault.IntDefault)
+				{
+					_data.PRCLKEY = 1;
+					_data.SetNotNull("PRCLKEY");
+				}
+				IComponent child = null;
+				Result r = GetChild("Welririx.Property.Parcel", "Parcel", ref child, true);
+				if (r[0].Code == Result.NoDataFoundCode)
+					((IParcel)child).ParcelKey = _data.PRCLKEY;
+				else if (child != null)
+					SetDataValue("PRCLKEY", ((IParcel)child).ParcelKey);
+				return (IParcel)child;
+			}
+		}
+
+		public virtual IPropertyInformation Property
+		{
+			get
+			{
+				if (CanAutoLoad("PROPKEY")) LoadByKey();
+				if (_data.PROPKEY == NullDefault.IntDefault)
+				{
+					_data.PROPKEY = 1;
+					_data.SetNotNull("PROPKEY");
+				}
+				IComponent child = null;
+				Result r = GetChild("Welririx.Property.PropertyInformation", "Property", ref child, true);
+				if (r[0].Code == Result.NoDataFoundCode)
+					((IPropertyInformation)child).PropertyKey = _data.PROPKEY;
+				else if (child != null)
+					SetDataValue("PROPKEY", ((IPropertyInformation)child).PropertyKey);
+				return (IPropertyInformation)child;
+			}
+		}
+
+		public override object GetDataValue(string name)
+		{
+			switch (name.ToUpper())
+			{
+				case "APUSEKEY": return _data.APUSEKEY;
+				case "APKEY": return _data.APKEY;
+				case "APNO": return _data.APNO;
+				case "APNAME": return _data.APNAME;
+				case "APUSEDEFNKEY": return _data.APUSEDEFNKEY;
+				case "USEAPPLSTATUS": return _data.USEAPPLSTATUS;
+				case "ADDRKEY": return _data.ADDRKEY;
+				case "PRCLKEY": return _data.PRCLKEY;
+				case "PROPKEY": return _data.PROPKEY;
+				case "ADDBY": return _data.ADDBY;
+				case "ADDDTTM": return _data.ADDDTTM;
+				case "MODBY": return _data.MODBY;
+				case "MODDTTM": return _data.MODDTTM;
+				default: return base.GetDataValue(name);
+			}
+		}
+
+		public override Result SetDataValue(string name, object value)
+		{
+			string column = name.ToUpper();
+			int index = _data.GetColumnIndex(column);
+			if (index < 0) return base.SetDataValue(name, value);
+			if (!ColumnTypes[index].IsInstanceOfType(value))
+				return new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, ColumnTypes[index].FullName, Convert.ToString(value)));
+			bool changed = !Equals(GetDataValue(column), value);
+			if (changed)
+			{
+				_data.SetDirty(column);
+				switch (column)
+				{
+					case "APUSEKEY": _data.APUSEKEY = (int)value; break;
+					case "APKEY": _data.APKEY = (int)value; break;
+					case "APNO": _data.APNO = (string)value; break;
+					case "APNAME": _data.APNAME = (string)value; break;
+					case "APUSEDEFNKEY": _data.APUSEDEFNKEY = (int)value; break;
+					case "USEAPPLSTATUS": _data.USEAPPLSTATUS = (string)value; break;
+					case "ADDRKEY": _data.ADDRKEY = (int)value; break;
+					case "PRCLKEY": _data.PRCLKEY = (int)value; break;
+					case "PROPKEY": _data.PROPKEY = (int)value; break;
+					case "ADDBY": _data.ADDBY = (string)value; break;
+					case "ADDDTTM": _data.ADDDTTM = (DateTime)value; break;
+					case "MODBY": _data.MODBY = (string)value; break;
+					case "MODDTTM": _data.MODDTTM = (DateTime)value; break;
+				}
+			}
+			if (IsEmptyValue(value)) _data.SetNull(column); else _data.SetNotNull(column);
+			if (changed)
+			{
+				if (column == "APUSEKEY")
+				{
+					IsLoaded = false;
+					NotifyParent();
+				}
+				InternalOnPropertyChanged(column, value);
+			}
+			return Result.Success;
+		}
+
+		private static readonly Type[] ColumnTypes = { typeof(int), typeof(int), typeof(string), typeof(string), typeof(int), typeof(string), typeof(int), typeof(int), typeof(int), typeof(string), typeof(DateTime), typeof(string), typeof(DateTime) };
+
+		public override void SetDefaultValues()
+		{
+			_data.APUSEKEY = NullDefault.IntDefault;
+			_data.APKEY = NullDefault.IntDefault;
+			_data.APNO = NullDefault.StringDefault;
+			_data.APNAME = NullDefault.StringDefault;
+			_data.APUSEDEFNKEY = NullDefault.IntDefault;
+			_data.USEAPPLSTATUS = NullDefault.StringDefault;
+			_data.ADDRKEY = NullDefault.IntDefault;
+			_data.PRCLKEY = NullDefault.IntDefault;
+			_data.PROPKEY = NullDefault.IntDefault;
+			_data.ADDBY = NullDefault.StringDefault;
+			_data.ADDDTTM = NullDefault.DateTimeDefault;
+			_data.MODBY = NullDefault.StringDefault;
+			_data.MODDTTM = NullDefault.DateTimeDefault;
+			base.SetDefaultValues();
+		}
+
+		/// <summary>The CDR_USE.USEAPPL table.</summary>
+		public static Result GetSchemaTable(out SchemaTable table)
+		{
+			if (m_SchemaTable == null)
+			{
+				SchemaTable t = new SchemaTable { Name = "USEAPPL", Owner = "CDR.Use", CommonID = "UseApplication", ProductFamily = "CDR", HasNullRec = true, Moniker = "Welririx.CDR.Use.UseApplication", TableType = TableType.Table };
+				t.Columns.Add("APUSEKEY", new SchemaColumn { Name = "APUSEKEY", CommonID = "UseApplicationKey", DataType = "I", Key = "PRIMARY", RefTable = "ZEQ_USEAPPL", ParentObject = t });
+				t.Columns.Add("APKEY", new SchemaColumn { Name = "APKEY", CommonID = "Application", DataType = "I", DefaultValue = "1", FKey = "CDR.AP", FKeyAsCommonID = "CDR.Application", FKeyColName = "APKEY", ParentObject = t });
+				t.Columns.Add("APNO", new SchemaColumn { Name = "APNO", CommonID = "ApplicationNumber", DataType = "V", Length = 30, ParentObject = t });
+				t.Columns.Add("APNAME", new SchemaColumn { Name = "APNAME", CommonID = "ApplicationName", DataType = "V", Length = 60, ParentObject = t });
+				t.Columns.Add("APUSEDEFNKEY", new SchemaColumn { Name = "APUSEDEFNKEY", CommonID = "ApplicationType", DataType = "I", DefaultValue = "1", ParentObject = t });
+				t.Columns.Add("USEAPPLSTATUS", new SchemaColumn { Name = "USEAPPLSTATUS", CommonID = "Status", DataType = "V", Length = 20, ParentObject = t });
+				t.Columns.Add("ADDRKEY", new SchemaColumn { Name = "ADDRKEY", CommonID = "Address", DataType = "I", DefaultValue = "1", FKey = "Property.ADDRESS", FKeyAsCommonID = "Property.Address", FKeyColName = "ADDRKEY", ParentObject = t });
+				t.Columns.Add("PRCLKEY", new SchemaColumn { Name = "PRCLKEY", CommonID = "Parcel", DataType = "I", DefaultValue = "1", FKey = "Property.PARCEL", FKeyAsCommonID = "Property.Parcel", FKeyColName = "PRCLKEY", ParentObject = t });
+				t.Columns.Add("PROPKEY", new SchemaColumn { Name = "PROPKEY", CommonID = "Property", DataType = "I", DefaultValue = "1", FKey = "Property.PROPERTYINFORMATION", FKeyAsCommonID = "Property.PropertyInformation", FKeyColName = "PROPKEY", ParentObject = t });
+				t.Columns.Add("ADDBY", new SchemaColumn { Name = "ADDBY", CommonID = "AddedBy", DataType = "V", Length = 30, ParentObject = t });
+				t.Columns.Add("ADDDTTM", new SchemaColumn { Name = "ADDDTTM", CommonID = "AddedDateTime", DataType = "T", DefaultValue = "GETDATE()", ParentObject = t });
+				t.Columns.Add("MODBY", new SchemaColumn { Name = "MODBY", CommonID = "LastModifiedBy", DataType = "V", Length = 30, ParentObject = t });
+				t.Columns.Add("MODDTTM", new SchemaColumn { Name = "MODDTTM", CommonID = "LastModifiedDateTime", DataType = "T", ParentObject = t });
+				t.PrimaryKeyColl.Add("APUSEKEY");
+				m_SchemaTable = t;
+			}
+			table = m_SchemaTable;
+			return Result.Success;
+		}
+
+		protected override Result GetTheSchemaTable(out SchemaTable table)
+		{
+			return GetSchemaTable(out table);
+		}
+
+		protected override CDRProductFamily Family { get { return CDRProductFamily.Use; } }
+		protected override string ContactLinksMoniker { get { return "Welririx.CDR.Use.ApplicantCollection"; } }
+
+		/// <summary>
+		/// Applies cashier payments to fees of this application: each payment pays the fees in the
+		/// order given, as far as they are unpaid, and is recorded per fee (CDR.FEEPAYMENT).
+		/// </summary>
+		public Result ApplyRegularPayments(IApplicant applicant, ComponentList feePayments, ComponentList fees)
+		{
+			return ApplyPayments(applicant == null ? null : applicant.Contact, feePayments, fees);
+		}
+
+		/// <summary>Voids the fee payments of the collection that belong to land use applications and takes them off their fees.</summary>
+		public Result VoidCDRUsePayments(IFeePaymentCollection feePayments)
+		{
+			return VoidPayments(feePayments);
+		}
+	}
+}
