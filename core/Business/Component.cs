@@ -176,7 +176,7 @@ namespace Welririx.Core.Business
 		/// <summary>Tells the component that holds this one as a child that its key changed.</summary>
 		public void NotifyParent()
 		{
-			if (_parent == null || _parentProperty == null || _parent._suppressAutoLoad > 0) return;
+			if (_parent == null || _parentProperty == null || _suppressAutoLoad > 0 || _parent._suppressAutoLoad > 0) return;
 			PropertyInfo p = _parent.GetType().GetProperty(_parentProperty, BindingFlags.Public | BindingFlags.Instance);
 			if (p != null && p.CanRead && p.GetIndexParameters().Length == 0) p.GetValue(_parent, null);
 		}
