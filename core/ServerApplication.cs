@@ -138,6 +138,8 @@ namespace Welririx.Core
 					t = a.GetType(name, false, true);
 					if (t != null) break;
 				}
+				// A moniker that names its assembly ("Class, Assembly") loads that assembly from the program's folder.
+				if (t == null && name.Contains(",")) t = Type.GetType(name, false, true);
 				Types[name] = t;
 				return t;
 			}

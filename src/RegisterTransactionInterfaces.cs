@@ -130,7 +130,7 @@ namespace Welririx.Cashiering
 	public interface IPaymentServerTransactionBase : IComponent
 	{
 		int PaymentServerTransactionKey { get; set; }
-		string AuthorizationCode { get; }
+		string AuthorizationCode { get; set; }
 		string IsCardSwiped { set; }
 		IMerchantAccount MerchantAccount { set; }
 		string ResponseMessage { set; }
@@ -213,6 +213,7 @@ namespace Welririx.Cashiering
 
 	public interface ISOAProxy
 	{
+		object CallWebService(string webServiceAsmxUrl, string serviceName, string methodName, object[] args);
 	}
 
 	#endregion

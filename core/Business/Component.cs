@@ -380,7 +380,7 @@ namespace Welririx.Core.Business
 				UnderlyingDataStore.ClearDirty();
 				_loaded = true;
 				_loadTried = true;
-				return Result.Success;
+				return ProcessCollectionsRecursively ? AddChildCollections() : Result.Success;
 			}
 			catch (Exception ex)
 			{
@@ -390,6 +390,30 @@ namespace Welririx.Core.Business
 			{
 				ComponentStatus = ComponentProcessStatus.Idle;
 			}
+		}
+
+		/// <summary>
+		/// Adds the components held in this component's child collections, each linked to this
+		/// record through its parent linkage to this table (ProcessCollectionsRecursively).
+		/// </summary>
+		private Result AddChildCollections()
+		{
+			Result r = Result.Success;
+			foreach (IComponent child in new List<IComponent>(_children.Values))
+			{
+				ComponentCollection col = child as ComponentCollection;
+				if (col == null) continue;
+				foreach (IComponent item in col.Items)
+				{
+					Component c = item as Component;
+					if (c != null)
+						foreach (DBParentLinkage link in c.ParentLinkages)
+							if (string.Equals(link.ParentTable, m_sTableName, StringComparison.OrdinalIgnoreCase))
+								c.SetDataValue(link.ChildColumn, GetDataValue(link.ParentColumn));
+					r = r.Add(item.Add());
+				}
+			}
+			return r;
 		}
 
 		protected virtual Result UpdateInternal()

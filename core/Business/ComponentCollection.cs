@@ -121,6 +121,12 @@ namespace Welririx.Core.Business
 			get { EnsureLoaded(); return _items.Count; }
 		}
 
+		/// <summary>The components held now, without loading.</summary>
+		internal IComponent[] Items
+		{
+			get { return _items.ToArray(); }
+		}
+
 		public IComponent this[int index]
 		{
 			get { EnsureLoaded(); return _items[index]; }
