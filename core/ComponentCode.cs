@@ -67,6 +67,12 @@ namespace Welririx.Core
 			}
 		}
 
+		/// <summary>A code table record needs its code.</summary>
+		protected override Result CheckAllRequired()
+		{
+			return CheckRequiredIDs();
+		}
+
 		/// <summary>The label shown for a property.</summary>
 		public string PropertyLabelOverride(string property)
 		{

@@ -1214,3 +1214,9 @@ CREATE TABLE cashiering.draweradjustmentreason (
     expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
 );
 INSERT INTO cashiering.draweradjustmentreason (code) VALUES (' ');
+
+-- setup seed
+-- a charge type is offered once per selection button (SelectionChargeBase: CHARGETYPE and SELECTIONKEY are UNIQUE)
+ALTER TABLE cashiering.selectioncharge ADD UNIQUE (chargetype, selectionkey);
+-- the null record of the selection tree is nobody's child, so it is no button of the top level
+UPDATE cashiering.selectionsetup SET parentkey = NULL WHERE selectionkey = 1;

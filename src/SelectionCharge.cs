@@ -41,7 +41,7 @@ namespace Welririx.Cashiering
                     if (res.IsSuccess)
                         res = CommitTransaction("D_1020_6595");
                     else
-                        res = RollBackTransaction("D_1020_6595");
+                        res += RollBackTransaction("D_1020_6595");
 
                 }
             }

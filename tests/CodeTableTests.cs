@@ -98,6 +98,13 @@ namespace Welririx.Cashiering.Tests
 			read.CashieringDetailTypeKey = second.CashieringDetailTypeKey;
 			Assert.False(read.IsEffective);
 			Assert.True(second.Delete().IsSuccess);
+
+			first.PagePath = "receipt2.aspx";
+			Assert.True(first.Update().IsSuccess);
+			CashieringDetailTypeCollection found = Server.New<CashieringDetailTypeCollection>("Welririx.Cashiering.CashieringDetailTypeCollection");
+			found.CashieringDetailTypeKey = first.CashieringDetailTypeKey;
+			Assert.True(found.Load().IsSuccess);
+			Assert.Equal("receipt2.aspx", found.Cast<CashieringDetailType>().Single().PagePath);
 		}
 
 		[Fact]
