@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Welririx.Core;
-using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Xunit;
 
@@ -104,7 +103,7 @@ namespace Welririx.Cashiering.Tests
 
 			SelectionSetupCollection level = Server.New<SelectionSetupCollection>("Welririx.Cashiering.SelectionSetupCollection");
 			Assert.True(level.LoadChildren(child.SelectionKey).IsSuccess);
-			Assert.Equal(leaf.SelectionKey, ((ISelectionSetup)level.Cast<ISelectionSetup>().Single()).SelectionKey);
+			Assert.Equal(leaf.SelectionKey, level.Cast<ISelectionSetup>().Single().SelectionKey);
 
 			Assert.True(level.LoadParents().IsSuccess);
 			Assert.Equal(child.SelectionKey, level.Cast<ISelectionSetup>().Single().SelectionKey);
@@ -179,13 +178,21 @@ namespace Welririx.Cashiering.Tests
 			twice.SelectionSetup = button;
 			Assert.False(twice.Add().IsSuccess);
 
+			SelectionSetup other = NewSelection(1, Button(), "Other fees");
+			link.SelectionSetup = other;
+			Assert.True(link.Update().IsSuccess);
+			ISelectionChargeCollection moved = ServerApplication.NewComponent<ISelectionChargeCollection>();
+			moved.SelectionSetup = other.SelectionKey;
+			Assert.True(moved.Load().IsSuccess);
+			Assert.Equal(charge.ChargeType, moved.Cast<ISelectionCharge>().Single().ChargeSetup.ChargeType);
+
 #pragma warning disable 618
 			Assert.True(link.DeleteSelectionCharge().IsSuccess);
 			Assert.False(link.DeleteSelectionCharge().IsSuccess);
 #pragma warning restore 618
 			ISelectionChargeCollection none = ServerApplication.NewComponent<ISelectionChargeCollection>();
-			none.SelectionSetup = button.SelectionKey;
-			Assert.Empty(none.Cast<ISelectionCharge>());
+			none.SelectionSetup = other.SelectionKey;
+			Assert.True(none.Load().IsNoDataFound);
 		}
 
 		[Fact]
