@@ -1214,3 +1214,22 @@ CREATE TABLE cashiering.draweradjustmentreason (
     expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
 );
 INSERT INTO cashiering.draweradjustmentreason (code) VALUES (' ');
+
+-- drawer-transactions seed
+-- A merchant account has no null record (MerchantAccountBase: HasNullRec = false): the null tender setup,
+-- which new tender setups start from, names none.
+ALTER TABLE cashiering.registertendersetup ALTER COLUMN merchantaccountkey DROP DEFAULT;
+UPDATE cashiering.registertendersetup SET merchantaccountkey = NULL WHERE registertendersetupkey = 1;
+-- The access classification that a new register group's access group is made under and cloned from
+-- (RegisterGroupSetup.CreateAccessGroup: "Cashiering/Register Groups" and ".../Clone").
+INSERT INTO core.accessgroup (grpkey, grpname, parentkey, display)
+    SELECT nextval('core.zeq_accessgroup'), 'Cashiering', NULL, 'Y'
+    WHERE NOT EXISTS (SELECT 1 FROM core.accessgroup WHERE grpname = 'Cashiering' AND coalesce(parentkey, 0) = 0);
+INSERT INTO core.accessgroup (grpkey, grpname, parentkey, display)
+    SELECT nextval('core.zeq_accessgroup'), 'Register Groups', p.grpkey, 'Y' FROM core.accessgroup p
+    WHERE p.grpname = 'Cashiering' AND coalesce(p.parentkey, 0) = 0
+      AND NOT EXISTS (SELECT 1 FROM core.accessgroup WHERE grpname = 'Register Groups' AND parentkey = p.grpkey);
+INSERT INTO core.accessgroup (grpkey, grpname, parentkey, display)
+    SELECT nextval('core.zeq_accessgroup'), 'Clone', p.grpkey, 'Y' FROM core.accessgroup p JOIN core.accessgroup c ON c.grpkey = p.parentkey
+    WHERE p.grpname = 'Register Groups' AND c.grpname = 'Cashiering' AND coalesce(c.parentkey, 0) = 0
+      AND NOT EXISTS (SELECT 1 FROM core.accessgroup WHERE grpname = 'Clone' AND parentkey = p.grpkey);

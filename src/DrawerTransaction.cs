@@ -859,9 +859,24 @@ namespace Welririx.Cashiering
 			return oResult;
 		}
 
+		/// <summary>
+		/// Closes a card authorization that AuthorizeDrawerTransaction left pending (the gateway never
+		/// answered): the payment server record is marked failed and the payment is offset by a void row,
+		/// as a declined one is. Anything else is left as it is.
+		/// </summary>
 		public Result CleanUpPendingTransaction()
 		{
-			return Welririx.Core.Result.Success;
+			Result oResult = Result.Success;
+			if (HasAuthorizedPayment() && PaymentServerTransaction.TransactionStatus == TransactionStatus.Pending && !IsVoided)
+			{
+				oResult += BeginTransaction("CleanUpPendingTransaction");
+				PaymentServerTransaction.TransactionStatus = TransactionStatus.Failed;
+				oResult += PaymentServerTransaction.Update();
+				if (oResult.IsSuccess)
+					oResult += CreateReversalTransaction();
+				oResult += oResult.IsSuccess ? CommitTransaction("CleanUpPendingTransaction") : RollBackTransaction("CleanUpPendingTransaction");
+			}
+			return oResult;
 		}
 		public decimal GetTransactionAmountForAccount(Welririx.Billing.IAccount account)
 		{
