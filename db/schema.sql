@@ -1214,3 +1214,30 @@ CREATE TABLE cashiering.draweradjustmentreason (
     expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
 );
 INSERT INTO cashiering.draweradjustmentreason (code) VALUES (' ');
+
+-- registers seed
+-- the null merchant account that every register tender setup points at until an account is chosen
+INSERT INTO cashiering.merchantaccount (merchantaccountkey) VALUES (1) ON CONFLICT DO NOTHING;
+-- the access groups the register-group code builds its paths from: Cashiering > Register Groups > Clone,
+-- whose rights each new register group copies (Clone > Cash Register with its items "Log In" and
+-- "Suspend and Resume"); each group has its own access item, held in its parent group; ADMIN holds them all
+DO $$
+DECLARE
+    parent integer := 0;
+    item integer;
+    name text;
+BEGIN
+    FOREACH name IN ARRAY ARRAY['Cashiering', 'Register Groups', 'Clone', 'Cash Register'] LOOP
+        item := nextval('core.zeq_accessitems');
+        INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES (item, name, parent);
+        INSERT INTO core.useraccess (empid, accessid) VALUES ('ADMIN', item);
+        INSERT INTO core.accessgroup (grpkey, grpname, parentkey, accessid, display)
+            VALUES (nextval('core.zeq_accessgroup'), name, parent, item, 'Y');
+        parent := currval('core.zeq_accessgroup');
+    END LOOP;
+    FOREACH name IN ARRAY ARRAY['Log In', 'Suspend and Resume'] LOOP
+        item := nextval('core.zeq_accessitems');
+        INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES (item, name, parent);
+        INSERT INTO core.useraccess (empid, accessid) VALUES ('ADMIN', item);
+    END LOOP;
+END $$;

@@ -31,10 +31,9 @@ namespace Welririx.Cashiering
         public Result GetViewableGroupsForUser(IAccessUser oUser, out IRegisterGroupSetupCollection RegGroups)
 		{
 			Result oResult = Result.Success;
-			// The new collection is never loaded before the loop, so the loop sees only what it
-			// holds at creation.
 			RegGroups = ServerApplication.NewComponent("Welririx.Cashiering.RegisterGroupSetupCollection", UserInfo) as IRegisterGroupSetupCollection;
 			DBOperativeCollection oOpCollection = new DBOperativeCollection();
+			RegGroups.Load();
 
 			//loop through whole collection to check if user access level is enough to view them
 			foreach (IRegisterGroupSetup eachRegGroup in RegGroups)

@@ -19,7 +19,17 @@ namespace Welririx.Cashiering
 	public enum POSHardwaretype
 	{
 		/// <summary>No device kind stored (the column is null or 0).</summary>
-		__NULL__ = 0
+		__NULL__ = 0,
+		/// <summary>The cash drawer that opens on a transaction.</summary>
+		CashDrawer = 1,
+		/// <summary>The printer of receipts, endorsements and signature slips.</summary>
+		PosPrinter = 2,
+		/// <summary>The bar-code scanner whose reads the scanner formula turns into a look-up.</summary>
+		Scanner = 3,
+		/// <summary>The magnetic stripe reader of cards.</summary>
+		Msr = 4,
+		/// <summary>The check reader (MICR line).</summary>
+		Micr = 5
 	}
 
 	/// <summary>

@@ -344,6 +344,18 @@ namespace Welririx.Core.Business
 		protected virtual Result CheckAllRequired() { return Result.Success; }
 		protected virtual Result CheckChildrenInDatabase() { return Result.Success; }
 
+		/// <summary>The checks before a save; while they run IsValidating is set, so an empty optional link gives no child to check.</summary>
+		private Result Validate()
+		{
+			IsValidating = true;
+			try
+			{
+				Result r = CheckAllRequired();
+				return r.IsSuccess ? r.Add(CheckChildrenInDatabase()) : r;
+			}
+			finally { IsValidating = false; }
+		}
+
 		protected virtual Result AddInternal()
 		{
 			SchemaTable t = Schema;
@@ -351,8 +363,7 @@ namespace Welririx.Core.Business
 			ComponentStatus = ComponentProcessStatus.New;
 			try
 			{
-				Result r = CheckAllRequired();
-				if (r.IsSuccess) r = r.Add(CheckChildrenInDatabase());
+				Result r = Validate();
 				if (!r.IsSuccess) return r;
 				CDBProvider db = Provider();
 				foreach (SchemaColumn c in t.ColumnList)
@@ -400,8 +411,7 @@ namespace Welririx.Core.Business
 			ComponentStatus = ComponentProcessStatus.Updating;
 			try
 			{
-				Result r = CheckAllRequired();
-				if (r.IsSuccess) r = r.Add(CheckChildrenInDatabase());
+				Result r = Validate();
 				if (!r.IsSuccess) return r;
 				if (!KeysSet()) return new Result(2027, ResultSeverity.Error, LoadLocalString("Component_ErrorRequired", string.Join(", ", KeyNames().ToArray()), GetType().Name));
 				Stamp(t, false);
