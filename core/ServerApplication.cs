@@ -78,14 +78,21 @@ namespace Welririx.Core
 				throw new UnauthorizedAccessException("No employee " + employeeId);
 			}
 			UserInfo user = new UserInfo(employeeId, provider);
+			lock (SignedIn) SignedIn.Add(user);
 			CurrentUser = user;
 			return user;
 		}
 
-		/// <summary>Ends a user's session; the current user falls back to none.</summary>
+		private static readonly List<IAccessUser> SignedIn = new List<IAccessUser>();
+
+		/// <summary>Ends a user's session; the current user falls back to the one signed in before, or none.</summary>
 		public static void SignOut(IAccessUser user)
 		{
-			if (user == CurrentUser) CurrentUser = null;
+			lock (SignedIn)
+			{
+				SignedIn.Remove(user);
+				if (user == CurrentUser) CurrentUser = SignedIn.Count == 0 ? null : SignedIn[SignedIn.Count - 1];
+			}
 			IDisposable d = user as IDisposable;
 			if (d != null) d.Dispose();
 		}

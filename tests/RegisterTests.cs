@@ -10,9 +10,16 @@ using Xunit;
 namespace Welririx.Cashiering.Tests
 {
 	/// <summary>The register jobs R1–R9: registers, register groups and their access groups, hardware, tenders, log.</summary>
-	public class RegisterTests
+	public class RegisterTests : IDisposable
 	{
 		private const string Groups = "Cashiering/Register Groups/";
+		private readonly System.Collections.Generic.List<IAccessUser> _cashiers = new System.Collections.Generic.List<IAccessUser>();
+
+		/// <summary>Signs the cashiers of the test out, so ADMIN is the current user again.</summary>
+		public void Dispose()
+		{
+			foreach (IAccessUser cashier in _cashiers) ServerApplication.SignOut(cashier);
+		}
 
 		private static RegisterGroupSetup NewGroup()
 		{
@@ -56,15 +63,15 @@ namespace Welririx.Cashiering.Tests
 			return drawer;
 		}
 
-		/// <summary>A new employee without any access right, signed in; ADMIN is the current user again afterwards.</summary>
-		private static IAccessUser SignInCashier()
+		/// <summary>A new employee without any access right, signed in until the test ends.</summary>
+		private IAccessUser SignInCashier()
 		{
 			Employee cashier = Server.New<Employee>("Welririx.Resources.Employee");
 			cashier.EmployeeID = Server.Code("E");
 			cashier.Name = "Cashier";
 			Assert.True(cashier.Add().IsSuccess);
 			IAccessUser user = ServerApplication.SignIn(cashier.EmployeeID);
-			ServerApplication.SignIn("ADMIN");
+			_cashiers.Add(user);
 			return user;
 		}
 
