@@ -1226,16 +1226,30 @@ UPDATE cashiering.selectionsetup SET parentkey = NULL WHERE selectionkey = 1;
 -- which new tender setups start from, names none.
 ALTER TABLE cashiering.registertendersetup ALTER COLUMN merchantaccountkey DROP DEFAULT;
 UPDATE cashiering.registertendersetup SET merchantaccountkey = NULL WHERE registertendersetupkey = 1;
--- The access classification that a new register group's access group is made under and cloned from
--- (RegisterGroupSetup.CreateAccessGroup: "Cashiering/Register Groups" and ".../Clone").
-INSERT INTO core.accessgroup (grpkey, grpname, parentkey, display)
-    SELECT nextval('core.zeq_accessgroup'), 'Cashiering', NULL, 'Y'
-    WHERE NOT EXISTS (SELECT 1 FROM core.accessgroup WHERE grpname = 'Cashiering' AND coalesce(parentkey, 0) = 0);
-INSERT INTO core.accessgroup (grpkey, grpname, parentkey, display)
-    SELECT nextval('core.zeq_accessgroup'), 'Register Groups', p.grpkey, 'Y' FROM core.accessgroup p
-    WHERE p.grpname = 'Cashiering' AND coalesce(p.parentkey, 0) = 0
-      AND NOT EXISTS (SELECT 1 FROM core.accessgroup WHERE grpname = 'Register Groups' AND parentkey = p.grpkey);
-INSERT INTO core.accessgroup (grpkey, grpname, parentkey, display)
-    SELECT nextval('core.zeq_accessgroup'), 'Clone', p.grpkey, 'Y' FROM core.accessgroup p JOIN core.accessgroup c ON c.grpkey = p.parentkey
-    WHERE p.grpname = 'Register Groups' AND c.grpname = 'Cashiering' AND coalesce(c.parentkey, 0) = 0
-      AND NOT EXISTS (SELECT 1 FROM core.accessgroup WHERE grpname = 'Clone' AND parentkey = p.grpkey);
+
+-- registers seed
+-- the null merchant account that every register tender setup points at until an account is chosen
+INSERT INTO cashiering.merchantaccount (merchantaccountkey) VALUES (1) ON CONFLICT DO NOTHING;
+-- the access groups the register-group code builds its paths from: Cashiering > Register Groups > Clone,
+-- whose rights each new register group copies (Clone > Cash Register with its items "Log In" and
+-- "Suspend and Resume"); each group has its own access item, held in its parent group; ADMIN holds them all
+DO $$
+DECLARE
+    parent integer := 0;
+    item integer;
+    name text;
+BEGIN
+    FOREACH name IN ARRAY ARRAY['Cashiering', 'Register Groups', 'Clone', 'Cash Register'] LOOP
+        item := nextval('core.zeq_accessitems');
+        INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES (item, name, parent);
+        INSERT INTO core.useraccess (empid, accessid) VALUES ('ADMIN', item);
+        INSERT INTO core.accessgroup (grpkey, grpname, parentkey, accessid, display)
+            VALUES (nextval('core.zeq_accessgroup'), name, parent, item, 'Y');
+        parent := currval('core.zeq_accessgroup');
+    END LOOP;
+    FOREACH name IN ARRAY ARRAY['Log In', 'Suspend and Resume'] LOOP
+        item := nextval('core.zeq_accessitems');
+        INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES (item, name, parent);
+        INSERT INTO core.useraccess (empid, accessid) VALUES ('ADMIN', item);
+    END LOOP;
+END $$;
