@@ -1221,12 +1221,6 @@ ALTER TABLE cashiering.selectioncharge ADD UNIQUE (chargetype, selectionkey);
 -- the null record of the selection tree is nobody's child, so it is no button of the top level
 UPDATE cashiering.selectionsetup SET parentkey = NULL WHERE selectionkey = 1;
 
--- drawer-transactions seed
--- A merchant account has no null record (MerchantAccountBase: HasNullRec = false): the null tender setup,
--- which new tender setups start from, names none.
-ALTER TABLE cashiering.registertendersetup ALTER COLUMN merchantaccountkey DROP DEFAULT;
-UPDATE cashiering.registertendersetup SET merchantaccountkey = NULL WHERE registertendersetupkey = 1;
-
 -- registers seed
 -- the null merchant account that every register tender setup points at until an account is chosen
 INSERT INTO cashiering.merchantaccount (merchantaccountkey) VALUES (1) ON CONFLICT DO NOTHING;
