@@ -56,11 +56,10 @@ namespace Welririx.Core
 			_type = enumType;
 		}
 
-		/// <summary>The character a value is stored as (boxed); with asString, that character as a string.</summary>
-		public object GetUnderlyingValue(object enumValue, bool asString)
+		/// <summary>The character a value is stored as, boxed: the callers unbox it with (char).</summary>
+		public object GetUnderlyingValue(object enumValue, bool asStored)
 		{
-			char c = (char)Convert.ToInt32(Enum.ToObject(_type, enumValue));
-			return asString ? (object)c.ToString() : c;
+			return (char)Convert.ToInt32(Enum.ToObject(_type, enumValue));
 		}
 	}
 }

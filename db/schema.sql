@@ -1214,3 +1214,43 @@ CREATE TABLE cashiering.draweradjustmentreason (
     expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
 );
 INSERT INTO cashiering.draweradjustmentreason (code) VALUES (' ');
+
+-- drawers seed
+-- the register tender setups point at merchant account 1 until one is chosen
+INSERT INTO cashiering.merchantaccount (merchantaccountkey) VALUES (1) ON CONFLICT DO NOTHING;
+-- the access groups that register groups are made under (Cashiering/Register Groups, and Clone whose
+-- rights each new register group copies: its own right and Cash Register/Log In), found by name or made
+CREATE FUNCTION pg_temp.access_group(parent integer, name text) RETURNS integer AS $$
+DECLARE k integer; a integer;
+BEGIN
+    SELECT grpkey INTO k FROM core.accessgroup WHERE coalesce(parentkey, 0) = parent AND grpname = name ORDER BY grpkey LIMIT 1;
+    IF k IS NULL THEN
+        a := nextval('core.zeq_accessitems');
+        INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES (a, name, nullif(parent, 0));
+        k := nextval('core.zeq_accessgroup');
+        INSERT INTO core.accessgroup (grpkey, grpname, parentkey, accessid, display) VALUES (k, name, nullif(parent, 0), a, 'Y');
+    END IF;
+    RETURN k;
+END $$ LANGUAGE plpgsql;
+DO $$
+DECLARE cashiering integer; clone integer; register integer;
+BEGIN
+    cashiering := pg_temp.access_group(0, 'Cashiering');
+    clone := pg_temp.access_group(pg_temp.access_group(cashiering, 'Register Groups'), 'Clone');
+    register := pg_temp.access_group(clone, 'Cash Register');
+    IF NOT EXISTS (SELECT 1 FROM core.accessitems WHERE grpkey = register AND accessname = 'Log In') THEN
+        INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES (nextval('core.zeq_accessitems'), 'Log In', register);
+    END IF;
+    INSERT INTO core.useraccess (empid, accessid)
+        SELECT 'ADMIN', accessid FROM core.accessgroup WHERE grpkey = clone
+        UNION SELECT 'ADMIN', accessid FROM core.accessitems WHERE grpkey = register AND accessname = 'Log In'
+        ON CONFLICT DO NOTHING;
+    -- the drawer action rights (AccessItemIds), granted to ADMIN
+    INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES
+        (101, 'Count Cash Drawer In', cashiering), (102, 'Count Cash Drawer Out', cashiering),
+        (103, 'Count Cash Drawer Out Supervisor', cashiering), (104, 'Log In Cash Drawer', cashiering),
+        (105, 'Log Out Cash Drawer Supervisor', cashiering)
+        ON CONFLICT DO NOTHING;
+    INSERT INTO core.useraccess (empid, accessid) SELECT 'ADMIN', accessid FROM core.accessitems WHERE accessid BETWEEN 101 AND 105
+        ON CONFLICT DO NOTHING;
+END $$;

@@ -319,7 +319,9 @@ namespace Welririx.Cashiering
 		/// <exception cref="ResultException">On any application exception.</exception>
 		public decimal GetTransactionTotal(DBOperativeCollection drawerTransactionWheres)
 		{			
-			return DrawerTransactions.GetTransactionAggregate(FunctionType.Sum, drawerTransactionWheres);
+			DBOperativeCollection wheres = GetBaseAggregateWhereOps();
+			wheres.Add(drawerTransactionWheres);
+			return DrawerTransactions.GetTransactionAggregate(FunctionType.Sum, wheres);
 		}
 		#region Transaction Search Methods
 		/// <summary>
@@ -858,7 +860,11 @@ namespace Welririx.Cashiering
 				+ " AND REGKEY IN ({0})"
 				+ " ORDER BY DRWRKEY";
 			
-			DBParameterCollection dbParams = null;
+			// The window is the whole day of the search date.
+			DateTime searchDate = Convert.ToDateTime(sSearchDate).Date;
+			DBParameterCollection dbParams = new DBParameterCollection();
+			dbParams.Add(new DBParameter("@StartDate", searchDate));
+			dbParams.Add(new DBParameter("@StopDate", searchDate.AddDays(1).AddSeconds(-1)));
 			ds = null;
 
 			System.Collections.Generic.List<string> safeRegisterKeys = new System.Collections.Generic.List<string>();
@@ -1306,8 +1312,9 @@ namespace Welririx.Cashiering
 			result+=RefreshState();
 			result+=this.CurrentState.LogOut(this.UserInfo.Employee.IsSupervisor, DateTime.Now);
 			// The state transition runs first. The register log is closed and the status is forced
-			// to Inactivate afterward, whatever the state returned.
-			result+=LogUserOutofRegisterLog();
+			// to Inactivate afterward, once the state allowed the log-out.
+			if(result.IsSuccess)
+				result+=LogUserOutofRegisterLog();
 
 			return result;
 		}
@@ -1404,10 +1411,11 @@ namespace Welririx.Cashiering
 			// only calls Update.
 			if (this.UserInfo.Employee.IsSupervisor)//we have to verify if the user who counted the drawer is supervisor or not
 			{
-				// One adjustment is attempted per tender value of the enum. The same
+				// One adjustment is attempted per tender the drawer counts (the enum's aliases
+				// and non-drawer tenders would repeat or end the loop). The same
 				// drawerTransaction object is reused and re-stamped on each pass, so the values
 				// set in earlier passes carry over unless they are overwritten.
-				foreach(CashDrawerTender drawerTender in Enum.GetValues(typeof(CashDrawerTender)))
+				foreach(CashDrawerTender drawerTender in new CashDrawerTender[] { CashDrawerTender.Cash, CashDrawerTender.Check, CashDrawerTender.Miscellaneous, CashDrawerTender.DebitCard, CashDrawerTender.CreditCard, CashDrawerTender.Escrow })
 				{
 					// The result is reset for every tender, so a failure on one tender does not
 					// stop later tenders from being adjusted. Only the last tender's outcome, plus
@@ -1535,6 +1543,8 @@ namespace Welririx.Cashiering
 
 						if(bAdjustmentDone)
 						{
+							// A zero number makes each Add insert a row of its own.
+							drawerTransaction.TransactionNumber = 0;
 							drawerTransaction.TransactionAmount=decAdjustmentAmt;
 							drawerTransaction.Tender = drawerTender;
 							drawerTransaction.TransactionDateTime = DateTime.Now;

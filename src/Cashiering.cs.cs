@@ -482,8 +482,7 @@ namespace Welririx.Cashiering{
             _CashDrawer = cashDrawer;
             _CashDrawer.DrawerStatus = _StateStatus = CashDrawerStatus.Initialized;
             _inUse = false;
-            // CountIn is not offered here, even though this state overrides CountIn.
-            SetAvailableActions(cashDrawer, new List<CashDrawerAction>(new CashDrawerAction[] { CashDrawerAction.CountOut, CashDrawerAction.Close }));
+            SetAvailableActions(cashDrawer, new List<CashDrawerAction>(new CashDrawerAction[] { CashDrawerAction.CountIn, CashDrawerAction.Close }));
         }
         /// <summary>
         /// Provides functionality to transition the drawer to another state using the counted in amount

@@ -71,10 +71,13 @@ namespace Welririx.Core.AccessControl
 			return false;
 		}
 
-		/// <summary>True where the access right is granted to this employee and not expired.</summary>
+		/// <summary>
+		/// True where the access right is granted to this employee and not expired. The blank access
+		/// item (1, the null record) guards nothing, so every user holds it.
+		/// </summary>
 		public bool HasAccess(int accessId)
 		{
-			return AccessRights.HasAccess(_provider, UserID, accessId);
+			return accessId == 1 || AccessRights.HasAccess(_provider, UserID, accessId);
 		}
 
 		/// <summary>True where the right that a path of access groups (and item) names is granted.</summary>

@@ -71,7 +71,8 @@ namespace Welririx.Core.Data
 
 		internal override string ToSql(QueryBuilder q)
 		{
-			return "(" + Join(q, "AND") + ")";
+			string inner = Join(q, "AND");
+			return inner.Length == 0 ? "" : "(" + inner + ")";
 		}
 
 		/// <summary>The items joined: plain ones by the default joiner, nests by their own outer joiner.</summary>
