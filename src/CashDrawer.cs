@@ -1046,7 +1046,7 @@ namespace Welririx.Cashiering
 
 			// The reversal reason must exist before the batch is added, so that the batch is saved
 			// with the CshR code attached.
-			result += SetBatchReversalCode();
+			result += SetBatchReversalCode(newPaymentBatch);
 
 			result+=newPaymentBatch.Add();			
 
@@ -1673,7 +1673,7 @@ namespace Welririx.Cashiering
 		/// </summary>
 		/// <returns>Success if the action succeeded.  A Result otherwise.</returns>
 		/// <exception cref="ResultException">On any application exception.</exception>
-		private Result SetBatchReversalCode()
+		private Result SetBatchReversalCode(IPaymentBatch paymentBatch)
 		{
 			Result result =  Result.Success;
 
@@ -1691,7 +1691,7 @@ namespace Welririx.Cashiering
 				result += reversalCode.Add();
 			}
 
-			this.UtilityPaymentBatch.ReversalReasonCode = reversalCode;
+			paymentBatch.ReversalReasonCode = reversalCode;
 
 			return result;
 		}

@@ -130,15 +130,15 @@ namespace Welririx.Cashiering
         /// <param name="whereOperatives"></param>
         protected void AddPendingVoidedClause(DBOperativeCollection whereOperatives)
         {
-            // Status must be P, V, S or null (with no joined register row), or the register
-            // transaction number is 1; the group is ORed internally and ANDed onto the outer
-            // clause.
+            // Status must not be P, V or S (or is null, with no joined register row), or the
+            // register transaction number is 1; the group is ORed internally and ANDed onto the
+            // outer clause.
             var pendingStatuses = new DBOperativeCollection();
             var pendingValues = new List<string> { "P", "V", "S" };
 
             pendingStatuses.Add(new IDOperativeByCommonID("Cashiering",
                 "DrawerTransaction.RegisterTransaction.Status",
-                ComparisonOperator.InOrNull, pendingValues));
+                ComparisonOperator.NotInOrNull, pendingValues));
 
             pendingStatuses.Add(new IDOperativeByCommonID("Cashiering",
                 "DrawerTransaction.RegisterTransaction.RegisterTransactionNumber",

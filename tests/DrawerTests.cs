@@ -58,10 +58,11 @@ namespace Welririx.Cashiering.Tests
 			return drawer;
 		}
 
-		internal static void Post(ICashDrawer drawer, CashDrawerTender tender, decimal amount, CashDrawerTranType type = CashDrawerTranType.Payment)
+		internal static void Post(ICashDrawer drawer, CashDrawerTender tender, decimal amount, CashDrawerTranType type = CashDrawerTranType.Payment, IRegisterTransaction sale = null)
 		{
 			DrawerTransaction t = Server.New<DrawerTransaction>("Welririx.Cashiering.DrawerTransaction");
 			t.CashDrawer = drawer;
+			if (sale != null) t.RegisterTransaction = sale;
 			t.Tender = tender;
 			t.TransactionType = type;
 			t.TransactionAmount = amount;
@@ -186,7 +187,8 @@ namespace Welririx.Cashiering.Tests
 		public void BalancesAddCashInPaymentsAdjustmentsAndDepositsPerTender()
 		{
 			CashDrawer drawer = NewDrawer(null, 50m);
-			Post(drawer, CashDrawerTender.Cash, 20m);
+			Post(drawer, CashDrawerTender.Cash, 25m);
+			Post(drawer, CashDrawerTender.Cash, -5m, CashDrawerTranType.CHANGE);
 			Post(drawer, CashDrawerTender.Cash, -30m, CashDrawerTranType.Deposit);
 			Post(drawer, CashDrawerTender.CreditCard, 12.5m);
 			Post(drawer, CashDrawerTender.Miscellaneous, -2m, CashDrawerTranType.Adjust);
@@ -199,7 +201,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(-2m, read.MiscBalance);
 			Assert.Equal(30m, read.DepositBalance);
 			Assert.Equal(-2m, read.AdjustmentBalance);
-			Assert.Equal(4, ((CashDrawerBalances)read.Balances).Count);
+			Assert.Equal(5, ((CashDrawerBalances)read.Balances).Count);
 			Assert.Equal(50.5m, read.TotalBalance);
 			Assert.Equal(0.5m, read.GetTransactionTotal(new DBOperativeCollection()));
 			DBOperativeCollection credit = new DBOperativeCollection();
@@ -212,7 +214,28 @@ namespace Welririx.Cashiering.Tests
 			read.CashLimitAmt = 0m;
 			Assert.False(read.IsOverCashAmount);
 		}
-			// D5
+			// D4
+		[Fact]
+		public void BalancesCountCompletedSalesButNotSuspendedOrIncompleteOnes()
+		{
+			CashDrawer drawer = NewDrawer(null, 0m);
+			decimal amount = 10m;
+			foreach (CashRegTranStatus status in new[] { CashRegTranStatus.COMPLETE, CashRegTranStatus.SUSPENDED, CashRegTranStatus.INCOMPLETE })
+			{
+				RegisterTransaction sale = Server.New<RegisterTransaction>("Welririx.Cashiering.RegisterTransaction");
+				sale.CashDrawer = drawer;
+				sale.CashRegister = drawer.CashRegister;
+				sale.Cashier = Server.User.Employee;
+				sale.TransactionType = CashRegTranType.PAYMENT;
+				sale.Status = status;
+				Assert.True(sale.Add().IsSuccess);
+				Post(drawer, CashDrawerTender.Cash, amount, CashDrawerTranType.Payment, sale);
+				amount *= 2;
+			}
+			Assert.Equal(10m, Reload(drawer.CashDrawerKey).CashBalance);
+		}
+
+		// D5
 		[Fact]
 		public void DrawersAreFoundByCashierStatusAndRegister()
 		{
@@ -244,6 +267,172 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(fresh.LoadActiveCashDrawers(out all).IsSuccess);
 			Assert.Contains(all.Cast<ICashDrawer>(), d => d.CashDrawerKey == active.CashDrawerKey);
 			Assert.Contains(all.Cast<ICashDrawer>(), d => d.CashDrawerKey == fresh.CashDrawerKey);
+		}
+			private static ICashieringSetup Setup()
+		{
+			ICashieringSetup setup = Server.New<ICashieringSetup>("Welririx.Cashiering.CashieringSetup");
+			setup.CashieringSetupKey = 1000;
+			Assert.True(setup.LoadByKey().IsSuccess);
+			return setup;
+		}
+
+		private static int[] Keys(ICashDrawerCollection drawers)
+		{
+			return drawers.Cast<ICashDrawer>().Select(d => d.CashDrawerKey).ToArray();
+		}
+
+		// D6
+		[Fact]
+		public void DrawerListsFollowStatusAndTimeWindow()
+		{
+			CashRegister register = NewRegister();
+			CashDrawer active = NewActiveDrawer(register);
+			CashDrawer fresh = NewDrawer(register);
+			CashDrawer tomorrow = Server.New<CashDrawer>("Welririx.Cashiering.CashDrawer");
+			tomorrow.CashRegister = register;
+			tomorrow.Cashier = Server.User.Employee;
+			tomorrow.StartDateTime = DateTime.Today.AddDays(1).AddHours(8);
+			Assert.True(tomorrow.Add().IsSuccess);
+
+			CashDrawerCollection drawers = Server.New<CashDrawerCollection>("Welririx.Cashiering.CashDrawerCollection");
+			Assert.True(drawers.LoadDrawers(Setup(), Server.User, new object[] { CashDrawerStatus.Initialized }).IsSuccess);
+			Assert.Contains(fresh.CashDrawerKey, Keys(drawers));
+			Assert.Contains(tomorrow.CashDrawerKey, Keys(drawers));
+			Assert.DoesNotContain(active.CashDrawerKey, Keys(drawers));
+
+			Assert.True(drawers.LoadActiveDrawers(Setup(), Server.User, new object[] { CashDrawerStatus.Initialized, CashDrawerStatus.Activated }).IsSuccess);
+			Assert.Contains(fresh.CashDrawerKey, Keys(drawers));
+			Assert.Contains(active.CashDrawerKey, Keys(drawers));
+			Assert.DoesNotContain(tomorrow.CashDrawerKey, Keys(drawers));
+
+			Assert.True(drawers.LoadDrawersToMonitor(string.Empty, new[] { CashDrawerStatus.Activated }).IsSuccess);
+			Assert.Contains(active.CashDrawerKey, Keys(drawers));
+			Assert.DoesNotContain(fresh.CashDrawerKey, Keys(drawers));
+		}
+
+		private static DrawerGeneration NewTemplate(CashRegister register)
+		{
+			DrawerGeneration template = Server.New<DrawerGeneration>("Welririx.Cashiering.DrawerGeneration");
+			template.Cashier = Server.User.Employee;
+			template.CashRegister = register;
+			template.DefaultRegisterGroup = register.RegisterGroupSetupKey;
+			template.CashInAmount = 75m;
+			template.DrawerStatus = CashDrawerStatus.Initialized;
+			template.StartTime = DateTime.Today.AddHours(8);
+			template.StopTime = DateTime.Today.AddHours(17);
+			Result r = template.Add();
+			Assert.True(r.IsSuccess, r.Message);
+			return template;
+		}
+
+		// D7, D1
+		[Fact]
+		public void TemplatesAreMaintainedAndGenerateADrawerForADay()
+		{
+			CashRegister register = NewRegister();
+			DrawerGeneration template = NewTemplate(register);
+			Assert.True(template.DrawerGenerationKey >= 1000);
+			template.CashInAmount = 80m;
+			Assert.True(template.Update().IsSuccess);
+
+			DrawerGenerationCollection templates = Server.New<DrawerGenerationCollection>("Welririx.Cashiering.DrawerGenerationCollection");
+			Assert.True(templates.LoadDrawerGenerationsForUser().IsSuccess);
+			Assert.Contains(templates.Cast<IDrawerGeneration>(), t => ((DrawerGeneration)t).DrawerGenerationKey == template.DrawerGenerationKey);
+			DataSet ds;
+			Assert.True(template.SearchDrawerGeneration(Server.User.GetProvider(), out ds).IsSuccess);
+			Assert.Equal(register.RegisterID, ds.Tables[0].Select("DrawerGenerationKey = " + template.DrawerGenerationKey)[0]["RegisterID"]);
+
+			ICashieringSetup setup = Setup();
+			DateTime day = DateTime.Today.AddDays(3);
+			Result r = templates.GenerateDrawer(ref setup, template.DrawerGenerationKey, day);
+			Assert.True(r.IsSuccess, r.Message);
+			CashDrawerCollection drawers = Server.New<CashDrawerCollection>("Welririx.Cashiering.CashDrawerCollection");
+			drawers.CashRegister = register.CashRegisterKey;
+			Assert.True(drawers.Load().IsSuccess);
+			CashDrawer made = drawers.Cast<CashDrawer>().Single();
+			Assert.Equal(80m, made.CashInAmount);
+			Assert.Equal(day.AddHours(8), made.StartDateTime);
+			Assert.Equal(day.AddHours(17), made.StopDateTime);
+			Assert.Equal(CashDrawerStatus.Initialized, made.DrawerStatus);
+			Assert.Equal(register.RegisterGroupSetupKey.RegisterGroupSetupKey, made.DefaultRegisterGroup.RegisterGroupSetupKey);
+
+			Assert.Equal(21L, templates.GenerateDrawer(ref setup, template.DrawerGenerationKey, day)[0].Code);
+			Assert.True(template.Delete().IsSuccess);
+		}
+
+		// D7
+		[Fact]
+		public void TemplateWithoutDefaultRegisterGroupGeneratesNothing()
+		{
+			CashRegister register = NewRegister();
+			DrawerGeneration template = NewTemplate(register);
+			template.DefaultRegisterGroup.RegisterGroupSetupKey = 1;
+			Assert.True(template.Update().IsSuccess);
+			DrawerGenerationCollection templates = Server.New<DrawerGenerationCollection>("Welririx.Cashiering.DrawerGenerationCollection");
+			Assert.True(templates.LoadDrawerGenerationsForUser().IsSuccess);
+			ICashieringSetup setup = Setup();
+			Result r = templates.GenerateDrawer(ref setup, template.DrawerGenerationKey, DateTime.Today);
+			Assert.Contains(r, item => item.Code == 326382602908613L && item.Message == "The drawer template names no default register group.");
+		}
+
+		// D8
+		[Fact]
+		public void BatchGroupsAreKeptAndGiveDrawersBillingBatches()
+		{
+			PayBatchSource source = Server.New<PayBatchSource>("Welririx.Billing.PayBatchSource");
+			source.Code = Server.Code("S");
+			Assert.True(source.Add().IsSuccess);
+			DrawerBatchGroup group = Server.New<DrawerBatchGroup>("Welririx.Cashiering.DrawerBatchGroup");
+			group.Code = Server.Code("B");
+			group.BatchSource = source;
+			group.IsCombinedBatch = true;
+			Assert.True(group.Add().IsSuccess);
+			group.Description = "Front counter";
+			Assert.True(group.Update().IsSuccess);
+			Assert.Equal(2030L, group.Delete()[0].Code);
+			Assert.True(group.ExpireBatchGroup().IsSuccess);
+
+			DrawerBatchGroup read = Server.New<DrawerBatchGroup>("Welririx.Cashiering.DrawerBatchGroup");
+			read.Code = group.Code;
+			Assert.Equal("Front counter", read.Description);
+			Assert.True(read.IsCombinedBatch);
+
+			CashDrawer drawer = NewActiveDrawer();
+			IPaymentBatch batch;
+			Result r = drawer.GenerateBillingPaymentBatch(read, out batch);
+			Assert.True(r.IsSuccess, r.Message);
+			PaymentBatch saved = Server.New<PaymentBatch>("Welririx.Billing.PaymentBatch");
+			saved.BatchKey = batch.BatchKey;
+			Assert.True(saved.LoadByKey().IsSuccess);
+			Assert.Equal(group.Code, saved.DrawerBatchGroup.Code);
+			Assert.Equal(source.Code, saved.Source.Code);
+			Assert.Equal("CshR", saved.ReversalReasonCode.Code);
+			Assert.Equal(PaymentBatchStatus.Open, saved.BatchStatus);
+
+			drawer.UtilityPaymentBatch = batch;
+			Assert.True(drawer.Update().IsSuccess);
+			IPaymentBatch reused;
+			Assert.True(NewDrawer().GetExistingBatchForGroup(read, out reused).IsSuccess);
+			Assert.Equal(batch.BatchKey, reused.BatchKey);
+		}
+
+		// D8, D1
+		[Fact]
+		public void BatchGroupPathsNeedTheBillingLicence()
+		{
+			DrawerBatchGroup group = Server.New<DrawerBatchGroup>("Welririx.Cashiering.DrawerBatchGroup");
+			group.Code = Server.Code("B");
+			Assert.True(group.Add().IsSuccess);
+			CashDrawer drawer = Server.New<CashDrawer>("Welririx.Cashiering.CashDrawer");
+			drawer.CashRegister = NewRegister();
+			drawer.Cashier = Server.User.Employee;
+			DrawerGenerationCollection generator = Server.New<DrawerGenerationCollection>("Welririx.Cashiering.DrawerGenerationCollection");
+			Assert.True(generator.GenerateDrawer(group, drawer, DateTime.Today.AddHours(9), DateTime.Today.AddHours(18)).IsSuccess);
+			CashDrawer read = Reload(drawer.CashDrawerKey);
+			Assert.Equal(DateTime.Today.AddHours(18), read.StopDateTime);
+			Assert.True(read.UtilityPaymentBatch.IsNullRec);
+			read.BatchGroup = group;
+			Assert.Equal(3440012L, read.SwapExistingBatchGroup()[0].Code);
 		}
 	}
 }

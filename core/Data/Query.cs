@@ -20,7 +20,8 @@ namespace Welririx.Core.Data
 		BeginsWith = 7,
 		In = 8,
 		InOrNull = 9,
-		IsNull = 10, NullValued = IsNull
+		IsNull = 10, NullValued = IsNull,
+		NotInOrNull = 11
 	}
 
 	/// <summary>
@@ -133,7 +134,9 @@ namespace Welririx.Core.Data
 					return col + " IS NULL";
 				case ComparisonOperator.In:
 				case ComparisonOperator.InOrNull:
+				case ComparisonOperator.NotInOrNull:
 					string any = col + " = ANY(" + q.Parameter(QueryBuilder.ArrayFor(v as IEnumerable, column)) + ")";
+					if (Operator.Value == ComparisonOperator.NotInOrNull) any = "NOT " + any;
 					return Operator.Value == ComparisonOperator.In ? any : "(" + any + " OR " + col + " IS NULL)";
 				case ComparisonOperator.BeginsWith:
 					return col + " LIKE " + q.Parameter(Convert.ToString(v) + "%");
