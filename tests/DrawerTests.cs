@@ -105,8 +105,8 @@ namespace Welririx.Cashiering.Tests
 			CashDrawer drawer = Server.New<CashDrawer>("Welririx.Cashiering.CashDrawer");
 			drawer.CashRegister.CashRegisterKey = 987654;
 			drawer.Cashier = Server.User.Employee;
-			Assert.False(drawer.Add().IsSuccess);
-			Assert.True(NewDrawer().CashDrawerKey > 1);
+			Assert.Equal(326384133258511L, drawer.Add()[0].Code);
+			Assert.False(drawer.IsLoaded);
 		}
 
 		// D2
@@ -332,6 +332,10 @@ namespace Welririx.Cashiering.Tests
 			CashRegister register = NewRegister();
 			DrawerGeneration template = NewTemplate(register);
 			Assert.True(template.DrawerGenerationKey >= 1000);
+			Welririx.Resources.BudgetNumber shortage = Server.New<Welririx.Resources.BudgetNumber>("Welririx.Resources.BudgetNumber");
+			shortage.Code = Server.Code("SHORT-");
+			Assert.True(shortage.Add().IsSuccess);
+			template.ShortageBudgetNumber = shortage;
 			template.CashInAmount = 80m;
 			Assert.True(template.Update().IsSuccess);
 
@@ -355,6 +359,8 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(day.AddHours(17), made.StopDateTime);
 			Assert.Equal(CashDrawerStatus.Initialized, made.DrawerStatus);
 			Assert.Equal(register.RegisterGroupSetupKey.RegisterGroupSetupKey, made.DefaultRegisterGroup.RegisterGroupSetupKey);
+			Assert.Equal(shortage.BudgetNumberKey, made.ShortageBudgetNumber.BudgetNumberKey);
+			Assert.True(made.OverageBudgetNumber.IsNullRec);
 
 			Assert.Equal(21L, templates.GenerateDrawer(ref setup, template.DrawerGenerationKey, day)[0].Code);
 			Assert.True(template.Delete().IsSuccess);
