@@ -1247,3 +1247,13 @@ BEGIN
         INSERT INTO core.useraccess (empid, accessid) VALUES ('ADMIN', item);
     END LOOP;
 END $$;
+
+-- drawers seed
+-- the drawer action rights (AccessItemIds), held in the Cashiering group and granted to ADMIN
+INSERT INTO core.accessitems (accessid, accessname, grpkey)
+    SELECT v.id, v.name, g.grpkey
+    FROM (VALUES (101, 'Count Cash Drawer In'), (102, 'Count Cash Drawer Out'), (103, 'Count Cash Drawer Out Supervisor'),
+                 (104, 'Log In Cash Drawer'), (105, 'Log Out Cash Drawer Supervisor')) AS v (id, name),
+         core.accessgroup g
+    WHERE g.grpname = 'Cashiering' AND coalesce(g.parentkey, 0) = 0;
+INSERT INTO core.useraccess (empid, accessid) SELECT 'ADMIN', accessid FROM core.accessitems WHERE accessid BETWEEN 101 AND 105;
