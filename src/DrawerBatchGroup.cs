@@ -77,15 +77,15 @@ namespace Welririx.Cashiering
         }
 
 		/// <summary>
-		/// Expires the batch group; currently always succeeds.
+		/// Expires the batch group: it is in force until yesterday.
 		/// </summary>
 		/// <returns>Result object with success or failure result entries.</returns>
 		public Result ExpireBatchGroup()
 		{
 			Result oResult = Welririx.Core.Result.Success;
 
-
-
+			ExpireDate = ServerApplication.GetDateNow().Date.AddDays(-1);
+			oResult = Update();
 			return oResult;
 		}
 		#endregion

@@ -396,12 +396,12 @@ namespace Welririx.Cashiering.Tests
 			group.Description = "Front counter";
 			Assert.True(group.Update().IsSuccess);
 			Assert.Equal(2030L, group.Delete()[0].Code);
-			Assert.True(group.ExpireBatchGroup().IsSuccess);
 
 			DrawerBatchGroup read = Server.New<DrawerBatchGroup>("Welririx.Cashiering.DrawerBatchGroup");
 			read.Code = group.Code;
 			Assert.Equal("Front counter", read.Description);
 			Assert.True(read.IsCombinedBatch);
+			Assert.True(read.IsEffective);
 
 			CashDrawer drawer = NewActiveDrawer();
 			IPaymentBatch batch;
@@ -420,6 +420,11 @@ namespace Welririx.Cashiering.Tests
 			IPaymentBatch reused;
 			Assert.True(NewDrawer().GetExistingBatchForGroup(read, out reused).IsSuccess);
 			Assert.Equal(batch.BatchKey, reused.BatchKey);
+
+			Assert.True(group.ExpireBatchGroup().IsSuccess);
+			DrawerBatchGroup expired = Server.New<DrawerBatchGroup>("Welririx.Cashiering.DrawerBatchGroup");
+			expired.Code = group.Code;
+			Assert.False(expired.IsEffective);
 		}
 
 		// D8, D1
