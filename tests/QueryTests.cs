@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Welririx.Core;
@@ -111,6 +112,52 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(AddVoidReason(first).IsSuccess);
 			Assert.True(outer.CommitTransaction("Outer").IsSuccess);
 			Assert.True(Exists(first));
+		}
+
+		private static List<int> DrawerKeys(DBOperativeCollection wheres)
+		{
+			CashDrawerCollection drawers = Server.New<CashDrawerCollection>("Welririx.Cashiering.CashDrawerCollection");
+			Assert.True(drawers.Load(wheres).IsSuccess);
+			return drawers.Cast<CashDrawer>().Select(d => d.CashDrawerKey).ToList();
+		}
+
+		[Fact]
+		public void PathsOfForeignKeysBecomeJoins()
+		{
+			CashRegister first = DrawerTests.NewRegister(), second = DrawerTests.NewRegister();
+			CashDrawer a = DrawerTests.NewDrawer(first), b = DrawerTests.NewDrawer(first), c = DrawerTests.NewDrawer(second);
+			int group = first.RegisterGroupSetupKey.RegisterGroupSetupKey;
+
+			DBOperativeCollection byKey = new DBOperativeCollection();
+			byKey.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.CashRegister.RegisterGroupSetupKey.RegisterGroupSetupKey", ComparisonOperator.Equal, group));
+			Assert.Equal(new[] { a.CashDrawerKey, b.CashDrawerKey }, DrawerKeys(byKey));
+
+			DBOperativeCollection byName = new DBOperativeCollection();
+			byName.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.CashRegister.RegisterGroupSetupKey.RegisterGroup", ComparisonOperator.Equal, second.RegisterGroupSetupKey.RegisterGroup));
+			Assert.Equal(new[] { c.CashDrawerKey }, DrawerKeys(byName));
+
+			DBOperativeCollection notFirst = new DBOperativeCollection();
+			notFirst.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.CashRegister.RegisterID", ComparisonOperator.In, new List<string> { first.RegisterID, second.RegisterID }));
+			notFirst.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.CashRegister.RegisterGroupSetupKey.RegisterGroup", ComparisonOperator.NotEqual, first.RegisterGroupSetupKey.RegisterGroup));
+			Assert.Equal(new[] { c.CashDrawerKey }, DrawerKeys(notFirst));
+		}
+
+		[Fact]
+		public void ChildrenAreMadeOnFirstUseAndLoadedByTheirKey()
+		{
+			CashRegister register = DrawerTests.NewRegister();
+			CashDrawer drawer = DrawerTests.NewDrawer(register);
+
+			CashDrawer read = Server.New<CashDrawer>("Welririx.Cashiering.CashDrawer");
+			read.CashDrawerKey = drawer.CashDrawerKey;
+			Assert.Same(read.CashRegister, read.CashRegister);
+			Assert.Equal(register.RegisterID, read.CashRegister.RegisterID);
+			Assert.Equal(register.RegisterGroupSetupKey.RegisterGroup, read.CashRegister.RegisterGroupSetupKey.RegisterGroup);
+
+			CashRegister other = DrawerTests.NewRegister();
+			read.CashRegister = other;
+			Assert.True(read.Update().IsSuccess);
+			Assert.Equal(other.RegisterID, DrawerTests.Reload(drawer.CashDrawerKey).CashRegister.RegisterID);
 		}
 	}
 }
