@@ -1214,3 +1214,69 @@ CREATE TABLE cashiering.draweradjustmentreason (
     expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
 );
 INSERT INTO cashiering.draweradjustmentreason (code) VALUES (' ');
+
+-- charges seed
+-- The charge search rights (Charge.SearchInternalCharges: 36168 utility billing, 36171-36177 the seven
+-- CDR families) and the CDR fee-payment paths it asks with HaveAccRight, for application type GENERAL
+-- and status OPEN of every family; all granted to ADMIN. cdr_grant_path makes each group of a path (with
+-- its own access item) and the last name an item of the group before it.
+INSERT INTO core.accessgroup (grpkey, grpname, parentkey, accessid, display) VALUES (36160, 'Cashiering Charge Search', 0, 36160, 'Y')
+    ON CONFLICT DO NOTHING;
+INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES
+    (36160, 'Cashiering Charge Search', 0),
+    (36168, 'Search Utility Billing Charges', 36160), (36169, 'Search Cashier Charges', 36160),
+    (36170, 'Search All Licenses', 36160), (36171, 'Search Building Fees', 36160),
+    (36172, 'Search Business License Fees', 36160), (36173, 'Search Case Fees', 36160),
+    (36174, 'Search Planning Fees', 36160), (36175, 'Search Project Fees', 36160),
+    (36176, 'Search Trade License Fees', 36160), (36177, 'Search Use Fees', 36160)
+    ON CONFLICT DO NOTHING;
+INSERT INTO core.useraccess (empid, accessid) SELECT 'ADMIN', accessid FROM core.accessitems WHERE accessid BETWEEN 36160 AND 36177
+    ON CONFLICT DO NOTHING;
+CREATE FUNCTION pg_temp.cdr_grant_path(path text) RETURNS void AS $$
+DECLARE
+    names text[] := string_to_array(path, '/');
+    parent integer := 0;
+    grp integer;
+    item integer;
+BEGIN
+    FOR i IN 1 .. array_length(names, 1) - 1 LOOP
+        SELECT grpkey INTO grp FROM core.accessgroup WHERE coalesce(parentkey, 0) = parent AND grpname = names[i];
+        IF grp IS NULL THEN
+            item := nextval('core.zeq_accessitems');
+            INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES (item, names[i], parent);
+            grp := nextval('core.zeq_accessgroup');
+            INSERT INTO core.accessgroup (grpkey, grpname, parentkey, accessid, display) VALUES (grp, names[i], parent, item, 'Y');
+        END IF;
+        parent := grp;
+        grp := NULL;
+    END LOOP;
+    item := nextval('core.zeq_accessitems');
+    INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES (item, names[array_length(names, 1)], parent);
+    INSERT INTO core.useraccess (empid, accessid) VALUES ('ADMIN', item);
+END $$ LANGUAGE plpgsql;
+SELECT pg_temp.cdr_grant_path(p) FROM unnest(ARRAY[
+    'CDR/Building/Application Types/GENERAL/Application/View Application/View Fees/Pay Fees',
+    'CDR/Building/Status Codes/Application/View Application/View Fees/Pay Fees/Status/OPEN',
+    'CDR/Business License/Application Types/GENERAL/License/View License/View Fees/Pay Fees',
+    'CDR/Business License/Status Codes/License/View License/View Fees/Pay Fees/Status/OPEN',
+    'CDR/Code Enforcement/Case Types/GENERAL/Case/View Case/View Fees/Pay Fee',
+    'CDR/Code Enforcement/Status Codes/Case/View Case/View Fees/Pay Fee/Status/OPEN',
+    'CDR/Planning/Application Types/GENERAL/Application/View Application/View Fees/Pay Fees',
+    'CDR/Planning/Status Codes/Application/View Application/View Fees/Pay Fees/Status/OPEN',
+    'CDR/Project/Application Types/GENERAL/Application/View Application/View Fees/Pay Fees',
+    'CDR/Project/Status Codes/Application/View Application/View Fees/Pay Fees/Status/OPEN',
+    'CDR/Trade License/License Types/GENERAL/License/View License/View Fees/Pay Fee',
+    'CDR/Trade License/Status Codes/License/View License/View Fees/Pay Fee/Status/OPEN',
+    'CDR/Use/Application Types/GENERAL/Application/View Application/View Fees/Pay Fees',
+    'CDR/Use/Status Codes/Application/View Application/View Fees/Pay Fees/Status/OPEN'
+]) AS p;
+-- the charge setups of the back-office charge types the code names (CDR fees by family, escrow top-ups)
+INSERT INTO cashiering.chargegroup (code, descript) VALUES ('BACKOFFICE', 'Back-office charges') ON CONFLICT DO NOTHING;
+INSERT INTO cashiering.chargesetup (chargetype, chgdesc, chargegroup, tenderallowed, chgamt) VALUES
+    ('CDR.Building', 'Building fee', 'BACKOFFICE', 63, 0), ('CDR.License', 'Business license fee', 'BACKOFFICE', 63, 0),
+    ('CDR.Case', 'Code enforcement fee', 'BACKOFFICE', 63, 0), ('CDR.Planning', 'Planning fee', 'BACKOFFICE', 63, 0),
+    ('CDR.Project', 'Project fee', 'BACKOFFICE', 63, 0), ('CDR.Trade', 'Trade license fee', 'BACKOFFICE', 63, 0),
+    ('CDR.Use', 'Use fee', 'BACKOFFICE', 63, 0), ('EscrowAccount', 'Escrow deposit', 'BACKOFFICE', 15, 0)
+    ON CONFLICT DO NOTHING;
+-- the shared tax rate of the cashiering setup record, for taxable charge setups without a rate of their own
+UPDATE cashiering.cashieringsetup SET taxrate = 0.06 WHERE cashsukey = 1000 AND taxrate IS NULL;

@@ -35,7 +35,7 @@ namespace Welririx.Cashiering {
                     result = base.CommitTransaction("ExpireChargeSetup");
                 }
                 else {
-                    result = base.RollBackTransaction("ExpireChargeSetup");
+                    result += base.RollBackTransaction("ExpireChargeSetup");
                 }
             }
             return result;

@@ -241,11 +241,24 @@ namespace Welririx.Core.Business
 
 		#region Loading
 
-		/// <summary>True when a value read or written now should first load the record by its key.</summary>
+		/// <summary>
+		/// True when a value read or written now should first load the record by its key: never over
+		/// values set since the component was made or loaded (a key given last does not load over them).
+		/// </summary>
 		public virtual bool CanAutoLoad(string column)
 		{
 			return _suppressAutoLoad == 0 && !_loaded && !_loadTried && ComponentStatus == ComponentProcessStatus.Idle
-				&& UserInfo != null && KeysSet();
+				&& UserInfo != null && KeysSet() && !HoldsSetValues();
+		}
+
+		private bool HoldsSetValues()
+		{
+			SchemaTable t = Schema;
+			if (t == null || UnderlyingDataStore == null) return false;
+			List<string> keys = KeyNames();
+			foreach (SchemaColumn c in t.ColumnList)
+				if (UnderlyingDataStore.IsDirty(c.Name) && !keys.Contains(c.Name)) return true;
+			return false;
 		}
 
 		public virtual Result LoadByKey()
@@ -483,11 +496,16 @@ namespace Welririx.Core.Business
 			return string.Join(" AND ", parts.ToArray());
 		}
 
+		/// <summary>
+		/// True where the record of the key exists. A component whose key was cleared refers to no
+		/// record, as a null foreign key does: there is nothing to check (its parent then points at
+		/// the null record).
+		/// </summary>
 		public Result CheckInDatabase()
 		{
 			SchemaTable t = Schema;
 			if (t == null) return new Result(2020, ResultSeverity.Error, "No schema table for " + GetType().FullName);
-			if (!KeysSet()) return new Result(2028, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidRecord", GetType().Name));
+			if (!KeysSet()) return Result.Success;
 			try
 			{
 				List<DBParameter> ps = new List<DBParameter>();

@@ -318,6 +318,13 @@ namespace Welririx.Core.Data
 			for (; ; i++)
 			{
 				column = ColumnOf(table, parts[i]);
+				SchemaTable child = column == null && i < parts.Length - 1 ? ChildCollectionTable(table, parts[i]) : null;
+				if (child != null)
+				{
+					alias = JoinChild(alias, table, child);
+					table = child;
+					continue;
+				}
 				if (column == null) throw new ArgumentException("No column " + parts[i] + " in " + table.Name + " (path " + path + ")");
 				if (i == parts.Length - 1) return alias + "." + column.Name;
 				SchemaTable next = SchemaRegistry.Find(column.FKey);
@@ -338,6 +345,36 @@ namespace Welririx.Core.Data
 				alias = nextAlias;
 				table = next;
 			}
+		}
+
+		/// <summary>
+		/// The table of a child collection that a path names (Account.Contacts): what the static
+		/// GetTableNameOfChildCollection of the table's component answers for the name.
+		/// </summary>
+		private static SchemaTable ChildCollectionTable(SchemaTable table, string name)
+		{
+			Type type = table.Moniker == null ? null : ServerApplication.FindType(table.Moniker);
+			MethodInfo m = type == null ? null : type.GetMethod("GetTableNameOfChildCollection",
+				BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy, null, new[] { typeof(string) }, null);
+			string childName = m == null ? null : m.Invoke(null, new object[] { name }) as string;
+			return string.IsNullOrEmpty(childName) ? null : SchemaRegistry.Find(childName);
+		}
+
+		/// <summary>Joins the rows of a child collection through the child's foreign key to its parent; rows may repeat, so the select is DISTINCT.</summary>
+		private string JoinChild(string parentAlias, SchemaTable parent, SchemaTable child)
+		{
+			SchemaColumn back = child.ColumnList.FirstOrDefault(c => SchemaRegistry.Find(c.FKey) == parent);
+			if (back == null) throw new ArgumentException("No relation between " + parent.Name + " and its child " + child.Name);
+			string key = parentAlias + ".child:" + child.Name;
+			string alias;
+			if (!_joins.TryGetValue(key, out alias))
+			{
+				alias = "t" + (_joins.Count + 1);
+				_joins[key] = alias;
+				_joinSql.Add(" LEFT JOIN " + child.QualifiedName + " " + alias + " ON " + alias + "." + back.Name + " = " + parentAlias + "." + (back.FKeyColName ?? back.Name));
+			}
+			_multiplies = true;
+			return alias;
 		}
 
 		/// <summary>Joins a table that the root does not name by a path: through a foreign key of either one.</summary>

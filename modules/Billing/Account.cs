@@ -240,6 +240,12 @@ namespace Welririx.Billing
 			}
 		}
 
+		/// <summary>The table of a child collection by its name ("Contacts": BILLING.ACCTCNTC), for query paths.</summary>
+		public static string GetTableNameOfChildCollection(string sFKCommonID)
+		{
+			return sFKCommonID == "Contacts" ? "Billing.ACCTCNTC" : "";
+		}
+
 		/// <summary>The contacts on the account (BILLING.ACCTCNTC).</summary>
 		public virtual IComponentCollection Contacts
 		{

@@ -1,0 +1,378 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Xunit;
+
+namespace Welririx.Cashiering.Tests
+{
+	/// <summary>The charges: C1-C9.</summary>
+	public class ChargeTests
+	{
+		#region Set-up helpers
+
+		/// <summary>Runs SQL with the values as @p0, @p1, … and returns the first column of the first row.</summary>
+		private static object Sql(string sql, params object[] values)
+		{
+			DBParameterCollection ps = new DBParameterCollection();
+			for (int i = 0; i < values.Length; i++) ps.Add(new DBParameter("p" + i, values[i]));
+			return Server.User.GetProvider().Scalar(sql, ps);
+		}
+
+		/// <summary>A CDR product family's tables: application (key, number, type key, status) and type (key, name).</summary>
+		private static readonly Dictionary<int, string[]> CdrTables = new Dictionary<int, string[]>
+		{
+			{ 1, new[] { "cdr_building.bldgappl", "apbldgkey", "apno", "apbldgdefnkey", "bldgapplstatus", "cdr_building.bldgappltype", "aptype" } },
+			{ 3, new[] { "cdr_codeenforcement.caseinfo", "apcasekey", "apno", "apcasedefnkey", "caseinfostatus", "cdr_codeenforcement.casetype", "casetype" } },
+			{ 4, new[] { "cdr_planning.planappl", "applankey", "apno", "applandefnkey", "planapplstatus", "cdr_planning.planappltype", "aptype" } },
+		};
+
+		/// <summary>Makes an application of a CDR family with its type and status and one unpaid fee per amount; returns its number.</summary>
+		private static string CdrApplication(int family, string type, string status, params decimal[] fees)
+		{
+			string[] t = CdrTables[family];
+			string number = Server.Code("AP");
+			int typeKey = type == "GENERAL" ? 2 : 3;
+			Sql("INSERT INTO " + t[5] + " (" + t[3] + ", " + t[6] + ") VALUES (@p0, @p1) ON CONFLICT DO NOTHING", typeKey, type);
+			int ap = Convert.ToInt32(Sql("INSERT INTO cdr.ap (apkey, apno, cdrprodfamily) VALUES (nextval('cdr.zeq_ap'), @p0, @p1) RETURNING apkey", number, family));
+			Sql("INSERT INTO " + t[0] + " (" + t[1] + ", apkey, " + t[2] + ", " + t[3] + ", " + t[4] + ") VALUES (nextval('" + t[0].Replace(".", ".zeq_") + "'), @p0, @p1, @p2, @p3)",
+				ap, number, typeKey, status);
+			for (int i = 0; i < fees.Length; i++)
+				Sql("INSERT INTO cdr.apfee (apfeekey, apkey, cdrprodfamily, feecode, feedesc, feeamt, paymethodflag, applieddttm) VALUES (nextval('cdr.zeq_apfee'), @p0, @p1, @p2, @p3, @p4, 15, now())",
+					ap, family, "F" + (i + 1), "Fee " + (i + 1), fees[i]);
+			return number;
+		}
+
+		/// <summary>A contact with a name of its own; returns its key.</summary>
+		private static int NewContact(string last)
+		{
+			int id = Convert.ToInt32(Sql("INSERT INTO resources.cntctid (idkey, namefirst, namelast) VALUES (nextval('resources.zeq_cntctid'), 'Pat', @p0) RETURNING idkey", last));
+			return Convert.ToInt32(Sql("INSERT INTO resources.contact (cntctkey, idkey) VALUES (nextval('resources.zeq_contact'), @p0) RETURNING cntctkey", id));
+		}
+
+		/// <summary>A register transaction row (the registers' area makes real ones) to hang charges on, paid by a contact.</summary>
+		private static IRegisterTransaction NewRegisterTransaction(int payer = 1)
+		{
+			IRegisterTransaction rt = ServerApplication.NewComponent<IRegisterTransaction>();
+			rt.RegisterTransactionNumber = Convert.ToInt32(Sql("INSERT INTO cashiering.registertransaction (regtranno, tranby, status, trantype, contact, trandttm) "
+				+ "VALUES (nextval('cashiering.zeq_registertransaction'), 'ADMIN', 'O', 'P', @p0, now()) RETURNING regtranno", payer));
+			return rt;
+		}
+
+		/// <summary>The unpaid building fees of a new application whose applicant is a new contact (primary), as search results.</summary>
+		private static List<ICharge> BuildingFeeCharges(out int applicant, params decimal[] fees)
+		{
+			string number = CdrApplication(1, "GENERAL", "OPEN", fees);
+			applicant = NewContact("Builder");
+			Sql("INSERT INTO cdr_building.bldgapl (apbldgaplkey, apbldgkey, cntctkey, isprimary) SELECT nextval('cdr_building.zeq_bldgapl'), apbldgkey, @p1, 'Y' FROM cdr_building.bldgappl WHERE apno = @p0", number, applicant);
+			Charge search = NewSearch();
+			search.Search_Family = ProductFamily.Building;
+			search.Search_BuildingApplicationNumber = number;
+			return Search(search).Cast<ICharge>().ToList();
+		}
+
+		/// <summary>A new effective charge group.</summary>
+		private static ChargeGroup NewChargeGroup()
+		{
+			ChargeGroup group = Server.New<ChargeGroup>("Welririx.Cashiering.ChargeGroup");
+			group.Code = Server.Code("G");
+			group.Description = "Counter charges";
+			Assert.True(group.Add().IsSuccess);
+			return group;
+		}
+
+		/// <summary>A new charge setup of an external type, in a new group.</summary>
+		private static ChargeSetup NewChargeSetup(decimal amount, short tenders)
+		{
+			ChargeSetup setup = Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup");
+			setup.ChargeType = Server.Code("COPY");
+			setup.ChargeGroup = NewChargeGroup();
+			setup.Description = "Copies";
+			setup.Amount = amount;
+			setup.TenderAllowed = tenders;
+			Result r = setup.Add();
+			Assert.True(r.IsSuccess, r.ToString());
+			return setup;
+		}
+
+		/// <summary>A charge priced from a setup, on a register transaction, as the counter makes one.</summary>
+		private static ICharge PricedCharge(IChargeSetup setup, IRegisterTransaction rt)
+		{
+			Charge maker = Server.New<Charge>("Welririx.Cashiering.Charge");
+			ICharge charge = Server.New<ICharge>("Welririx.Cashiering.Charge");
+			Result r = maker.ConvertExternalChargetoCharge(ref charge, setup);
+			Assert.True(r.IsSuccess, r.ToString());
+			if (rt != null) charge.RegisterTransaction = rt;
+			return charge;
+		}
+
+		private static Charge NewSearch()
+		{
+			Charge search = Server.New<Charge>("Welririx.Cashiering.Charge");
+			Assert.True(search.InitializeSearchComponents().IsSuccess);
+			return search;
+		}
+
+		#endregion
+
+		private static IChargeCollection Search(Charge search)
+		{
+			IChargeCollection found = Server.New<IChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			Result r = search.SearchInternalCharges(new Dictionary<string, string>(), ref found);
+			Assert.True(r.IsSuccess, r.ToString());
+			return found;
+		}
+
+		[Fact]
+		public void SearchFindsUnpaidFeesOfTwoFamilies()
+		{
+			string building = CdrApplication(1, "GENERAL", "OPEN", 120m, 30.5m);
+			Charge search = NewSearch();
+			search.Search_Family = ProductFamily.Building;
+			search.Search_BuildingApplicationNumber = building;
+			List<ICharge> found = Search(search).Cast<ICharge>().ToList();
+			Assert.Equal(new[] { 120m, 30.5m }, found.Select(c => c.Total));
+			Assert.All(found, c => Assert.Equal("CDR.Building", c.ChargeSetup.ChargeType));
+			Assert.Equal(new[] { 1, 2 }, found.Select(c => c.ChargeKey));
+			Assert.Equal("AP# " + building, found[0].ParentRecordDisplay);
+
+			string planning = CdrApplication(4, "GENERAL", "OPEN", 10m, 20m, 30m);
+			search = NewSearch();
+			search.Search_Family = ProductFamily.Planning;
+			search.Search_PlanningApplicationNumber = planning;
+			found = Search(search).Cast<ICharge>().ToList();
+			Assert.Equal(60m, found.Sum(c => c.Total));
+			Assert.All(found, c => Assert.Equal("CDR.Planning", c.ChargeSetup.ChargeType));
+		}
+
+		[Fact]
+		public void SearchFindsNothing()
+		{
+			string restricted = CdrApplication(1, "RESTRICTED", "OPEN", 99m);
+			Charge search = NewSearch();
+			search.Search_Family = ProductFamily.Building;
+			search.Search_BuildingApplicationNumber = restricted;
+			Assert.Equal(0, Search(search).Count);
+			search.Search_BuildingApplicationNumber = "NO-SUCH";
+			Assert.Equal(0, Search(search).Count);
+		}
+
+		[Fact]
+		public void UtilityBillingSearch()
+		{
+			string number = Server.Code("UB");
+			int bt = Convert.ToInt32(Sql("INSERT INTO billing.billtype (billtypekey, billtype, billingfamily) VALUES (nextval('billing.zeq_billtype'), 'WATER', 'U') RETURNING billtypekey"));
+			int acct = Convert.ToInt32(Sql("INSERT INTO billing.account (accountkey, accountnumber, accountstatus) VALUES (nextval('billing.zeq_account'), @p0, 'A') RETURNING accountkey", number));
+			int bill = Convert.ToInt32(Sql("INSERT INTO billing.bill (billkey, billno, accountkey, billtypekey, ispaid, duedate) VALUES (nextval('billing.zeq_bill'), @p0, @p1, @p2, 'N', now()) RETURNING billkey", number, acct, bt));
+			Sql("INSERT INTO billing.lineitem (lineitemkey, billkey, amount, unpaidamt) VALUES (nextval('billing.zeq_lineitem'), @p0, 75, 75)", bill);
+			Sql("INSERT INTO billing.accttran (accttrankey, accountkey, lineitemkey, typeindicator, sourcekey, description, unpaidamt) VALUES (nextval('billing.zeq_accttran'), @p0, 1, 'O', 1, 'Meter', 10)", acct);
+			Charge search = NewSearch();
+			search.Search_Family = ProductFamily.UtilityBilling;
+			search.Search_AccountNumber = number;
+			search.Search_AccountStatus = Welririx.Billing.AccountStatus.Active;
+			List<ICharge> found = Search(search).Cast<ICharge>().ToList();
+			Assert.Equal(new[] { "Billing.OneOff", "Billing.Bill" }, found.Select(c => c.ChargeSetup.ChargeType));
+			Assert.Equal(new[] { 10m, 75m }, found.Select(c => c.Total));
+		}
+
+		[Fact]
+		public void ChargeGroupsAreListed()
+		{
+			ChargeGroup first = NewChargeGroup();
+			ChargeGroupCollection groups = Server.New<ChargeGroupCollection>("Welririx.Cashiering.ChargeGroupCollection");
+			groups.Code = first.Code;
+			Assert.True(groups.Load().IsSuccess);
+			Assert.Equal("Counter charges", groups.Cast<ChargeGroup>().Single().Description);
+		}
+
+		[Fact]
+		public void ChargeSetupsAreMaintained()
+		{
+			ChargeSetup setup = NewChargeSetup(12.5m, 0);
+			setup.IsCashAllowed = true;
+			setup.IsCKAllowed = true;
+			setup.IsMiscAllowed = true;
+			setup.IsCKAllowed = false;
+			Assert.True(setup.Update().IsSuccess);
+
+			ChargeSetup read = Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup");
+			read.ChargeType = setup.ChargeType;
+			Assert.True(read.DoesChargeSetupExist());
+			Assert.Equal((short)33, read.TenderAllowed);
+			Assert.True(read.IsCashAllowed && read.IsMiscAllowed && !read.IsCKAllowed && !read.IsCCAllowed);
+			Assert.True(read.CanDeleteChargeSetup());
+			Assert.True(read.Delete().IsSuccess);
+			Assert.False(read.DoesChargeSetupExist());
+		}
+
+		[Fact]
+		public void ChargeSetupThatExistsIsNotAddedAgain()
+		{
+			ChargeSetup setup = NewChargeSetup(5m, 1);
+			ChargeSetup again = Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup");
+			again.ChargeType = setup.ChargeType;
+			again.ChargeGroup = setup.ChargeGroup;
+			Result r = again.Add();
+			Assert.Equal(3442999L, r.Code);
+			Assert.Equal(ResultSeverity.Warning, r[0].Severity);
+		}
+
+		[Fact]
+		public void BackOfficeChargeSetupsCannotBeDeleted()
+		{
+			ChargeSetup cdr = Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup");
+			cdr.ChargeType = "CDR.Building";
+			Assert.False(cdr.CanDeleteChargeSetup());
+		}
+
+		[Fact]
+		public void ChargeSetupListsExpireAndKeepExternalTypes()
+		{
+			ChargeSetup one = NewChargeSetup(1m, 1);
+			ChargeSetup two = NewChargeSetup(2m, 1);
+			two.ChargeGroup = one.ChargeGroup;
+			Assert.True(two.Update().IsSuccess);
+			ChargeSetupCollection list = Server.New<ChargeSetupCollection>("Welririx.Cashiering.ChargeSetupCollection");
+			list.ChargeGroup = one.ChargeGroup.Code;
+			Assert.True(list.Load().IsSuccess);
+			IChargeSetupCollection external;
+			Assert.True(list.LoadExternalChargeSetups(out external).IsSuccess);
+			Assert.Equal(2, external.Count);
+			Assert.True(list.ExpireChargeSetups().IsSuccess);
+			ChargeSetup read = Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup");
+			read.ChargeType = two.ChargeType;
+			Assert.Equal(DateTime.Today, read.ExpireDate.Date);
+		}
+
+		[Fact]
+		public void ChargeSetupExpiryIsUndoneWhenOneFails()
+		{
+			ChargeSetup one = NewChargeSetup(1m, 1);
+			ChargeSetup two = NewChargeSetup(2m, 1);
+			two.ChargeGroup = one.ChargeGroup;
+			Assert.True(two.Update().IsSuccess);
+			ChargeSetupCollection list = Server.New<ChargeSetupCollection>("Welririx.Cashiering.ChargeSetupCollection");
+			list.ChargeGroup = one.ChargeGroup.Code;
+			Assert.True(list.Load().IsSuccess);
+			Assert.True(two.Delete().IsSuccess);
+			Assert.False(list.ExpireChargeSetups().IsSuccess);
+			ChargeSetup read = Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup");
+			read.ChargeType = one.ChargeType;
+			Assert.Equal(NullDefault.DateTimeDefault, read.ExpireDate);
+		}
+
+		[Fact]
+		public void ChargesAreAddedWithTheirInternalChargeAndContactsAndDeleted()
+		{
+			int applicant;
+			ICharge found = BuildingFeeCharges(out applicant, 80m).Single();
+			found.RegisterTransaction = NewRegisterTransaction();
+			Result r = found.Add();
+			Assert.True(r.IsSuccess, r.ToString());
+			Assert.True(found.ChargeKey >= 1000);
+
+			Charge read = Server.New<Charge>("Welririx.Cashiering.Charge");
+			read.ChargeKey = found.ChargeKey;
+			Assert.Equal(80m, read.Total);
+			Assert.Equal(found.BackOfficeRecordKey, read.InternalCharge.Fee.ApplicationFeeKey);
+			IChargeContactLink link = read.ChargeContacts.Cast<IChargeContactLink>().Single();
+			Assert.Equal(applicant, link.Contact.ContactKey);
+			Assert.True(link.IsPrimary);
+			int internalKey = read.InternalCharge.InternalChargesKey;
+			Assert.True(internalKey >= 1000);
+
+			r = read.Delete();
+			Assert.True(r.IsSuccess, r.ToString());
+			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.chargecontact WHERE charge = @p0", found.ChargeKey));
+			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.internalcharge WHERE internalchargeskey = @p0", internalKey));
+			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.charge WHERE chargekey = @p0", found.ChargeKey));
+		}
+
+		[Fact]
+		public void ExternalChargesAreAddedOneByOneAndAsABatch()
+		{
+			ChargeSetup setup = NewChargeSetup(7.25m, 3);
+			IRegisterTransaction rt = NewRegisterTransaction();
+#pragma warning disable 618
+			Charge single = (Charge)PricedCharge(setup, rt);
+			Assert.True(single.AddExternalCharge().IsSuccess);
+#pragma warning restore 618
+			ChargeCollection batch = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			batch.Add(PricedCharge(setup, rt));
+			batch.Add(PricedCharge(setup, rt));
+			Result r = batch.AddExternalChargeCollection();
+			Assert.True(r.IsSuccess, r.ToString());
+
+			ChargeCollection saved = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			saved.RegisterTransaction = rt.RegisterTransactionNumber;
+			Assert.True(saved.Load().IsSuccess);
+			Assert.Equal(3, saved.Count);
+			Assert.Equal(21.75m, saved.CalculateChargeTotal(false));
+		}
+
+		[Fact]
+		public void ChargeBatchIsUndoneWhenOneChargeIsRefused()
+		{
+			ChargeSetup setup = NewChargeSetup(4m, 1);
+			IRegisterTransaction rt = NewRegisterTransaction();
+			ChargeCollection batch = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			batch.Add(PricedCharge(setup, rt));
+			batch.Add(PricedCharge(setup, null));
+			Result r = batch.AddExternalChargeCollection();
+			Assert.False(r.IsSuccess);
+			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.charge WHERE regtranno = @p0", rt.RegisterTransactionNumber));
+		}
+
+		[Fact]
+		public void ChargesArePricedFromSetupsWithTax()
+		{
+			ChargeSetup own = NewChargeSetup(40m, 3);
+			own.IsTaxable = true;
+			own.NonStandardTaxRate = 0.0825;
+			Assert.True(own.Update().IsSuccess);
+			ICharge charge = PricedCharge(own, null);
+			Assert.Equal(3.30m, charge.Tax);
+			Assert.Equal(43.30m, charge.Total);
+			Assert.Equal((short)3, charge.TenderType);
+			Assert.Equal("Unpaid", charge.ChargeStatus);
+
+			ChargeSetup shared = NewChargeSetup(10.10m, 1);
+			shared.IsTaxable = true;
+			Assert.True(shared.Update().IsSuccess);
+			ICashieringSetup cashiering = ServerApplication.NewComponent<ICashieringSetup>();
+			cashiering.CashieringSetupKey = 1000;
+			decimal tax = Math.Round(10.10m * (decimal)cashiering.TaxRate, 2);
+			Assert.True(tax > 0);
+			Assert.Equal(10.10m + tax, PricedCharge(shared, null).Total);
+		}
+
+		[Fact]
+		public void DonationChargesNeedTheBillingLicence()
+		{
+			Charge maker = Server.New<Charge>("Welririx.Cashiering.Charge");
+			ICharge donation = null;
+			Result r = maker.ConvertDonations(1000, ref donation);
+			Assert.Equal(21L, r.Code);
+			Assert.Null(donation);
+		}
+
+		[Fact]
+		public void EscrowTopUpChargeFillsTheAccountToItsMaximum()
+		{
+			int holder = NewContact("Holder");
+			int account = Convert.ToInt32(Sql("INSERT INTO resources.escrowacct (escrowacctkey, acctno, acctholder, description, maxbal, balance) "
+				+ "VALUES (nextval('resources.zeq_escrowacct'), @p0, @p1, 'Permit escrow', 500, 120) RETURNING escrowacctkey", Server.Code("E"), holder));
+			Charge charge = Server.New<Charge>("Welririx.Cashiering.Charge");
+			Assert.True(charge.GetEscrowCharges(account).IsSuccess);
+			Assert.Equal(380m, charge.Total);
+			Assert.Equal("EscrowAccount", charge.ChargeSetup.ChargeType);
+			Assert.Equal((short)15, charge.TenderType);
+			Assert.Equal(account, charge.BackOfficeRecordKey);
+			IChargeContactLink link = charge.ChargeContacts.Cast<IChargeContactLink>().Single();
+			Assert.True(link.IsPrimary);
+			Assert.Equal(holder, link.Contact.ContactKey);
+		}
+	}
+}
