@@ -57,10 +57,9 @@ namespace Welririx.Cashiering
             SelectedChargesByPayOrder = (IChargeCollection)ServerApplication.NewComponent("Welririx.Cashiering.ChargeCollection", this.UserInfo);
             //sort the charges
             DataTable PayOrderTable = new DataTable();
-            // The columns are added without a data type, so they hold strings and the "PayOrder
-            // ASC" sort compares text: a pay order of 10 sorts before 2.
+            // PayOrder is an int column, so the "PayOrder ASC" sort compares numbers: 2 before 10.
             PayOrderTable.Columns.Add("ExternalChargeKey");
-            PayOrderTable.Columns.Add("PayOrder");
+            PayOrderTable.Columns.Add("PayOrder", typeof(int));
             PayOrderTable.AcceptChanges();
 
             //go through charge collection and copy the collection to a table
@@ -140,7 +139,7 @@ namespace Welririx.Cashiering
             //sort the charges
             DataTable PayOrderTable = new DataTable();
             PayOrderTable.Columns.Add("ExternalChargeKey");
-            PayOrderTable.Columns.Add("PayOrder");
+            PayOrderTable.Columns.Add("PayOrder", typeof(int));
             PayOrderTable.AcceptChanges();
 
             //go through charge collection and copy the collection to a table
@@ -156,8 +155,7 @@ namespace Welririx.Cashiering
 
             IComponent oChargeComp;
             ICharge oCharge2;
-            // Same ordering as GetSelectedChargesByPayOrder, with the same text sort of PayOrder
-            // because the columns are untyped.
+            // Same ordering as GetSelectedChargesByPayOrder, by the numeric PayOrder.
             DataRow[] oRow = PayOrderTable.Select("", "PayOrder ASC");
             foreach (DataRow oRows in oRow)
             {

@@ -374,5 +374,191 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(link.IsPrimary);
 			Assert.Equal(holder, link.Contact.ContactKey);
 		}
+
+		[Fact]
+		public void ChargesAreCopiedWithContactsAndBackOfficeRecords()
+		{
+			int applicant;
+			List<ICharge> found = BuildingFeeCharges(out applicant, 15m, 25m);
+			ChargeCollection source = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			found.ForEach(c => source.Add(c));
+			ChargeCollection copy = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			Assert.True(copy.CopyFrom(source).IsSuccess);
+			List<ICharge> copies = copy.Cast<ICharge>().ToList();
+			Assert.Equal(found.Select(c => c.BackOfficeRecordKey), copies.Select(c => c.BackOfficeRecordKey));
+			Assert.Equal(new[] { 15m, 25m }, copies.Select(c => c.Total));
+			Assert.All(copies, c => Assert.Equal(applicant, c.ChargeContacts.Cast<IChargeContactLink>().Single().Contact.ContactKey));
+			Assert.All(copies, c => Assert.True(copy.IsDuplicateCharge(c) && source.IsDuplicateCharge(c)));
+		}
+
+		[Fact]
+		public void ParentAndChildrenAreFoundByParentKey()
+		{
+			int applicant;
+			List<Charge> found = BuildingFeeCharges(out applicant, 1m, 2m, 3m).Cast<Charge>().ToList();
+			found[0].IsParent = true;
+			ChargeCollection all = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			found.ForEach(c => all.Add(c));
+			ICharge parent;
+			Assert.True(all.FindParentRecord(out parent).IsSuccess);
+			Assert.Equal(found[0].BackOfficeRecordKey, parent.BackOfficeRecordKey);
+			IChargeCollection children;
+			Assert.True(all.FindChildrenRecords(found[0].ParentKey, out children).IsSuccess);
+			Assert.Equal(new[] { 2m, 3m }, children.Cast<ICharge>().Select(c => c.Total));
+
+			found[0].IsParent = false;
+			Assert.True(all.FindParentRecord(out parent).IsNoDataFound);
+			Assert.Null(parent);
+		}
+
+		[Fact]
+		public void ChargesArePickedByPayOrderAndTender()
+		{
+			int applicant;
+			List<Charge> found = BuildingFeeCharges(out applicant, 10m, 20m, 30m).Cast<Charge>().ToList();
+			int[] orders = { 10, 2, -1 };
+			short[] tenders = { 1, 3, 2 };
+			ChargeCollection all = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			for (int i = 0; i < 3; i++)
+			{
+				found[i].PaymentOrder = orders[i];
+				found[i].TenderType = tenders[i];
+				found[i].IsSelectedForPayment = i < 2;
+				all.Add(found[i]);
+			}
+			IChargeCollection picked;
+			Assert.True(all.GetSelectedChargesByPayOrder(out picked).IsSuccess);
+			Assert.Equal(new[] { 20m, 10m }, picked.Cast<ICharge>().Select(c => c.Total));
+			Assert.True(all.GetChargesByTender(CashDrawerTender.Check, out picked).IsSuccess);
+			Assert.Equal(new[] { 30m, 20m }, picked.Cast<ICharge>().Select(c => c.Total));
+			Assert.Equal(60m, all.CalculateSelectedChargeTotal());
+		}
+
+		[Fact]
+		public void DisplayValuesComeFromTheBackOfficeRecord()
+		{
+			int applicant;
+			Charge fee = (Charge)BuildingFeeCharges(out applicant, 50m).Single();
+			Assert.Equal("Pat Builder", fee.Name);
+			Assert.Equal("Building", fee.Product);
+			Assert.Equal("Welririx.CDR.Building.BldgApplicationViewerApplet", fee.Detail);
+			Assert.Equal(fee.InternalCharge.Application.CDRProductFamilyApplicationKey, fee.ParentKey);
+			Assert.True(fee.isDuplicateContact(applicant));
+			Assert.False(fee.isDuplicateContact(1));
+			Assert.Equal("Unpaid", fee.ChargeStatus);
+			fee.PaymentAmount = 20m;
+			Assert.Equal("Partial", fee.ChargeStatus);
+			fee.PaymentAmount = 50m;
+			Assert.Equal("Paid", fee.ChargeStatus);
+			fee.PaymentAmount = 60m;
+			Assert.Equal("Over", fee.ChargeStatus);
+		}
+
+		[Fact]
+		public void ContactsOfChargesAreListedOnce()
+		{
+			int applicant;
+			List<ICharge> found = BuildingFeeCharges(out applicant, 5m, 6m);
+			IRegisterTransaction rt = NewRegisterTransaction();
+			ChargeCollection all = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			found.ForEach(c => { c.RegisterTransaction = rt; all.Add(c); });
+			Welririx.Resources.IContactCollection contacts = Server.New<Welririx.Resources.IContactCollection>("Welririx.Resources.ContactCollection");
+			Assert.True(all.GetChargeContacts(ref contacts).IsSuccess);
+			Welririx.Resources.IContact only = contacts.Cast<Welririx.Resources.IContact>().Single();
+			Assert.Equal(applicant, only.ContactKey);
+			Assert.Equal("Primary", only.Position);
+			IChargeContactLinkCollection links;
+			Assert.True(all.GetChargeContacts(out links).IsSuccess);
+			Assert.Equal(applicant, links.Cast<IChargeContactLink>().Single().Contact.ContactKey);
+		}
+
+		[Fact]
+		public void SearchLeavesOutChargesAlreadySelected()
+		{
+			int applicant;
+			List<ICharge> found = BuildingFeeCharges(out applicant, 9m, 8m);
+			Charge search = NewSearch();
+			search.Search_Family = ProductFamily.Building;
+			search.Search_LastName = "Builder";
+			ChargeCollection selected = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			selected.Add(found[0]);
+			search.SelectedCharges = selected;
+			List<ICharge> again = Search(search).Cast<ICharge>().ToList();
+			Assert.DoesNotContain(again, c => c.BackOfficeRecordKey == found[0].BackOfficeRecordKey);
+			Assert.Contains(again, c => c.BackOfficeRecordKey == found[1].BackOfficeRecordKey);
+		}
+
+		[Fact]
+		public void ChargeContactLinksAreMaintained()
+		{
+			ICharge charge = PricedCharge(NewChargeSetup(3m, 1), NewRegisterTransaction());
+			Assert.True(charge.Add().IsSuccess);
+			ChargeContactLink link = Server.New<ChargeContactLink>("Welririx.Cashiering.ChargeContactLink");
+			link.Charge = charge;
+			link.Contact.ContactKey = NewContact("Payer");
+			link.IsPrimary = true;
+			Result r = link.Add();
+			Assert.True(r.IsSuccess, r.ToString());
+			link.IsPrimary = false;
+			Assert.True(link.Update().IsSuccess);
+
+			ChargeContactLinkCollection links = Server.New<ChargeContactLinkCollection>("Welririx.Cashiering.ChargeContactLinkCollection");
+			links.Charge = charge.ChargeKey;
+			Assert.True(links.Load().IsSuccess);
+			Assert.False(links.Cast<IChargeContactLink>().Single().IsPrimary);
+			Assert.True(link.Delete().IsSuccess);
+			Assert.True(links.Load().IsNoDataFound);
+		}
+
+		[Fact]
+		public void ChargeContactLinkToAMissingContactIsRefused()
+		{
+			ICharge charge = PricedCharge(NewChargeSetup(3m, 1), NewRegisterTransaction());
+			Assert.True(charge.Add().IsSuccess);
+			ChargeContactLink link = Server.New<ChargeContactLink>("Welririx.Cashiering.ChargeContactLink");
+			link.Charge = charge;
+			link.Contact.ContactKey = 999999;
+			Assert.False(link.Add().IsSuccess);
+		}
+
+		[Fact]
+		public void InternalAndExternalChargesAreMaintained()
+		{
+			int apkey = Convert.ToInt32(Sql("SELECT apkey FROM cdr.ap WHERE apno = @p0", CdrApplication(4, "GENERAL", "OPEN", 11m)));
+			InternalCharge inner = Server.New<InternalCharge>("Welririx.Cashiering.InternalCharge");
+			inner.Application.ApplicationKey = apkey;
+			Result r = inner.Add();
+			Assert.True(r.IsSuccess, r.ToString());
+			InternalChargeCollection inners = Server.New<InternalChargeCollection>("Welririx.Cashiering.InternalChargeCollection");
+			inners.Application = apkey;
+			Assert.True(inners.Load().IsSuccess);
+			Assert.Equal(inner.InternalChargesKey, inners.Cast<IInternalCharge>().Single().InternalChargesKey);
+			Assert.True(inner.Delete().IsSuccess);
+
+			ChargeSetup setup = NewChargeSetup(2m, 1);
+			ExternalCharge outer = Server.New<ExternalCharge>("Welririx.Cashiering.ExternalCharge");
+			outer.ChargeSetup = setup;
+			outer.ChargeDetails = "Parking ticket 77";
+			outer.TenderType = 1;
+			outer.Total = 35m;
+			r = outer.Add();
+			Assert.True(r.IsSuccess, r.ToString());
+			outer.Paid = true;
+			Assert.True(outer.Update().IsSuccess);
+			ExternalChargeCollection outers = Server.New<ExternalChargeCollection>("Welririx.Cashiering.ExternalChargeCollection");
+			outers.ChargeSetup = setup.ChargeType;
+			Assert.True(outers.Load().IsSuccess);
+			Assert.True(outers.Cast<ExternalCharge>().Single().Paid);
+			Assert.True(outer.Delete().IsSuccess);
+		}
+
+		[Fact]
+		public void ExternalChargeWithoutDetailsIsRefused()
+		{
+			ExternalCharge outer = Server.New<ExternalCharge>("Welririx.Cashiering.ExternalCharge");
+			outer.ChargeSetup = NewChargeSetup(2m, 1);
+			outer.TenderType = 1;
+			Assert.Equal(326382568028333L, outer.Add()[0].Code);
+		}
 	}
 }

@@ -95,7 +95,7 @@ namespace Welririx.Core.Business
 			return SqlDbType.VarChar;
 		}
 
-		/// <summary>Makes one child component of each row.</summary>
+		/// <summary>Makes one child component of each row; a table's null record stands for "none" and is not listed.</summary>
 		protected Result Take(DataTable rows)
 		{
 			_items.Clear();
@@ -104,11 +104,12 @@ namespace Welririx.Core.Business
 				Component child = NewChild(ChildMoniker) as Component;
 				if (child == null) return new Result(2022, ResultSeverity.Error, "Unknown component " + ChildMoniker);
 				child.Fill(row);
+				if (child.Schema.HasNullRec && child.IsNullRec) continue;
 				_items.Add(child);
 			}
 			IsLoaded = true;
 			LoadAttempted = true;
-			return rows.Rows.Count == 0 ? Result.NoDataFound : Result.Success;
+			return _items.Count == 0 ? Result.NoDataFound : Result.Success;
 		}
 
 		private void EnsureLoaded()
