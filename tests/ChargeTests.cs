@@ -108,6 +108,35 @@ namespace Welririx.Cashiering.Tests
 			return charge;
 		}
 
+		/// <summary>A drawer transaction row (the drawers' area makes real ones) of a register transaction.</summary>
+		private static IDrawerTransaction NewDrawerTransaction(IRegisterTransaction rt, string tender, decimal amount)
+		{
+			IDrawerTransaction dt = ServerApplication.NewComponent<IDrawerTransaction>();
+			dt.TransactionNumber = Convert.ToInt32(Sql("INSERT INTO cashiering.drawertransaction (drwrtranno, regtranno, tender, tranamt, trandttm, tranby, cashier) "
+				+ "VALUES (nextval('cashiering.zeq_drawertransaction'), @p0, @p1, @p2, now(), 'ADMIN', 'ADMIN') RETURNING drwrtranno", rt.RegisterTransactionNumber, tender, amount));
+			return dt;
+		}
+
+		/// <summary>Posts what a drawer transaction pays of each charge, as finishing a register transaction does: per group, then the queued actions.</summary>
+		private static Result Post(IRegisterTransaction rt, IDrawerTransaction dt, params ICharge[] charges)
+		{
+			PaymentDistributionCollection paid = Server.New<PaymentDistributionCollection>("Welririx.Cashiering.PaymentDistributionCollection");
+			foreach (ICharge charge in charges)
+			{
+				PaymentDistribution pd = Server.New<PaymentDistribution>("Welririx.Cashiering.PaymentDistribution");
+				pd.Charge = charge;
+				pd.DrawerTransaction = dt;
+				pd.RegisterTransaction = rt;
+				pd.DistributionAmount = charge.Total;
+				paid.Add(pd);
+			}
+			ChargeSetup.ActionQueue.Clear();
+			Result r = Result.Success;
+			foreach (IPaymentDistributionCollection group in paid.GroupDistributions())
+				r += Server.New<IChargeSetup>("Welririx.Cashiering.ChargeSetup").InvokePaymentMethod(group);
+			return r.IsSuccess ? r + ChargeSetup.RunActions() : r;
+		}
+
 		private static Charge NewSearch()
 		{
 			Charge search = Server.New<Charge>("Welririx.Cashiering.Charge");
@@ -155,8 +184,30 @@ namespace Welririx.Cashiering.Tests
 			search.Search_Family = ProductFamily.Building;
 			search.Search_BuildingApplicationNumber = restricted;
 			Assert.Equal(0, Search(search).Count);
-			search.Search_BuildingApplicationNumber = "NO-SUCH";
+			search = NewSearch();
+			search.Search_Family = ProductFamily.AllLicenses;
+			search.Search_LastName = "Nobody" + restricted;
+			search.Search_PhoneNumber = "(555) 0100";
 			Assert.Equal(0, Search(search).Count);
+		}
+
+		[Fact]
+		public void SearchByAddressFindsFeesAtTheAddress()
+		{
+			string street = Server.Code("Elm");
+			int address = Convert.ToInt32(Sql("INSERT INTO property.address (addrkey, houseno, streetname, city) VALUES (nextval('property.zeq_address'), '12', @p0, 'Springfield') RETURNING addrkey", street));
+			string there = CdrApplication(4, "GENERAL", "OPEN", 45m);
+			CdrApplication(4, "GENERAL", "OPEN", 55m);
+			Sql("UPDATE cdr_planning.planappl SET addrkey = @p0 WHERE apno = @p1", address, there);
+			Charge search = NewSearch();
+			search.Search_Family = ProductFamily.Planning;
+			search.Search_LocationType = "Address";
+			IChargeCollection found = Server.New<IChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			Result r = search.SearchInternalCharges(new Dictionary<string, string> { { "STREETNAME", street.ToLower() }, { "1BAD", "x" } }, ref found);
+			Assert.True(r.IsSuccess, r.ToString());
+			Charge fee = found.Cast<Charge>().Single();
+			Assert.Equal(45m, fee.Total);
+			Assert.Equal("12 " + street + ", Springfield", fee.Address);
 		}
 
 		[Fact]
@@ -168,7 +219,9 @@ namespace Welririx.Cashiering.Tests
 			int bill = Convert.ToInt32(Sql("INSERT INTO billing.bill (billkey, billno, accountkey, billtypekey, ispaid, duedate) VALUES (nextval('billing.zeq_bill'), @p0, @p1, @p2, 'N', now()) RETURNING billkey", number, acct, bt));
 			Sql("INSERT INTO billing.lineitem (lineitemkey, billkey, amount, unpaidamt) VALUES (nextval('billing.zeq_lineitem'), @p0, 75, 75)", bill);
 			Sql("INSERT INTO billing.accttran (accttrankey, accountkey, lineitemkey, typeindicator, sourcekey, description, unpaidamt) VALUES (nextval('billing.zeq_accttran'), @p0, 1, 'O', 1, 'Meter', 10)", acct);
+			CdrApplication(1, "GENERAL", "OPEN", 1m);
 			Charge search = NewSearch();
+			Assert.Equal(Welririx.Billing.AccountStatus.Undefined, search.Search_AccountStatus);
 			search.Search_Family = ProductFamily.UtilityBilling;
 			search.Search_AccountNumber = number;
 			search.Search_AccountStatus = Welririx.Billing.AccountStatus.Active;
@@ -559,6 +612,52 @@ namespace Welririx.Cashiering.Tests
 			outer.ChargeSetup = NewChargeSetup(2m, 1);
 			outer.TenderType = 1;
 			Assert.Equal(326382568028333L, outer.Add()[0].Code);
+		}
+
+		[Fact]
+		public void PaidFeesArePostedToTheirApplication()
+		{
+			int applicant;
+			List<ICharge> fees = BuildingFeeCharges(out applicant, 80m, 20m);
+			IRegisterTransaction rt = NewRegisterTransaction(applicant);
+			foreach (ICharge fee in fees)
+			{
+				fee.RegisterTransaction = rt;
+				Result added = fee.Add();
+				Assert.True(added.IsSuccess, added.ToString());
+			}
+			Result r = Post(rt, NewDrawerTransaction(rt, "C", 100m), fees.ToArray());
+			Assert.True(r.IsSuccess, r.ToString());
+			int ap = fees[0].InternalCharge.Fee.Application.ApplicationKey;
+			Assert.Equal(2L, Sql("SELECT count(*) FROM cdr.apfee WHERE apkey = @p0 AND stat = 'P' AND paidamt = feeamt", ap));
+			Assert.Equal("Y", Sql("SELECT feespaid FROM cdr.ap WHERE apkey = @p0", ap));
+			Assert.Equal(100m, Sql("SELECT sum(payamt) FROM cdr.feepayment WHERE apkey = @p0 AND paymethod = 'C' AND regtranno = @p1", ap, rt.RegisterTransactionNumber));
+			Assert.Empty(ChargeSetup.ActionQueue);
+		}
+
+		[Fact]
+		public void EscrowTopUpIsDepositedAndBillingChargesNeedTheLicence()
+		{
+			int holder = NewContact("Holder");
+			int account = Convert.ToInt32(Sql("INSERT INTO resources.escrowacct (escrowacctkey, acctno, acctholder, maxbal, balance) "
+				+ "VALUES (nextval('resources.zeq_escrowacct'), @p0, @p1, 300, 50) RETURNING escrowacctkey", Server.Code("E"), holder));
+			IRegisterTransaction rt = NewRegisterTransaction(holder);
+			Charge topUp = Server.New<Charge>("Welririx.Cashiering.Charge");
+			Assert.True(topUp.GetEscrowCharges(account).IsSuccess);
+			topUp.RegisterTransaction = rt;
+			Assert.True(topUp.Add().IsSuccess);
+			Result r = Post(rt, NewDrawerTransaction(rt, "K", 250m), topUp);
+			Assert.True(r.IsSuccess, r.ToString());
+			Assert.Equal(300m, Sql("SELECT balance FROM resources.escrowacct WHERE escrowacctkey = @p0", account));
+
+			Charge bill = Server.New<Charge>("Welririx.Cashiering.Charge");
+			bill.ChargeKey = 5;
+			bill.ChargeSetup.ChargeType = "Billing.Bill";
+			bill.Total = 12m;
+			object before = Sql("SELECT count(*) FROM billing.payment");
+			Assert.True(Post(rt, NewDrawerTransaction(rt, "C", 12m), bill).IsSuccess);
+			Assert.Equal(before, Sql("SELECT count(*) FROM billing.payment"));
+			Assert.True(Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup").InvokeReversalMethod(new System.Collections.Hashtable()).IsSuccess);
 		}
 	}
 }

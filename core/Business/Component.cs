@@ -371,8 +371,10 @@ namespace Welririx.Core.Business
 				foreach (SchemaColumn c in t.ColumnList)
 				{
 					if (!c.IsSequenced || !KeyNames().Contains(c.Name)) continue;
+					// Sequences start at 1000: a key below that is no saved key (the null record's 1,
+					// the positional keys of search results), so the record takes the next one.
 					object v = GetDataValue(c.Name);
-					if (IsEmptyValue(v) || Convert.ToInt64(v) <= 1)
+					if (IsEmptyValue(v) || Convert.ToInt64(v) < 1000)
 					{
 						long next = Convert.ToInt64(db.Scalar("SELECT nextval('" + t.Owner + ".zeq_" + t.Name + "')", null));
 						SetDataValue(c.Name, ValueConverter.FromDb(next, v, c));
