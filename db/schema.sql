@@ -1280,3 +1280,7 @@ INSERT INTO cashiering.chargesetup (chargetype, chgdesc, chargegroup, tenderallo
     ON CONFLICT DO NOTHING;
 -- the shared tax rate of the cashiering setup record, for taxable charge setups without a rate of their own
 UPDATE cashiering.cashieringsetup SET taxrate = 0.06 WHERE cashsukey = 1000 AND taxrate IS NULL;
+-- the site joins of the charge search's given SQL (BuildQueryCriteria) read CDRAPPL.PRCLKEY and CDRAPPL.PROPKEY of
+-- every CDR family's application table, business and trade licences included
+ALTER TABLE cdr_businesslicense.licappl ADD COLUMN prclkey integer DEFAULT 1, ADD COLUMN propkey integer DEFAULT 1;
+ALTER TABLE cdr_tradelicense.tradelicense ADD COLUMN prclkey integer DEFAULT 1, ADD COLUMN propkey integer DEFAULT 1;

@@ -238,6 +238,12 @@ namespace Welririx.Cashiering.Tests
 			groups.Code = first.Code;
 			Assert.True(groups.Load().IsSuccess);
 			Assert.Equal("Counter charges", groups.Cast<ChargeGroup>().Single().Description);
+			ChargeGroupCollection all = Server.New<ChargeGroupCollection>("Welririx.Cashiering.ChargeGroupCollection");
+			Assert.True(all.Load().IsSuccess);
+			List<string> codes = all.Cast<ChargeGroup>().Select(g => g.Code).ToList();
+			Assert.Contains(first.Code, codes);
+			Assert.Contains("BACKOFFICE", codes);
+			Assert.DoesNotContain(" ", codes);
 		}
 
 		[Fact]
@@ -363,6 +369,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(saved.Load().IsSuccess);
 			Assert.Equal(3, saved.Count);
 			Assert.Equal(21.75m, saved.CalculateChargeTotal(false));
+			Assert.False(setup.CanDeleteChargeSetup());
 		}
 
 		[Fact]
@@ -658,6 +665,41 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(Post(rt, NewDrawerTransaction(rt, "C", 12m), bill).IsSuccess);
 			Assert.Equal(before, Sql("SELECT count(*) FROM billing.payment"));
 			Assert.True(Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup").InvokeReversalMethod(new System.Collections.Hashtable()).IsSuccess);
+		}
+
+		[Fact]
+		public void SearchByParcelOrPropertyCoversTheirChildren()
+		{
+			string parent = Server.Code("P");
+			int parcel = Convert.ToInt32(Sql("INSERT INTO property.parcel (prclkey, prclid) VALUES (nextval('property.zeq_parcel'), @p0) RETURNING prclkey", parent));
+			int child = Convert.ToInt32(Sql("INSERT INTO property.parcel (prclkey, prclid) VALUES (nextval('property.zeq_parcel'), @p0) RETURNING prclkey", parent + "-1"));
+			Sql("INSERT INTO property.prclhier (parentkey, childkey) VALUES (@p0, @p1)", parcel, child);
+			string onChild = CdrApplication(1, "GENERAL", "OPEN", 17m);
+			Sql("UPDATE cdr_building.bldgappl SET prclkey = @p0 WHERE apno = @p1", child, onChild);
+			Charge search = NewSearch();
+			search.Search_Family = ProductFamily.Building;
+			search.Search_LocationType = "Parcel";
+			search.Search_ParcelID = parent.ToLower();
+			Assert.Equal(17m, Search(search).Cast<ICharge>().Single().Total);
+
+			search = NewSearch();
+			search.Search_Family = ProductFamily.BusinessLicense;
+			search.Search_LocationType = "Property";
+			search.Search_PropertyID = "NO-SUCH";
+			Assert.Equal(0, Search(search).Count);
+		}
+
+		[Fact]
+		public void QueuedActionsStopAtTheFirstFailureAndAreCleared()
+		{
+			bool ranAfterFailure = false;
+			ChargeSetup.ActionQueue.Clear();
+			ChargeSetup.ActionQueue.Add(1, () => Result.Success);
+			ChargeSetup.ActionQueue.Add(2, () => new Result(2028, ResultSeverity.Error, "Application gone"));
+			ChargeSetup.ActionQueue.Add(3, () => { ranAfterFailure = true; return Result.Success; });
+			Assert.Equal(2028L, ChargeSetup.RunActions()[0].Code);
+			Assert.False(ranAfterFailure);
+			Assert.Empty(ChargeSetup.ActionQueue);
 		}
 	}
 }

@@ -313,7 +313,8 @@ namespace Welririx.Core.Data
 				SchemaTable first = SchemaRegistry.Find(parts[0]);
 				if (first != null && first.Name == _root.Name) i = 1;
 				else if (first != null) { alias = JoinTo(first); table = first; i = 1; }
-				else if (string.Equals(parts[0], _root.CommonID, StringComparison.OrdinalIgnoreCase)) i = 1;
+				else if (string.Equals(parts[0], _root.CommonID, StringComparison.OrdinalIgnoreCase)
+					|| string.Equals(parts[0], _root.CommonID + "Collection", StringComparison.OrdinalIgnoreCase)) i = 1;
 			}
 			for (; ; i++)
 			{
