@@ -25,7 +25,6 @@ namespace Welririx.Cashiering.Tests
 		private static readonly Dictionary<int, string[]> CdrTables = new Dictionary<int, string[]>
 		{
 			{ 1, new[] { "cdr_building.bldgappl", "apbldgkey", "apno", "apbldgdefnkey", "bldgapplstatus", "cdr_building.bldgappltype", "aptype" } },
-			{ 3, new[] { "cdr_codeenforcement.caseinfo", "apcasekey", "apno", "apcasedefnkey", "caseinfostatus", "cdr_codeenforcement.casetype", "casetype" } },
 			{ 4, new[] { "cdr_planning.planappl", "applankey", "apno", "applandefnkey", "planapplstatus", "cdr_planning.planappltype", "aptype" } },
 		};
 
@@ -144,8 +143,7 @@ namespace Welririx.Cashiering.Tests
 			return search;
 		}
 
-		#endregion
-
+		/// <summary>Runs a search without address criteria; it must succeed.</summary>
 		private static IChargeCollection Search(Charge search)
 		{
 			IChargeCollection found = Server.New<IChargeCollection>("Welririx.Cashiering.ChargeCollection");
@@ -153,6 +151,75 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(r.IsSuccess, r.ToString());
 			return found;
 		}
+
+		#endregion
+
+		// C1 charges: add with internal charge and contacts, delete, external charges one by one and as a batch
+
+		[Fact]
+		public void ChargesAreAddedWithTheirInternalChargeAndContactsAndDeleted()
+		{
+			int applicant;
+			ICharge found = BuildingFeeCharges(out applicant, 80m).Single();
+			found.RegisterTransaction = NewRegisterTransaction();
+			Result r = found.Add();
+			Assert.True(r.IsSuccess, r.ToString());
+			Assert.True(found.ChargeKey >= 1000);
+
+			Charge read = Server.New<Charge>("Welririx.Cashiering.Charge");
+			read.ChargeKey = found.ChargeKey;
+			Assert.Equal(80m, read.Total);
+			Assert.Equal(found.BackOfficeRecordKey, read.InternalCharge.Fee.ApplicationFeeKey);
+			IChargeContactLink link = read.ChargeContacts.Cast<IChargeContactLink>().Single();
+			Assert.Equal(applicant, link.Contact.ContactKey);
+			Assert.True(link.IsPrimary);
+			int internalKey = read.InternalCharge.InternalChargesKey;
+			Assert.True(internalKey >= 1000);
+
+			r = read.Delete();
+			Assert.True(r.IsSuccess, r.ToString());
+			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.chargecontact WHERE charge = @p0", found.ChargeKey));
+			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.internalcharge WHERE internalchargeskey = @p0", internalKey));
+			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.charge WHERE chargekey = @p0", found.ChargeKey));
+		}
+
+		[Fact]
+		public void ExternalChargesAreAddedOneByOneAndAsABatch()
+		{
+			ChargeSetup setup = NewChargeSetup(7.25m, 3);
+			IRegisterTransaction rt = NewRegisterTransaction();
+#pragma warning disable 618
+			Charge single = (Charge)PricedCharge(setup, rt);
+			Assert.True(single.AddExternalCharge().IsSuccess);
+#pragma warning restore 618
+			ChargeCollection batch = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			batch.Add(PricedCharge(setup, rt));
+			batch.Add(PricedCharge(setup, rt));
+			Result r = batch.AddExternalChargeCollection();
+			Assert.True(r.IsSuccess, r.ToString());
+
+			ChargeCollection saved = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			saved.RegisterTransaction = rt.RegisterTransactionNumber;
+			Assert.True(saved.Load().IsSuccess);
+			Assert.Equal(3, saved.Count);
+			Assert.Equal(21.75m, saved.CalculateChargeTotal(false));
+			Assert.False(setup.CanDeleteChargeSetup());
+		}
+
+		[Fact]
+		public void ChargeBatchIsUndoneWhenOneChargeIsRefused()
+		{
+			ChargeSetup setup = NewChargeSetup(4m, 1);
+			IRegisterTransaction rt = NewRegisterTransaction();
+			ChargeCollection batch = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			batch.Add(PricedCharge(setup, rt));
+			batch.Add(PricedCharge(setup, null));
+			Result r = batch.AddExternalChargeCollection();
+			Assert.False(r.IsSuccess);
+			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.charge WHERE regtranno = @p0", rt.RegisterTransactionNumber));
+		}
+
+		// C2 searching payable charges
 
 		[Fact]
 		public void SearchFindsUnpaidFeesOfTwoFamilies()
@@ -177,7 +244,7 @@ namespace Welririx.Cashiering.Tests
 		}
 
 		[Fact]
-		public void SearchFindsNothing()
+		public void SearchFindsNothingForTypesNotGrantedOrUnknownNames()
 		{
 			string restricted = CdrApplication(1, "RESTRICTED", "OPEN", 99m);
 			Charge search = NewSearch();
@@ -211,7 +278,45 @@ namespace Welririx.Cashiering.Tests
 		}
 
 		[Fact]
-		public void UtilityBillingSearch()
+		public void SearchByParcelOrPropertyCoversTheirChildren()
+		{
+			string parent = Server.Code("P");
+			int parcel = Convert.ToInt32(Sql("INSERT INTO property.parcel (prclkey, prclid) VALUES (nextval('property.zeq_parcel'), @p0) RETURNING prclkey", parent));
+			int child = Convert.ToInt32(Sql("INSERT INTO property.parcel (prclkey, prclid) VALUES (nextval('property.zeq_parcel'), @p0) RETURNING prclkey", parent + "-1"));
+			Sql("INSERT INTO property.prclhier (parentkey, childkey) VALUES (@p0, @p1)", parcel, child);
+			string onChild = CdrApplication(1, "GENERAL", "OPEN", 17m);
+			Sql("UPDATE cdr_building.bldgappl SET prclkey = @p0 WHERE apno = @p1", child, onChild);
+			Charge search = NewSearch();
+			search.Search_Family = ProductFamily.Building;
+			search.Search_LocationType = "Parcel";
+			search.Search_ParcelID = parent.ToLower();
+			Assert.Equal(17m, Search(search).Cast<ICharge>().Single().Total);
+
+			search = NewSearch();
+			search.Search_Family = ProductFamily.BusinessLicense;
+			search.Search_LocationType = "Property";
+			search.Search_PropertyID = "NO-SUCH";
+			Assert.Equal(0, Search(search).Count);
+		}
+
+		[Fact]
+		public void SearchLeavesOutChargesAlreadySelected()
+		{
+			int applicant;
+			List<ICharge> found = BuildingFeeCharges(out applicant, 9m, 8m);
+			Charge search = NewSearch();
+			search.Search_Family = ProductFamily.Building;
+			search.Search_LastName = "Builder";
+			ChargeCollection selected = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			selected.Add(found[0]);
+			search.SelectedCharges = selected;
+			List<ICharge> again = Search(search).Cast<ICharge>().ToList();
+			Assert.DoesNotContain(again, c => c.BackOfficeRecordKey == found[0].BackOfficeRecordKey);
+			Assert.Contains(again, c => c.BackOfficeRecordKey == found[1].BackOfficeRecordKey);
+		}
+
+		[Fact]
+		public void UtilityBillingSearchFindsBillsButNoFeesWithoutTheCdrBillingLicence()
 		{
 			string number = Server.Code("UB");
 			int bt = Convert.ToInt32(Sql("INSERT INTO billing.billtype (billtypekey, billtype, billingfamily) VALUES (nextval('billing.zeq_billtype'), 'WATER', 'U') RETURNING billtypekey"));
@@ -221,6 +326,7 @@ namespace Welririx.Cashiering.Tests
 			Sql("INSERT INTO billing.accttran (accttrankey, accountkey, lineitemkey, typeindicator, sourcekey, description, unpaidamt) VALUES (nextval('billing.zeq_accttran'), @p0, 1, 'O', 1, 'Meter', 10)", acct);
 			CdrApplication(1, "GENERAL", "OPEN", 1m);
 			Charge search = NewSearch();
+			// The licence checks refuse: no account search component, and no CDR fees under utility billing.
 			Assert.Equal(Welririx.Billing.AccountStatus.Undefined, search.Search_AccountStatus);
 			search.Search_Family = ProductFamily.UtilityBilling;
 			search.Search_AccountNumber = number;
@@ -230,21 +336,158 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(new[] { 10m, 75m }, found.Select(c => c.Total));
 		}
 
+		// C3 donation, priced and escrow top-up charges
+
 		[Fact]
-		public void ChargeGroupsAreListed()
+		public void ChargesArePricedFromSetupsWithTax()
 		{
-			ChargeGroup first = NewChargeGroup();
-			ChargeGroupCollection groups = Server.New<ChargeGroupCollection>("Welririx.Cashiering.ChargeGroupCollection");
-			groups.Code = first.Code;
-			Assert.True(groups.Load().IsSuccess);
-			Assert.Equal("Counter charges", groups.Cast<ChargeGroup>().Single().Description);
-			ChargeGroupCollection all = Server.New<ChargeGroupCollection>("Welririx.Cashiering.ChargeGroupCollection");
-			Assert.True(all.Load().IsSuccess);
-			List<string> codes = all.Cast<ChargeGroup>().Select(g => g.Code).ToList();
-			Assert.Contains(first.Code, codes);
-			Assert.Contains("BACKOFFICE", codes);
-			Assert.DoesNotContain(" ", codes);
+			ChargeSetup own = NewChargeSetup(40m, 3);
+			own.IsTaxable = true;
+			own.NonStandardTaxRate = 0.0825;
+			Assert.True(own.Update().IsSuccess);
+			ICharge charge = PricedCharge(own, null);
+			Assert.Equal(3.30m, charge.Tax);
+			Assert.Equal(43.30m, charge.Total);
+			Assert.Equal((short)3, charge.TenderType);
+			Assert.Equal("Unpaid", charge.ChargeStatus);
+
+			ChargeSetup shared = NewChargeSetup(10.10m, 1);
+			shared.IsTaxable = true;
+			Assert.True(shared.Update().IsSuccess);
+			ICashieringSetup cashiering = ServerApplication.NewComponent<ICashieringSetup>();
+			cashiering.CashieringSetupKey = 1000;
+			decimal tax = Math.Round(10.10m * (decimal)cashiering.TaxRate, 2);
+			Assert.True(tax > 0);
+			Assert.Equal(10.10m + tax, PricedCharge(shared, null).Total);
 		}
+
+		[Fact]
+		public void DonationChargesNeedTheBillingLicence()
+		{
+			Charge maker = Server.New<Charge>("Welririx.Cashiering.Charge");
+			ICharge donation = null;
+			Result r = maker.ConvertDonations(1000, ref donation);
+			Assert.Equal(21L, r.Code);
+			Assert.Null(donation);
+		}
+
+		[Fact]
+		public void EscrowTopUpChargeFillsTheAccountToItsMaximum()
+		{
+			int holder = NewContact("Holder");
+			int account = Convert.ToInt32(Sql("INSERT INTO resources.escrowacct (escrowacctkey, acctno, acctholder, description, maxbal, balance) "
+				+ "VALUES (nextval('resources.zeq_escrowacct'), @p0, @p1, 'Permit escrow', 500, 120) RETURNING escrowacctkey", Server.Code("E"), holder));
+			Charge charge = Server.New<Charge>("Welririx.Cashiering.Charge");
+			Assert.True(charge.GetEscrowCharges(account).IsSuccess);
+			Assert.Equal(380m, charge.Total);
+			Assert.Equal("EscrowAccount", charge.ChargeSetup.ChargeType);
+			Assert.Equal((short)15, charge.TenderType);
+			Assert.Equal(account, charge.BackOfficeRecordKey);
+			IChargeContactLink link = charge.ChargeContacts.Cast<IChargeContactLink>().Single();
+			Assert.True(link.IsPrimary);
+			Assert.Equal(holder, link.Contact.ContactKey);
+		}
+
+		// C4 copies, parents and children, picks, totals, contacts, duplicates, display values
+
+		[Fact]
+		public void ChargesAreCopiedWithContactsAndBackOfficeRecords()
+		{
+			int applicant;
+			List<ICharge> found = BuildingFeeCharges(out applicant, 15m, 25m);
+			ChargeCollection source = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			found.ForEach(c => source.Add(c));
+			ChargeCollection copy = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			Assert.True(copy.CopyFrom(source).IsSuccess);
+			List<ICharge> copies = copy.Cast<ICharge>().ToList();
+			Assert.Equal(found.Select(c => c.BackOfficeRecordKey), copies.Select(c => c.BackOfficeRecordKey));
+			Assert.Equal(new[] { 15m, 25m }, copies.Select(c => c.Total));
+			Assert.All(copies, c => Assert.Equal(applicant, c.ChargeContacts.Cast<IChargeContactLink>().Single().Contact.ContactKey));
+			Assert.All(copies, c => Assert.True(copy.IsDuplicateCharge(c) && source.IsDuplicateCharge(c)));
+		}
+
+		[Fact]
+		public void ParentAndChildrenAreFoundByParentKey()
+		{
+			int applicant;
+			List<Charge> found = BuildingFeeCharges(out applicant, 1m, 2m, 3m).Cast<Charge>().ToList();
+			found[0].IsParent = true;
+			ChargeCollection all = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			found.ForEach(c => all.Add(c));
+			ICharge parent;
+			Assert.True(all.FindParentRecord(out parent).IsSuccess);
+			Assert.Equal(found[0].BackOfficeRecordKey, parent.BackOfficeRecordKey);
+			IChargeCollection children;
+			Assert.True(all.FindChildrenRecords(found[0].ParentKey, out children).IsSuccess);
+			Assert.Equal(new[] { 2m, 3m }, children.Cast<ICharge>().Select(c => c.Total));
+
+			found[0].IsParent = false;
+			Assert.True(all.FindParentRecord(out parent).IsNoDataFound);
+			Assert.Null(parent);
+		}
+
+		[Fact]
+		public void ChargesArePickedByPayOrderAndTender()
+		{
+			int applicant;
+			List<Charge> found = BuildingFeeCharges(out applicant, 10m, 20m, 30m).Cast<Charge>().ToList();
+			int[] orders = { 10, 2, -1 };
+			short[] tenders = { 1, 3, 2 };
+			ChargeCollection all = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			for (int i = 0; i < 3; i++)
+			{
+				found[i].PaymentOrder = orders[i];
+				found[i].TenderType = tenders[i];
+				found[i].IsSelectedForPayment = i < 2;
+				all.Add(found[i]);
+			}
+			IChargeCollection picked;
+			Assert.True(all.GetSelectedChargesByPayOrder(out picked).IsSuccess);
+			Assert.Equal(new[] { 20m, 10m }, picked.Cast<ICharge>().Select(c => c.Total));
+			Assert.True(all.GetChargesByTender(CashDrawerTender.Check, out picked).IsSuccess);
+			Assert.Equal(new[] { 30m, 20m }, picked.Cast<ICharge>().Select(c => c.Total));
+			Assert.Equal(60m, all.CalculateSelectedChargeTotal());
+		}
+
+		[Fact]
+		public void ContactsOfChargesAreListedOnce()
+		{
+			int applicant;
+			List<ICharge> found = BuildingFeeCharges(out applicant, 5m, 6m);
+			IRegisterTransaction rt = NewRegisterTransaction();
+			ChargeCollection all = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			found.ForEach(c => { c.RegisterTransaction = rt; all.Add(c); });
+			Welririx.Resources.IContactCollection contacts = Server.New<Welririx.Resources.IContactCollection>("Welririx.Resources.ContactCollection");
+			Assert.True(all.GetChargeContacts(ref contacts).IsSuccess);
+			Welririx.Resources.IContact only = contacts.Cast<Welririx.Resources.IContact>().Single();
+			Assert.Equal(applicant, only.ContactKey);
+			Assert.Equal("Primary", only.Position);
+			IChargeContactLinkCollection links;
+			Assert.True(all.GetChargeContacts(out links).IsSuccess);
+			Assert.Equal(applicant, links.Cast<IChargeContactLink>().Single().Contact.ContactKey);
+		}
+
+		[Fact]
+		public void DisplayValuesComeFromTheBackOfficeRecord()
+		{
+			int applicant;
+			Charge fee = (Charge)BuildingFeeCharges(out applicant, 50m).Single();
+			Assert.Equal("Pat Builder", fee.Name);
+			Assert.Equal("Building", fee.Product);
+			Assert.Equal("Welririx.CDR.Building.BldgApplicationViewerApplet", fee.Detail);
+			Assert.Equal(fee.InternalCharge.Application.CDRProductFamilyApplicationKey, fee.ParentKey);
+			Assert.True(fee.isDuplicateContact(applicant));
+			Assert.False(fee.isDuplicateContact(1));
+			Assert.Equal("Unpaid", fee.ChargeStatus);
+			fee.PaymentAmount = 20m;
+			Assert.Equal("Partial", fee.ChargeStatus);
+			fee.PaymentAmount = 50m;
+			Assert.Equal("Paid", fee.ChargeStatus);
+			fee.PaymentAmount = 60m;
+			Assert.Equal("Over", fee.ChargeStatus);
+		}
+
+		// C5 charge setups
 
 		[Fact]
 		public void ChargeSetupsAreMaintained()
@@ -322,231 +565,69 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(NullDefault.DateTimeDefault, read.ExpireDate);
 		}
 
+		// C6 posting payments to the back office
+
 		[Fact]
-		public void ChargesAreAddedWithTheirInternalChargeAndContactsAndDeleted()
+		public void PaidFeesArePostedToTheirApplication()
 		{
 			int applicant;
-			ICharge found = BuildingFeeCharges(out applicant, 80m).Single();
-			found.RegisterTransaction = NewRegisterTransaction();
-			Result r = found.Add();
+			List<ICharge> fees = BuildingFeeCharges(out applicant, 80m, 20m);
+			IRegisterTransaction rt = NewRegisterTransaction(applicant);
+			foreach (ICharge fee in fees)
+			{
+				fee.RegisterTransaction = rt;
+				Result added = fee.Add();
+				Assert.True(added.IsSuccess, added.ToString());
+			}
+			Result r = Post(rt, NewDrawerTransaction(rt, "C", 100m), fees.ToArray());
 			Assert.True(r.IsSuccess, r.ToString());
-			Assert.True(found.ChargeKey >= 1000);
-
-			Charge read = Server.New<Charge>("Welririx.Cashiering.Charge");
-			read.ChargeKey = found.ChargeKey;
-			Assert.Equal(80m, read.Total);
-			Assert.Equal(found.BackOfficeRecordKey, read.InternalCharge.Fee.ApplicationFeeKey);
-			IChargeContactLink link = read.ChargeContacts.Cast<IChargeContactLink>().Single();
-			Assert.Equal(applicant, link.Contact.ContactKey);
-			Assert.True(link.IsPrimary);
-			int internalKey = read.InternalCharge.InternalChargesKey;
-			Assert.True(internalKey >= 1000);
-
-			r = read.Delete();
-			Assert.True(r.IsSuccess, r.ToString());
-			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.chargecontact WHERE charge = @p0", found.ChargeKey));
-			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.internalcharge WHERE internalchargeskey = @p0", internalKey));
-			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.charge WHERE chargekey = @p0", found.ChargeKey));
+			int ap = fees[0].InternalCharge.Fee.Application.ApplicationKey;
+			Assert.Equal(2L, Sql("SELECT count(*) FROM cdr.apfee WHERE apkey = @p0 AND stat = 'P' AND paidamt = feeamt", ap));
+			Assert.Equal("Y", Sql("SELECT feespaid FROM cdr.ap WHERE apkey = @p0", ap));
+			Assert.Equal(100m, Sql("SELECT sum(payamt) FROM cdr.feepayment WHERE apkey = @p0 AND paymethod = 'C' AND regtranno = @p1", ap, rt.RegisterTransactionNumber));
+			Assert.Empty(ChargeSetup.ActionQueue);
+			Assert.Equal(0L, Sql("SELECT count(*) FROM billing.payment WHERE regtranno = @p0", rt.RegisterTransactionNumber));
 		}
 
 		[Fact]
-		public void ExternalChargesAreAddedOneByOneAndAsABatch()
-		{
-			ChargeSetup setup = NewChargeSetup(7.25m, 3);
-			IRegisterTransaction rt = NewRegisterTransaction();
-#pragma warning disable 618
-			Charge single = (Charge)PricedCharge(setup, rt);
-			Assert.True(single.AddExternalCharge().IsSuccess);
-#pragma warning restore 618
-			ChargeCollection batch = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
-			batch.Add(PricedCharge(setup, rt));
-			batch.Add(PricedCharge(setup, rt));
-			Result r = batch.AddExternalChargeCollection();
-			Assert.True(r.IsSuccess, r.ToString());
-
-			ChargeCollection saved = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
-			saved.RegisterTransaction = rt.RegisterTransactionNumber;
-			Assert.True(saved.Load().IsSuccess);
-			Assert.Equal(3, saved.Count);
-			Assert.Equal(21.75m, saved.CalculateChargeTotal(false));
-			Assert.False(setup.CanDeleteChargeSetup());
-		}
-
-		[Fact]
-		public void ChargeBatchIsUndoneWhenOneChargeIsRefused()
-		{
-			ChargeSetup setup = NewChargeSetup(4m, 1);
-			IRegisterTransaction rt = NewRegisterTransaction();
-			ChargeCollection batch = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
-			batch.Add(PricedCharge(setup, rt));
-			batch.Add(PricedCharge(setup, null));
-			Result r = batch.AddExternalChargeCollection();
-			Assert.False(r.IsSuccess);
-			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.charge WHERE regtranno = @p0", rt.RegisterTransactionNumber));
-		}
-
-		[Fact]
-		public void ChargesArePricedFromSetupsWithTax()
-		{
-			ChargeSetup own = NewChargeSetup(40m, 3);
-			own.IsTaxable = true;
-			own.NonStandardTaxRate = 0.0825;
-			Assert.True(own.Update().IsSuccess);
-			ICharge charge = PricedCharge(own, null);
-			Assert.Equal(3.30m, charge.Tax);
-			Assert.Equal(43.30m, charge.Total);
-			Assert.Equal((short)3, charge.TenderType);
-			Assert.Equal("Unpaid", charge.ChargeStatus);
-
-			ChargeSetup shared = NewChargeSetup(10.10m, 1);
-			shared.IsTaxable = true;
-			Assert.True(shared.Update().IsSuccess);
-			ICashieringSetup cashiering = ServerApplication.NewComponent<ICashieringSetup>();
-			cashiering.CashieringSetupKey = 1000;
-			decimal tax = Math.Round(10.10m * (decimal)cashiering.TaxRate, 2);
-			Assert.True(tax > 0);
-			Assert.Equal(10.10m + tax, PricedCharge(shared, null).Total);
-		}
-
-		[Fact]
-		public void DonationChargesNeedTheBillingLicence()
-		{
-			Charge maker = Server.New<Charge>("Welririx.Cashiering.Charge");
-			ICharge donation = null;
-			Result r = maker.ConvertDonations(1000, ref donation);
-			Assert.Equal(21L, r.Code);
-			Assert.Null(donation);
-		}
-
-		[Fact]
-		public void EscrowTopUpChargeFillsTheAccountToItsMaximum()
+		public void EscrowTopUpIsDepositedAndBillingChargesNeedTheLicence()
 		{
 			int holder = NewContact("Holder");
-			int account = Convert.ToInt32(Sql("INSERT INTO resources.escrowacct (escrowacctkey, acctno, acctholder, description, maxbal, balance) "
-				+ "VALUES (nextval('resources.zeq_escrowacct'), @p0, @p1, 'Permit escrow', 500, 120) RETURNING escrowacctkey", Server.Code("E"), holder));
-			Charge charge = Server.New<Charge>("Welririx.Cashiering.Charge");
-			Assert.True(charge.GetEscrowCharges(account).IsSuccess);
-			Assert.Equal(380m, charge.Total);
-			Assert.Equal("EscrowAccount", charge.ChargeSetup.ChargeType);
-			Assert.Equal((short)15, charge.TenderType);
-			Assert.Equal(account, charge.BackOfficeRecordKey);
-			IChargeContactLink link = charge.ChargeContacts.Cast<IChargeContactLink>().Single();
-			Assert.True(link.IsPrimary);
-			Assert.Equal(holder, link.Contact.ContactKey);
+			int account = Convert.ToInt32(Sql("INSERT INTO resources.escrowacct (escrowacctkey, acctno, acctholder, maxbal, balance) "
+				+ "VALUES (nextval('resources.zeq_escrowacct'), @p0, @p1, 300, 50) RETURNING escrowacctkey", Server.Code("E"), holder));
+			IRegisterTransaction rt = NewRegisterTransaction(holder);
+			Charge topUp = Server.New<Charge>("Welririx.Cashiering.Charge");
+			Assert.True(topUp.GetEscrowCharges(account).IsSuccess);
+			topUp.RegisterTransaction = rt;
+			Assert.True(topUp.Add().IsSuccess);
+			Result r = Post(rt, NewDrawerTransaction(rt, "K", 250m), topUp);
+			Assert.True(r.IsSuccess, r.ToString());
+			Assert.Equal(300m, Sql("SELECT balance FROM resources.escrowacct WHERE escrowacctkey = @p0", account));
+
+			Charge bill = Server.New<Charge>("Welririx.Cashiering.Charge");
+			bill.ChargeKey = 5;
+			bill.ChargeSetup.ChargeType = "Billing.Bill";
+			bill.Total = 12m;
+			object before = Sql("SELECT count(*) FROM billing.payment");
+			Assert.True(Post(rt, NewDrawerTransaction(rt, "C", 12m), bill).IsSuccess);
+			Assert.Equal(before, Sql("SELECT count(*) FROM billing.payment"));
+			Assert.True(Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup").InvokeReversalMethod(new System.Collections.Hashtable()).IsSuccess);
 		}
 
 		[Fact]
-		public void ChargesAreCopiedWithContactsAndBackOfficeRecords()
+		public void QueuedActionsStopAtTheFirstFailureAndAreCleared()
 		{
-			int applicant;
-			List<ICharge> found = BuildingFeeCharges(out applicant, 15m, 25m);
-			ChargeCollection source = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
-			found.ForEach(c => source.Add(c));
-			ChargeCollection copy = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
-			Assert.True(copy.CopyFrom(source).IsSuccess);
-			List<ICharge> copies = copy.Cast<ICharge>().ToList();
-			Assert.Equal(found.Select(c => c.BackOfficeRecordKey), copies.Select(c => c.BackOfficeRecordKey));
-			Assert.Equal(new[] { 15m, 25m }, copies.Select(c => c.Total));
-			Assert.All(copies, c => Assert.Equal(applicant, c.ChargeContacts.Cast<IChargeContactLink>().Single().Contact.ContactKey));
-			Assert.All(copies, c => Assert.True(copy.IsDuplicateCharge(c) && source.IsDuplicateCharge(c)));
+			bool ranAfterFailure = false;
+			ChargeSetup.ActionQueue.Clear();
+			ChargeSetup.ActionQueue.Add(1, () => Result.Success);
+			ChargeSetup.ActionQueue.Add(2, () => new Result(2028, ResultSeverity.Error, "Application gone"));
+			ChargeSetup.ActionQueue.Add(3, () => { ranAfterFailure = true; return Result.Success; });
+			Assert.Equal(2028L, ChargeSetup.RunActions()[0].Code);
+			Assert.False(ranAfterFailure);
+			Assert.Empty(ChargeSetup.ActionQueue);
 		}
 
-		[Fact]
-		public void ParentAndChildrenAreFoundByParentKey()
-		{
-			int applicant;
-			List<Charge> found = BuildingFeeCharges(out applicant, 1m, 2m, 3m).Cast<Charge>().ToList();
-			found[0].IsParent = true;
-			ChargeCollection all = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
-			found.ForEach(c => all.Add(c));
-			ICharge parent;
-			Assert.True(all.FindParentRecord(out parent).IsSuccess);
-			Assert.Equal(found[0].BackOfficeRecordKey, parent.BackOfficeRecordKey);
-			IChargeCollection children;
-			Assert.True(all.FindChildrenRecords(found[0].ParentKey, out children).IsSuccess);
-			Assert.Equal(new[] { 2m, 3m }, children.Cast<ICharge>().Select(c => c.Total));
-
-			found[0].IsParent = false;
-			Assert.True(all.FindParentRecord(out parent).IsNoDataFound);
-			Assert.Null(parent);
-		}
-
-		[Fact]
-		public void ChargesArePickedByPayOrderAndTender()
-		{
-			int applicant;
-			List<Charge> found = BuildingFeeCharges(out applicant, 10m, 20m, 30m).Cast<Charge>().ToList();
-			int[] orders = { 10, 2, -1 };
-			short[] tenders = { 1, 3, 2 };
-			ChargeCollection all = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
-			for (int i = 0; i < 3; i++)
-			{
-				found[i].PaymentOrder = orders[i];
-				found[i].TenderType = tenders[i];
-				found[i].IsSelectedForPayment = i < 2;
-				all.Add(found[i]);
-			}
-			IChargeCollection picked;
-			Assert.True(all.GetSelectedChargesByPayOrder(out picked).IsSuccess);
-			Assert.Equal(new[] { 20m, 10m }, picked.Cast<ICharge>().Select(c => c.Total));
-			Assert.True(all.GetChargesByTender(CashDrawerTender.Check, out picked).IsSuccess);
-			Assert.Equal(new[] { 30m, 20m }, picked.Cast<ICharge>().Select(c => c.Total));
-			Assert.Equal(60m, all.CalculateSelectedChargeTotal());
-		}
-
-		[Fact]
-		public void DisplayValuesComeFromTheBackOfficeRecord()
-		{
-			int applicant;
-			Charge fee = (Charge)BuildingFeeCharges(out applicant, 50m).Single();
-			Assert.Equal("Pat Builder", fee.Name);
-			Assert.Equal("Building", fee.Product);
-			Assert.Equal("Welririx.CDR.Building.BldgApplicationViewerApplet", fee.Detail);
-			Assert.Equal(fee.InternalCharge.Application.CDRProductFamilyApplicationKey, fee.ParentKey);
-			Assert.True(fee.isDuplicateContact(applicant));
-			Assert.False(fee.isDuplicateContact(1));
-			Assert.Equal("Unpaid", fee.ChargeStatus);
-			fee.PaymentAmount = 20m;
-			Assert.Equal("Partial", fee.ChargeStatus);
-			fee.PaymentAmount = 50m;
-			Assert.Equal("Paid", fee.ChargeStatus);
-			fee.PaymentAmount = 60m;
-			Assert.Equal("Over", fee.ChargeStatus);
-		}
-
-		[Fact]
-		public void ContactsOfChargesAreListedOnce()
-		{
-			int applicant;
-			List<ICharge> found = BuildingFeeCharges(out applicant, 5m, 6m);
-			IRegisterTransaction rt = NewRegisterTransaction();
-			ChargeCollection all = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
-			found.ForEach(c => { c.RegisterTransaction = rt; all.Add(c); });
-			Welririx.Resources.IContactCollection contacts = Server.New<Welririx.Resources.IContactCollection>("Welririx.Resources.ContactCollection");
-			Assert.True(all.GetChargeContacts(ref contacts).IsSuccess);
-			Welririx.Resources.IContact only = contacts.Cast<Welririx.Resources.IContact>().Single();
-			Assert.Equal(applicant, only.ContactKey);
-			Assert.Equal("Primary", only.Position);
-			IChargeContactLinkCollection links;
-			Assert.True(all.GetChargeContacts(out links).IsSuccess);
-			Assert.Equal(applicant, links.Cast<IChargeContactLink>().Single().Contact.ContactKey);
-		}
-
-		[Fact]
-		public void SearchLeavesOutChargesAlreadySelected()
-		{
-			int applicant;
-			List<ICharge> found = BuildingFeeCharges(out applicant, 9m, 8m);
-			Charge search = NewSearch();
-			search.Search_Family = ProductFamily.Building;
-			search.Search_LastName = "Builder";
-			ChargeCollection selected = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
-			selected.Add(found[0]);
-			search.SelectedCharges = selected;
-			List<ICharge> again = Search(search).Cast<ICharge>().ToList();
-			Assert.DoesNotContain(again, c => c.BackOfficeRecordKey == found[0].BackOfficeRecordKey);
-			Assert.Contains(again, c => c.BackOfficeRecordKey == found[1].BackOfficeRecordKey);
-		}
+		// C7 charge-contact links
 
 		[Fact]
 		public void ChargeContactLinksAreMaintained()
@@ -580,6 +661,8 @@ namespace Welririx.Cashiering.Tests
 			link.Contact.ContactKey = 999999;
 			Assert.False(link.Add().IsSuccess);
 		}
+
+		// C8 internal and external charges
 
 		[Fact]
 		public void InternalAndExternalChargesAreMaintained()
@@ -621,85 +704,22 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(326382568028333L, outer.Add()[0].Code);
 		}
 
-		[Fact]
-		public void PaidFeesArePostedToTheirApplication()
-		{
-			int applicant;
-			List<ICharge> fees = BuildingFeeCharges(out applicant, 80m, 20m);
-			IRegisterTransaction rt = NewRegisterTransaction(applicant);
-			foreach (ICharge fee in fees)
-			{
-				fee.RegisterTransaction = rt;
-				Result added = fee.Add();
-				Assert.True(added.IsSuccess, added.ToString());
-			}
-			Result r = Post(rt, NewDrawerTransaction(rt, "C", 100m), fees.ToArray());
-			Assert.True(r.IsSuccess, r.ToString());
-			int ap = fees[0].InternalCharge.Fee.Application.ApplicationKey;
-			Assert.Equal(2L, Sql("SELECT count(*) FROM cdr.apfee WHERE apkey = @p0 AND stat = 'P' AND paidamt = feeamt", ap));
-			Assert.Equal("Y", Sql("SELECT feespaid FROM cdr.ap WHERE apkey = @p0", ap));
-			Assert.Equal(100m, Sql("SELECT sum(payamt) FROM cdr.feepayment WHERE apkey = @p0 AND paymethod = 'C' AND regtranno = @p1", ap, rt.RegisterTransactionNumber));
-			Assert.Empty(ChargeSetup.ActionQueue);
-		}
+		// C9 charge groups
 
 		[Fact]
-		public void EscrowTopUpIsDepositedAndBillingChargesNeedTheLicence()
+		public void ChargeGroupsAreListed()
 		{
-			int holder = NewContact("Holder");
-			int account = Convert.ToInt32(Sql("INSERT INTO resources.escrowacct (escrowacctkey, acctno, acctholder, maxbal, balance) "
-				+ "VALUES (nextval('resources.zeq_escrowacct'), @p0, @p1, 300, 50) RETURNING escrowacctkey", Server.Code("E"), holder));
-			IRegisterTransaction rt = NewRegisterTransaction(holder);
-			Charge topUp = Server.New<Charge>("Welririx.Cashiering.Charge");
-			Assert.True(topUp.GetEscrowCharges(account).IsSuccess);
-			topUp.RegisterTransaction = rt;
-			Assert.True(topUp.Add().IsSuccess);
-			Result r = Post(rt, NewDrawerTransaction(rt, "K", 250m), topUp);
-			Assert.True(r.IsSuccess, r.ToString());
-			Assert.Equal(300m, Sql("SELECT balance FROM resources.escrowacct WHERE escrowacctkey = @p0", account));
-
-			Charge bill = Server.New<Charge>("Welririx.Cashiering.Charge");
-			bill.ChargeKey = 5;
-			bill.ChargeSetup.ChargeType = "Billing.Bill";
-			bill.Total = 12m;
-			object before = Sql("SELECT count(*) FROM billing.payment");
-			Assert.True(Post(rt, NewDrawerTransaction(rt, "C", 12m), bill).IsSuccess);
-			Assert.Equal(before, Sql("SELECT count(*) FROM billing.payment"));
-			Assert.True(Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup").InvokeReversalMethod(new System.Collections.Hashtable()).IsSuccess);
-		}
-
-		[Fact]
-		public void SearchByParcelOrPropertyCoversTheirChildren()
-		{
-			string parent = Server.Code("P");
-			int parcel = Convert.ToInt32(Sql("INSERT INTO property.parcel (prclkey, prclid) VALUES (nextval('property.zeq_parcel'), @p0) RETURNING prclkey", parent));
-			int child = Convert.ToInt32(Sql("INSERT INTO property.parcel (prclkey, prclid) VALUES (nextval('property.zeq_parcel'), @p0) RETURNING prclkey", parent + "-1"));
-			Sql("INSERT INTO property.prclhier (parentkey, childkey) VALUES (@p0, @p1)", parcel, child);
-			string onChild = CdrApplication(1, "GENERAL", "OPEN", 17m);
-			Sql("UPDATE cdr_building.bldgappl SET prclkey = @p0 WHERE apno = @p1", child, onChild);
-			Charge search = NewSearch();
-			search.Search_Family = ProductFamily.Building;
-			search.Search_LocationType = "Parcel";
-			search.Search_ParcelID = parent.ToLower();
-			Assert.Equal(17m, Search(search).Cast<ICharge>().Single().Total);
-
-			search = NewSearch();
-			search.Search_Family = ProductFamily.BusinessLicense;
-			search.Search_LocationType = "Property";
-			search.Search_PropertyID = "NO-SUCH";
-			Assert.Equal(0, Search(search).Count);
-		}
-
-		[Fact]
-		public void QueuedActionsStopAtTheFirstFailureAndAreCleared()
-		{
-			bool ranAfterFailure = false;
-			ChargeSetup.ActionQueue.Clear();
-			ChargeSetup.ActionQueue.Add(1, () => Result.Success);
-			ChargeSetup.ActionQueue.Add(2, () => new Result(2028, ResultSeverity.Error, "Application gone"));
-			ChargeSetup.ActionQueue.Add(3, () => { ranAfterFailure = true; return Result.Success; });
-			Assert.Equal(2028L, ChargeSetup.RunActions()[0].Code);
-			Assert.False(ranAfterFailure);
-			Assert.Empty(ChargeSetup.ActionQueue);
+			ChargeGroup first = NewChargeGroup();
+			ChargeGroupCollection groups = Server.New<ChargeGroupCollection>("Welririx.Cashiering.ChargeGroupCollection");
+			groups.Code = first.Code;
+			Assert.True(groups.Load().IsSuccess);
+			Assert.Equal("Counter charges", groups.Cast<ChargeGroup>().Single().Description);
+			ChargeGroupCollection all = Server.New<ChargeGroupCollection>("Welririx.Cashiering.ChargeGroupCollection");
+			Assert.True(all.Load().IsSuccess);
+			List<string> codes = all.Cast<ChargeGroup>().Select(g => g.Code).ToList();
+			Assert.Contains(first.Code, codes);
+			Assert.Contains("BACKOFFICE", codes);
+			Assert.DoesNotContain(" ", codes);
 		}
 	}
 }
