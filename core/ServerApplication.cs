@@ -174,7 +174,12 @@ namespace Welririx.Core
 			if (type == null) return null;
 			object o = Activator.CreateInstance(type);
 			Component c = o as Component;
-			if (c != null) c.UserInfo = user ?? (parent != null ? parent.UserInfo : null) ?? CurrentUser;
+			if (c != null)
+			{
+				c.UserInfo = user ?? (parent != null ? parent.UserInfo : null) ?? CurrentUser;
+				// The defaults a constructor sets are no values set by a caller.
+				if (c.UnderlyingDataStore != null) c.UnderlyingDataStore.ClearDirty();
+			}
 			return o;
 		}
 
