@@ -28,9 +28,10 @@ namespace Welririx.Core
 		public string Message { get; set; }
 		public Exception Exception { get; set; }
 
+		/// <summary>An error, or an informational entry with a code of its own; never an entry of kind 1.</summary>
 		public bool IsFailure
 		{
-			get { return Kind != 1 && Severity >= ResultSeverity.Error; }
+			get { return Kind != 1 && (Severity >= ResultSeverity.Error || (Severity == ResultSeverity.Information && Code != 0)); }
 		}
 
 		public override string ToString()
@@ -69,7 +70,7 @@ namespace Welririx.Core
 
 		public static Result NoDataFound
 		{
-			get { return new Result(NoDataFoundCode, ResultSeverity.Information, "No data found."); }
+			get { return new Result(1, NoDataFoundCode, ResultSeverity.Information, "No data found."); }
 		}
 
 		private bool IsPlainSuccess(ResultItem item)

@@ -1214,3 +1214,31 @@ CREATE TABLE cashiering.draweradjustmentreason (
     expdate timestamp, modby varchar(30), moddttm timestamp, PRIMARY KEY (code)
 );
 INSERT INTO cashiering.draweradjustmentreason (code) VALUES (' ');
+
+-- register-transactions seed
+-- the register tender setups point at merchant account 1 until one is chosen
+INSERT INTO cashiering.merchantaccount (merchantaccountkey) VALUES (1) ON CONFLICT DO NOTHING;
+-- the access groups register groups are made under (Cashiering/Register Groups/Clone, whose rights each new
+-- group copies: Cash Register with its item "Suspend and Resume"), found by name or made; ADMIN holds them
+DO $$
+DECLARE parent integer := 0; k integer; a integer; n text;
+BEGIN
+    FOREACH n IN ARRAY ARRAY['Cashiering', 'Register Groups', 'Clone', 'Cash Register'] LOOP
+        SELECT grpkey INTO k FROM core.accessgroup WHERE coalesce(parentkey, 0) = parent AND grpname = n ORDER BY grpkey LIMIT 1;
+        IF k IS NULL THEN
+            a := nextval('core.zeq_accessitems');
+            INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES (a, n, nullif(parent, 0));
+            k := nextval('core.zeq_accessgroup');
+            INSERT INTO core.accessgroup (grpkey, grpname, parentkey, accessid, display) VALUES (k, n, nullif(parent, 0), a, 'Y');
+        END IF;
+        IF n IN ('Clone', 'Cash Register') THEN
+            INSERT INTO core.useraccess (empid, accessid) SELECT 'ADMIN', accessid FROM core.accessgroup WHERE grpkey = k ON CONFLICT DO NOTHING;
+        END IF;
+        parent := k;
+    END LOOP;
+    IF NOT EXISTS (SELECT 1 FROM core.accessitems WHERE grpkey = parent AND accessname = 'Suspend and Resume') THEN
+        INSERT INTO core.accessitems (accessid, accessname, grpkey) VALUES (nextval('core.zeq_accessitems'), 'Suspend and Resume', parent);
+    END IF;
+    INSERT INTO core.useraccess (empid, accessid) SELECT 'ADMIN', accessid FROM core.accessitems WHERE grpkey = parent AND accessname = 'Suspend and Resume'
+        ON CONFLICT DO NOTHING;
+END $$;

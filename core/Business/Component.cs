@@ -591,7 +591,7 @@ namespace Welririx.Core.Business
 			component = NewChild(moniker);
 			if (component == null) return new Result(2022, ResultSeverity.Error, "Unknown component " + moniker);
 			Adopt(name, component);
-			return new Result(Result.NoDataFoundCode, ResultSeverity.Information, "Child " + name + " created.");
+			return new Result(1, Result.NoDataFoundCode, ResultSeverity.Information, "Child " + name + " created.");
 		}
 
 		public Result GetChild(string moniker, string name, out IComponent component)
