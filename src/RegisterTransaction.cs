@@ -911,7 +911,7 @@ namespace Welririx.Cashiering
                     }
 
 
-                    if (result.IsSuccess && this.Status == CashRegTranStatus.COMPLETE)
+                    if (result.IsSuccess && oStatus == CashRegTranStatus.COMPLETE)
                     {
                         result += InvokeReversalInterfaces();
                     }

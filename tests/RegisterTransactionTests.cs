@@ -17,6 +17,26 @@ namespace Welririx.Cashiering.Tests
 		{
 			return "R-" + tran.CashRegister.RegisterID + "-" + tran.RegisterTransactionNumber;
 		}
+
+		/// <summary>The charge types and transactions the payment formula was run for.</summary>
+		public static readonly System.Collections.Generic.List<string> Payments = new System.Collections.Generic.List<string>();
+
+		/// <summary>The charge types and transactions the reversal formula was run for.</summary>
+		public static readonly System.Collections.Generic.List<string> Reversals = new System.Collections.Generic.List<string>();
+
+		/// <summary>A reversal formula: records the charge type and the transaction.</summary>
+		public static Result Reversed(ChargeSetup setup, RegisterTransaction tran)
+		{
+			Reversals.Add(setup.ChargeType + " " + tran.RegisterTransactionNumber);
+			return Result.Success;
+		}
+
+		/// <summary>A payment formula: records the charge type and the transaction.</summary>
+		public static Result Paid(ChargeSetup setup, RegisterTransaction tran)
+		{
+			Payments.Add(setup.ChargeType + " " + tran.RegisterTransactionNumber);
+			return Result.Success;
+		}
 	}
 
 	/// <summary>Register transactions and payment distributions: P1–P12.</summary>
@@ -365,6 +385,200 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(15M, taking.OverpaymentAmount);
 			Assert.Equal(25M, taking.Charges.Cast<ICharge>().Single().PaymentAmount);
 			Assert.Equal(0M, taking.CheckAvailable);
+		}
+
+		[Fact]
+		public void ChargesAreAddedDeletedAndKeepTheirPayOrder()
+		{
+			CashDrawer drawer = OpenDrawer();
+			ChargeSetup setup = NewChargeSetup();
+			RegisterTransaction tran = Server.New<RegisterTransaction>("Welririx.Cashiering.RegisterTransaction");
+			tran.CashDrawer = drawer;
+			ChargeCollection three = Server.New<ChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			foreach (decimal total in new[] { 10M, 20M, 5M }) Ok(three.Add(NewCharge(setup, total, "Item " + total)));
+			Ok(tran.AddCharges(three));
+			Assert.Equal(new[] { 10M, 20M, 5M }, tran.Charges.Cast<ICharge>().OrderBy(c => c.PaymentOrder).Select(c => c.Total));
+			Assert.Equal(new[] { 1, 2, 3 }, tran.Charges.Cast<ICharge>().Select(c => c.PaymentOrder).OrderBy(o => o));
+
+			IDrawerTransaction cash = Pay(tran, CashDrawerTender.CASH, 12M);
+			ICharge second = tran.Charges.Cast<ICharge>().Single(c => c.Total == 20M);
+			Assert.Equal(2M, second.PaymentAmount);
+			Ok(tran.DeleteCharge(second.ChargeKey));
+			Assert.Equal(new[] { 10M, 5M }, tran.Charges.Cast<ICharge>().OrderBy(c => c.PaymentOrder).Select(c => c.Total));
+			Assert.Equal(new[] { 1, 2 }, tran.Charges.Cast<ICharge>().Select(c => c.PaymentOrder).OrderBy(o => o));
+			Assert.Equal(10M, tran.DistributionAmount);
+			Assert.Equal(2M, tran.CashAvailable);
+
+			Ok(tran.AddCharge(NewCharge(setup, 7M, "Added late")));
+			ICharge late = tran.Charges.Cast<ICharge>().Single(c => c.Total == 7M);
+			Assert.Equal(3, late.PaymentOrder);
+			Assert.Equal(2M, late.PaymentAmount);
+			Assert.Equal(2M, Distributed(tran, cash, late));
+			Assert.Equal(0M, tran.CashAvailable);
+		}
+
+		[Fact]
+		public void PaymentsAreReappliedRedistributedAndCleared()
+		{
+			CashDrawer drawer = OpenDrawer();
+			RegisterTransaction tran = TransactionWithCharges(drawer, NewChargeSetup(overpay: true), 30M, 12.5M);
+			ICharge[] charges = tran.Charges.Cast<ICharge>().OrderBy(c => c.PaymentOrder).ToArray();
+			IDrawerTransaction cash = ServerApplication.NewComponent<IDrawerTransaction>();
+			cash.Tender = CashDrawerTender.CASH;
+			cash.TransactionAmount = 50M;
+			Ok(tran.AddPayment(ref cash, false, false));
+			Assert.Equal(0M, tran.DistributionAmount);
+
+			Ok(tran.ReApplyPayment(cash.TransactionNumber));
+			Assert.Equal(42.5M, tran.DistributionAmount);
+			Ok(tran.ApplyOverpayment(cash.TransactionNumber));
+			Assert.Equal(7.5M, tran.OverpaymentAmount);
+			Assert.Equal(37.5M, Distributed(tran, cash, charges[0]));
+			Assert.Equal(0M, tran.CashAvailable);
+
+			Ok(tran.ClearDistributionsForPayment(cash.TransactionNumber));
+			Assert.Equal(0M, tran.DistributionAmount);
+			Assert.True(Read(tran.RegisterTransactionNumber).Charges.Cast<ICharge>().All(c => c.PaymentAmount == 0M));
+
+			Ok(tran.RedistributeAllPayments());
+			Assert.Equal(42.5M, tran.DistributionAmount);
+			Assert.Equal(0M, tran.OverpaymentAmount);
+			Ok(tran.ClearDistributionsForCharge(charges[0].ChargeKey));
+			Assert.Equal(12.5M, tran.DistributionAmount);
+			Assert.Equal(0M, Read(tran.RegisterTransactionNumber).Charges.Cast<ICharge>().Single(c => c.ChargeKey == charges[0].ChargeKey).PaymentAmount);
+			Ok(tran.ClearAllDistributions());
+			Assert.Equal(0M, tran.DistributionAmount);
+			Assert.Equal(50M, tran.CashAvailable);
+		}
+
+		private static Welririx.Core.EventHandler Handler(string method)
+		{
+			Welririx.Core.EventHandler handler = Server.New<Welririx.Core.EventHandler>("Welririx.Core.EventHandler");
+			handler.ClassName = typeof(ReceiptFormula).FullName;
+			handler.MethodName = method;
+			Ok(handler.Add());
+			return handler;
+		}
+
+		[Fact]
+		public void FinishedTransactionPaysOutChangeAndRunsThePaymentFormulaOncePerChargeType()
+		{
+			CashDrawer drawer = OpenDrawer();
+			ChargeSetup setup = NewChargeSetup();
+			setup.PaymentFormula = Handler("Paid");
+			Ok(setup.Update());
+			RegisterTransaction tran = TransactionWithCharges(drawer, setup, 30M, 12.5M);
+			Pay(tran, CashDrawerTender.CHECK, 20M);
+			Pay(tran, CashDrawerTender.CASH, 30M);
+			Ok(tran.CheckTransactionBeforePay());
+			Ok(tran.FinishTransaction());
+
+			RegisterTransaction read = Read(tran.RegisterTransactionNumber);
+			Assert.Equal(CashRegTranStatus.COMPLETE, read.Status);
+			Assert.Equal(7.5M, read.Change);
+			Assert.Equal(42.5M, read.TransactionAmount);
+			Assert.Equal(-7.5M, read.DrawerTransactions.Cast<IDrawerTransaction>().Single(d => d.TransactionType == CashDrawerTranType.CHANGE).TransactionAmount);
+			Assert.True(read.PaymentDistributions.Cast<IPaymentDistribution>().All(p => p.Status == TransactionStatus.COMPLETED));
+			Assert.Equal(new[] { setup.ChargeType + " " + tran.RegisterTransactionNumber }, ReceiptFormula.Payments.Where(p => p.StartsWith(setup.ChargeType)));
+		}
+
+		[Fact]
+		public void FinishingWithoutPaymentOrWithABalanceLeftIsRefused()
+		{
+			CashDrawer drawer = OpenDrawer();
+			RegisterTransaction tran = TransactionWithCharges(drawer, NewChargeSetup(underpay: false), 30M);
+			Result r = tran.FinishTransaction();
+			Assert.False(r.IsSuccess);
+			Assert.Equal(3461083L, r[0].Code);
+
+			Pay(tran, CashDrawerTender.CASH, 20M);
+			r = tran.FinishTransaction();
+			Assert.False(r.IsSuccess);
+			Assert.Contains(r, i => i.Code == 3461981L);
+			RegisterTransaction read = Read(tran.RegisterTransactionNumber);
+			Assert.Equal(CashRegTranStatus.OPEN, read.Status);
+			Assert.DoesNotContain(read.DrawerTransactions.Cast<IDrawerTransaction>(), d => d.TransactionType == CashDrawerTranType.CHANGE);
+			Assert.Equal(10M, read.TransactionBalance);
+		}
+
+		[Fact]
+		public void VoidedTransactionReversesItsPaymentsAndRunsTheReversalFormula()
+		{
+			CashDrawer drawer = OpenDrawer();
+			ChargeSetup setup = NewChargeSetup();
+			setup.ReversalFormula = Handler("Reversed");
+			Ok(setup.Update());
+			RegisterTransaction tran = TransactionWithCharges(drawer, setup, 30M, 12.5M);
+			Pay(tran, CashDrawerTender.CHECK, 20M);
+			Pay(tran, CashDrawerTender.CASH, 30M);
+			Ok(tran.FinishTransaction());
+			VoidReason reason = Server.New<VoidReason>("Welririx.Cashiering.VoidReason");
+			reason.Code = Server.Code("V");
+			Ok(reason.Add());
+
+			RegisterTransaction voiding = Read(tran.RegisterTransactionNumber);
+			Ok(voiding.VoidTransaction(Server.User, reason));
+			RegisterTransaction read = Read(tran.RegisterTransactionNumber);
+			Assert.Equal(CashRegTranStatus.VOIDED, read.Status);
+			Assert.Equal("ADMIN", read.VoidedBy.EmployeeID);
+			Assert.Equal(reason.Code, read.VoidReason.Code);
+			Assert.True(read.IsVoided);
+			var rows = read.DrawerTransactions.Cast<IDrawerTransaction>().ToList();
+			Assert.Equal(3, rows.Count(d => d.TransactionType == CashDrawerTranType.VOIDED));
+			Assert.Equal(0M, rows.Sum(d => d.TransactionAmount));
+			Assert.True(read.Charges.Cast<ICharge>().All(c => c.PaymentAmount == 0M));
+			Assert.Equal(new[] { setup.ChargeType + " " + tran.RegisterTransactionNumber }, ReceiptFormula.Reversals.Where(p => p.StartsWith(setup.ChargeType)));
+
+			Result again = read.VoidTransaction(Server.User, reason);
+			Assert.False(again.IsSuccess);
+			Assert.Equal(-1L, again[0].Code);
+		}
+
+		[Fact]
+		public void TotalsAndTheReceiptShowChargesPaymentsAndChange()
+		{
+			Welririx.Resources.ContactIdentity identity = Server.New<Welririx.Resources.ContactIdentity>("Welririx.Resources.ContactIdentity");
+			Ok(identity.SetDataValue("NAMEFIRST", "Ann"));
+			Ok(identity.SetDataValue("NAMELAST", "Lee"));
+			Ok(identity.Add());
+			Welririx.Resources.Contact payer = Server.New<Welririx.Resources.Contact>("Welririx.Resources.Contact");
+			Ok(payer.SetDataValue("IDKEY", identity.IdentityKey));
+			Ok(payer.Add());
+
+			CashDrawer drawer = OpenDrawer();
+			ChargeSetup setup = NewChargeSetup();
+			RegisterTransaction tran = Server.New<RegisterTransaction>("Welririx.Cashiering.RegisterTransaction");
+			tran.CashDrawer = drawer;
+			tran.Contact = payer;
+			Ok(tran.AddCharge(NewCharge(setup, 30M, "Dog licence")));
+			Charge taxed = NewCharge(setup, 21.6M, "Building permit fee");
+			taxed.Subtotal = 20M;
+			taxed.TaxRate = 0.08;
+			Ok(tran.AddCharge(taxed));
+			Pay(tran, CashDrawerTender.CHECK, 20M);
+			Assert.Equal(51.6M, tran.DisplayTotalDue);
+			Assert.Equal(1.6M, tran.DisplayTaxApplied);
+			Assert.Equal(50M, tran.DisplayNetDue);
+			Assert.Equal(20M, tran.DisplayTotalPaid);
+			Assert.Equal(31.6M, tran.TransactionBalance);
+			Assert.Equal(0M, tran.DisplayChange);
+			Pay(tran, CashDrawerTender.CASH, 40M);
+			Assert.Equal(8.4M, tran.DisplayChange);
+			Assert.Equal(0M, tran.TransactionBalance);
+			Ok(tran.FinishTransaction());
+
+			RegisterTransaction read = Read(tran.RegisterTransactionNumber);
+			string text = read.ReceiptDisplay_Text;
+			Func<decimal, string> c = d => d.ToString("C");
+			Assert.StartsWith("CITY HALL\n \nRegister ID: " + drawer.CashRegister.RegisterID + "\nCashier: ADMIN\n", text);
+			Assert.Contains("\nTran # " + tran.RegisterTransactionNumber + "\nPayer: Ann Lee\n", text);
+			Assert.DoesNotContain("Receipt #", text);
+			Assert.Contains(string.Format("{0,-17}{1,11}{2,11}\n", "Dog licence", c(30M), c(30M)), text);
+			Assert.Contains("Building permit f\n" + string.Format("{0,-17}{1,11}{2,11}*\n", "ee", c(21.6M), c(21.6M)), text);
+			Assert.Contains(string.Format("{0,-28}{1,11}\n", "CHECK #1042", c(20M)) + string.Format("{0,-28}{1,11}\n", "CASH", c(40M)) + "-", text);
+			Assert.Contains(string.Format("{0,-17}{1,22}\n", "Subtotal:", c(50M)) + string.Format("{0,-17}{1,22}\n", "Tax:", c(1.6M)), text);
+			Assert.EndsWith(string.Format("{0,-17}{1,22}\n", "Change:", c(8.4M)) + "\nTHANK YOU\n", text);
+			Assert.Equal("<p style=\"font-family:Courier;font-size:10pt;\">" + text.Replace(" ", "&nbsp").Replace("\n", "<br />") + "</p>", read.ReceiptDisplay_HTML);
 		}
 	}
 }
