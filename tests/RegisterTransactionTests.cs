@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -579,6 +580,167 @@ namespace Welririx.Cashiering.Tests
 			Assert.Contains(string.Format("{0,-17}{1,22}\n", "Subtotal:", c(50M)) + string.Format("{0,-17}{1,22}\n", "Tax:", c(1.6M)), text);
 			Assert.EndsWith(string.Format("{0,-17}{1,22}\n", "Change:", c(8.4M)) + "\nTHANK YOU\n", text);
 			Assert.Equal("<p style=\"font-family:Courier;font-size:10pt;\">" + text.Replace(" ", "&nbsp").Replace("\n", "<br />") + "</p>", read.ReceiptDisplay_HTML);
+		}
+
+		[Fact]
+		public void EscrowPaymentLinksAreAddedAndUpdatedButNeverDeleted()
+		{
+			CashDrawer drawer = OpenDrawer();
+			RegisterTransaction tran = TransactionWithCharges(drawer, NewChargeSetup(), 40M);
+			IDrawerTransaction cash = Pay(tran, CashDrawerTender.CASH, 25M);
+			IDrawerTransaction check = Pay(tran, CashDrawerTender.CHECK, 15M);
+			Welririx.Resources.EscrowAccount account = Server.New<Welririx.Resources.EscrowAccount>("Welririx.Resources.EscrowAccount");
+			Ok(account.SetDataValue("ACCTNO", Server.Code("E")));
+			Ok(account.Add());
+			Welririx.Resources.EscrowPayment payment = Server.New<Welririx.Resources.EscrowPayment>("Welririx.Resources.EscrowPayment");
+			Ok(payment.SetDataValue("ESCROWACCTKEY", account.EscrowAccountKey));
+			Ok(payment.SetDataValue("PAYAMT", 40M));
+			Ok(payment.Add());
+
+			RegisterTransactionEscrowPaymentLink link = Server.New<RegisterTransactionEscrowPaymentLink>("Welririx.Cashiering.RegisterTransactionEscrowPaymentLink");
+			link.EscrowPayment = payment;
+			link.RegisterTransaction = tran;
+			link.EscrowAccount = account;
+			link.DrawerTransaction = cash;
+			Ok(link.Add());
+			link.DrawerTransaction = check;
+			Ok(link.Update());
+			Result refused = link.Delete();
+			Assert.False(refused.IsSuccess);
+			Assert.Equal(2030L, refused[0].Code);
+
+			RegisterTransactionEscrowPaymentLinkCollection links = Server.New<RegisterTransactionEscrowPaymentLinkCollection>("Welririx.Cashiering.RegisterTransactionEscrowPaymentLinkCollection");
+			links.EscrowAccount = account.EscrowAccountKey;
+			Ok(links.Load());
+			IRegisterTransactionEscrowPaymentLink read = links.Cast<IRegisterTransactionEscrowPaymentLink>().Single();
+			Assert.Equal(check.TransactionNumber, ((RegisterTransactionEscrowPaymentLink)read).DrawerTransaction.TransactionNumber);
+			Assert.Equal(40M, read.EscrowPayment.PaymentAmount);
+			Assert.Equal(payment.EscrowPaymentKey, Read(tran.RegisterTransactionNumber).EscrowPayments.Cast<IRegisterTransactionEscrowPaymentLink>().Single().EscrowPayment.EscrowPaymentKey);
+		}
+
+		[Fact]
+		public void PaymentDistributionsAreMaintained()
+		{
+			CashDrawer drawer = OpenDrawer();
+			RegisterTransaction tran = TransactionWithCharges(drawer, NewChargeSetup(), 30M);
+			IDrawerTransaction cash = ServerApplication.NewComponent<IDrawerTransaction>();
+			cash.Tender = CashDrawerTender.CASH;
+			cash.TransactionAmount = 30M;
+			Ok(tran.AddPayment(ref cash, false, false));
+			ICharge charge = tran.Charges.Cast<ICharge>().Single();
+
+			PaymentDistribution added = Server.New<PaymentDistribution>("Welririx.Cashiering.PaymentDistribution");
+			added.Charge = charge;
+			added.DrawerTransaction = cash;
+			added.RegisterTransaction = tran;
+			added.Status = TransactionStatus.INCOMPLETE;
+			added.TransactionType = CashieringTransactionType.PAYMENT;
+			added.DistributionAmount = 12M;
+			Ok(added.AddPaymentDistribution());
+			Assert.True(added.DistributionKey >= 1000);
+			Assert.Equal(30M, added.AmountDue);
+			Assert.Equal(18M, added.BalanceAmount);
+
+			PaymentDistribution read = Server.New<PaymentDistribution>("Welririx.Cashiering.PaymentDistribution");
+			read.DistributionKey = added.DistributionKey;
+			Assert.Equal(12M, read.DistributionAmount);
+			read.DistributionAmount = 30M;
+			read.Status = TransactionStatus.COMPLETED;
+			Ok(read.Update());
+
+			PaymentDistributionCollection found = Server.New<PaymentDistributionCollection>("Welririx.Cashiering.PaymentDistributionCollection");
+			found.DrawerTransaction = cash.TransactionNumber;
+			Ok(found.Load());
+			IPaymentDistribution only = found.Cast<IPaymentDistribution>().Single();
+			Assert.Equal(30M, only.DistributionAmount);
+			Assert.Equal(TransactionStatus.COMPLETED, only.Status);
+			Assert.Equal(charge.ChargeKey, only.Charge.ChargeKey);
+			Assert.Equal(0M, ((PaymentDistribution)only).BalanceAmount);
+
+			Ok(read.Delete());
+			found = Server.New<PaymentDistributionCollection>("Welririx.Cashiering.PaymentDistributionCollection");
+			found.DrawerTransaction = cash.TransactionNumber;
+			Assert.True(found.Load().IsNoDataFound);
+		}
+
+		[Fact]
+		public void DistributionsAreSummedByTenderAndFoundByChargeAndPayment()
+		{
+			CashDrawer drawer = OpenDrawer();
+			ChargeSetup setup = NewChargeSetup(overpay: true);
+			RegisterTransaction tran = TransactionWithCharges(drawer, setup, 30M, 12.5M);
+			ICharge[] charges = tran.Charges.Cast<ICharge>().OrderBy(c => c.PaymentOrder).ToArray();
+			IDrawerTransaction check = Pay(tran, CashDrawerTender.CHECK, 20M);
+			IDrawerTransaction cash = Pay(tran, CashDrawerTender.CASH, 30M, overpay: true);
+			PaymentDistributionCollection paid = (PaymentDistributionCollection)tran.PaymentDistributions;
+
+			decimal[] byTender;
+			Ok(paid.GetAppliedTotalsByTenderType(out byTender));
+			Assert.Equal(new[] { 30M, 20M, 0M, 0M, 0M, 0M }, byTender);
+			Assert.Equal(50M, paid.GetDistributionTotal());
+			Assert.Equal(0M, paid.GetRoundDistributionTotal());
+			Assert.Equal(7.5M, paid.GetOverpaymentAmount());
+			Assert.Equal(17.5M, paid.FindDistribution(charges[0], cash).DistributionAmount);
+			Assert.Null(paid.FindDistribution(charges[1], check));
+
+			ArrayList keys;
+			Ok(paid.FindChargesByType(setup.ChargeType.Substring(3), out keys));
+			Assert.Equal(3, keys.Count);
+			Assert.True(paid.FindChargesByType("NoSuchType", out keys).IsNoDataFound);
+			Assert.Null(keys);
+
+			Ok(paid.ClearDistribution());
+			Assert.Equal(2, paid.Count);
+			Assert.Equal(0M, paid.GetDistributionTotal());
+			Assert.Equal(new[] { charges[0].ChargeKey, charges[1].ChargeKey }, paid.Cast<IPaymentDistribution>().Select(p => p.Charge.ChargeKey).OrderBy(k => k));
+			paid.ClearIndexes();
+			Assert.True(paid.Cast<IPaymentDistribution>().All(p => p.DistributionKey == 0));
+		}
+
+		/// <summary>The charge setup of a back-office charge type (keyed by the type, so made once).</summary>
+		private static ChargeSetup BackOfficeSetup(string chargeType)
+		{
+			ChargeSetup setup = Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup");
+			setup.ChargeType = chargeType;
+			if (!setup.LoadByKey().IsNoDataFound) return setup;
+			ChargeSetup made = NewChargeSetup();
+			setup = Server.New<ChargeSetup>("Welririx.Cashiering.ChargeSetup");
+			setup.ChargeType = chargeType;
+			setup.ChargeGroup = made.ChargeGroup;
+			setup.TenderAllowed = (short)CashieringTenderType.AllTender;
+			setup.IsUnderPaymentAllowed = true;
+			Ok(setup.Add());
+			return setup;
+		}
+
+		[Fact]
+		public void FinishPostsEscrowDepositsWhileBillingPostingIsRefusedWithoutItsLicence()
+		{
+			Welririx.Resources.EscrowAccount account = Server.New<Welririx.Resources.EscrowAccount>("Welririx.Resources.EscrowAccount");
+			Ok(account.SetDataValue("ACCTNO", Server.Code("E")));
+			Ok(account.Add());
+			CashDrawer drawer = OpenDrawer();
+			RegisterTransaction tran = Server.New<RegisterTransaction>("Welririx.Cashiering.RegisterTransaction");
+			tran.CashDrawer = drawer;
+			Ok(tran.AddCharge(NewCharge(BackOfficeSetup("Billing.Account"), 25M, "Water bill")));
+			Charge deposit = NewCharge(BackOfficeSetup("EscrowAccount"), 40M, "Escrow deposit");
+			deposit.InternalCharge.EscrowAccount.EscrowAccountKey = account.EscrowAccountKey;
+			Ok(tran.AddCharge(deposit));
+			Pay(tran, CashDrawerTender.CASH, 65M);
+
+			ArrayList groups = tran.PaymentDistributions.GroupDistributions();
+			IPaymentDistributionCollection group = (IPaymentDistributionCollection)groups.Cast<object>().Single();
+			Assert.Equal("EscrowAccount", ((IPaymentDistribution)group[0]).Charge.ChargeSetup.ChargeType);
+			Assert.Equal(1, group.Count);
+			Assert.False(Server.User.HasLicense("Billing"));
+
+			Ok(tran.FinishTransaction());
+			Welririx.Resources.EscrowAccount read = Server.New<Welririx.Resources.EscrowAccount>("Welririx.Resources.EscrowAccount");
+			read.EscrowAccountKey = account.EscrowAccountKey;
+			Assert.Equal(40M, read.AccountBalance);
+			IRegisterTransactionEscrowPaymentLink link = Read(tran.RegisterTransactionNumber).EscrowPayments.Cast<IRegisterTransactionEscrowPaymentLink>().Single();
+			Assert.Equal(account.EscrowAccountKey, link.EscrowAccount.EscrowAccountKey);
+			Assert.Equal(40M, link.EscrowPayment.PaymentAmount);
 		}
 	}
 }
