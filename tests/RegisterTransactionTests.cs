@@ -7,13 +7,13 @@ using Welririx.Core;
 using Welririx.Core.AccessControl;
 using Welririx.Core.Business;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Welririx.Cashiering.Tests
 {
-	/// <summary>A receipt formula an event handler row names: the register ID and the transaction number.</summary>
-	public static class ReceiptFormula
+	/// <summary>The formulas that event handler rows name in these tests.</summary>
+	public static class Formulas
 	{
+		/// <summary>A receipt formula: the register ID and the transaction number.</summary>
 		public static string Number(RegisterTransaction tran)
 		{
 			return "R-" + tran.CashRegister.RegisterID + "-" + tran.RegisterTransactionNumber;
@@ -43,9 +43,6 @@ namespace Welririx.Cashiering.Tests
 	/// <summary>Register transactions and payment distributions: P1–P12.</summary>
 	public class RegisterTransactionTests
 	{
-		private readonly ITestOutputHelper _out;
-		public RegisterTransactionTests(ITestOutputHelper o) { _out = o; }
-
 		private static void Ok(Result r) { Assert.True(r.IsSuccess, r.Message); }
 
 		/// <summary>A register in a new register group, and a drawer on it counted in and logged into.</summary>
@@ -122,11 +119,22 @@ namespace Welririx.Cashiering.Tests
 			return pay;
 		}
 
+		/// <summary>Takes a payment in a tender without distributing it.</summary>
+		internal static IDrawerTransaction Taken(RegisterTransaction tran, CashDrawerTender tender, decimal amount)
+		{
+			IDrawerTransaction pay = ServerApplication.NewComponent<IDrawerTransaction>();
+			pay.Tender = tender;
+			pay.TransactionAmount = amount;
+			Ok(tran.AddPayment(ref pay, false, false));
+			return pay;
+		}
+
 		internal static RegisterTransaction Read(int number)
 		{
 			RegisterTransaction t = Server.New<RegisterTransaction>("Welririx.Cashiering.RegisterTransaction");
 			t.RegisterTransactionNumber = number;
 			Ok(t.LoadByKey());
+			Assert.True(t.IsLoaded);
 			return t;
 		}
 
@@ -175,7 +183,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(((RegisterTransaction)opened).RegisterTransactionNumber.ToString(), Read(((RegisterTransaction)opened).RegisterTransactionNumber).ReceiptNumber);
 
 			Welririx.Core.EventHandler formula = Server.New<Welririx.Core.EventHandler>("Welririx.Core.EventHandler");
-			formula.ClassName = typeof(ReceiptFormula).FullName;
+			formula.ClassName = typeof(Formulas).FullName;
 			formula.MethodName = "Number";
 			Ok(formula.Add());
 			CashieringSetup setup = Server.New<CashieringSetup>("Welririx.Cashiering.CashieringSetup");
@@ -364,6 +372,13 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(326383216832732L, refused[0].Code);
 			Assert.False(refused.IsSuccess, refused.Message);
 			Assert.True(none.TransactionNumber < 1000);
+
+			RegisterTransaction unsaved = Server.New<RegisterTransaction>("Welririx.Cashiering.RegisterTransaction");
+			IDrawerTransaction early = ServerApplication.NewComponent<IDrawerTransaction>();
+			early.Tender = CashDrawerTender.CASH;
+			early.TransactionAmount = 5M;
+			Assert.False(unsaved.AddPayment(ref early, false).IsSuccess);
+			Assert.True(early.TransactionNumber < 1000);
 		}
 
 		[Fact]
@@ -379,6 +394,8 @@ namespace Welririx.Cashiering.Tests
 			Assert.Contains(r, i => i.Code == 3461087L);
 			Assert.Equal(10M, refusing.DistributionAmount);
 			Assert.Equal(0M, refusing.OverpaymentAmount);
+			Assert.Equal(15M, refusing.CheckAvailable);
+			Assert.False(refusing.FinishTransaction().IsSuccess);
 
 			RegisterTransaction taking = TransactionWithCharges(drawer, NewChargeSetup(overpay: true), 10M);
 			IDrawerTransaction extra = Pay(taking, CashDrawerTender.CHECK, 25M, overpay: true);
@@ -424,38 +441,40 @@ namespace Welririx.Cashiering.Tests
 			CashDrawer drawer = OpenDrawer();
 			RegisterTransaction tran = TransactionWithCharges(drawer, NewChargeSetup(overpay: true), 30M, 12.5M);
 			ICharge[] charges = tran.Charges.Cast<ICharge>().OrderBy(c => c.PaymentOrder).ToArray();
-			IDrawerTransaction cash = ServerApplication.NewComponent<IDrawerTransaction>();
-			cash.Tender = CashDrawerTender.CASH;
-			cash.TransactionAmount = 50M;
-			Ok(tran.AddPayment(ref cash, false, false));
+			IDrawerTransaction check = Taken(tran, CashDrawerTender.CHECK, 20M);
+			IDrawerTransaction cash = Taken(tran, CashDrawerTender.CASH, 30M);
 			Assert.Equal(0M, tran.DistributionAmount);
 
+			Ok(tran.ReApplyPayment(check.TransactionNumber));
 			Ok(tran.ReApplyPayment(cash.TransactionNumber));
 			Assert.Equal(42.5M, tran.DistributionAmount);
+			Assert.Equal(10M, Distributed(tran, cash, charges[0]));
 			Ok(tran.ApplyOverpayment(cash.TransactionNumber));
 			Assert.Equal(7.5M, tran.OverpaymentAmount);
-			Assert.Equal(37.5M, Distributed(tran, cash, charges[0]));
+			Assert.Equal(17.5M, Distributed(tran, cash, charges[0]));
 			Assert.Equal(0M, tran.CashAvailable);
 
 			Ok(tran.ClearDistributionsForPayment(cash.TransactionNumber));
-			Assert.Equal(0M, tran.DistributionAmount);
-			Assert.True(Read(tran.RegisterTransactionNumber).Charges.Cast<ICharge>().All(c => c.PaymentAmount == 0M));
+			Assert.Equal(20M, tran.DistributionAmount);
+			Assert.Equal(new[] { 20M, 0M }, Read(tran.RegisterTransactionNumber).Charges.Cast<ICharge>().OrderBy(c => c.PaymentOrder).Select(c => c.PaymentAmount));
 
 			Ok(tran.RedistributeAllPayments());
 			Assert.Equal(42.5M, tran.DistributionAmount);
+			Assert.Equal(20M, Distributed(tran, check, charges[0]));
 			Assert.Equal(0M, tran.OverpaymentAmount);
 			Ok(tran.ClearDistributionsForCharge(charges[0].ChargeKey));
 			Assert.Equal(12.5M, tran.DistributionAmount);
 			Assert.Equal(0M, Read(tran.RegisterTransactionNumber).Charges.Cast<ICharge>().Single(c => c.ChargeKey == charges[0].ChargeKey).PaymentAmount);
 			Ok(tran.ClearAllDistributions());
 			Assert.Equal(0M, tran.DistributionAmount);
-			Assert.Equal(50M, tran.CashAvailable);
+			Assert.Equal(30M, tran.CashAvailable);
+			Assert.Equal(20M, tran.CheckAvailable);
 		}
 
 		private static Welririx.Core.EventHandler Handler(string method)
 		{
 			Welririx.Core.EventHandler handler = Server.New<Welririx.Core.EventHandler>("Welririx.Core.EventHandler");
-			handler.ClassName = typeof(ReceiptFormula).FullName;
+			handler.ClassName = typeof(Formulas).FullName;
 			handler.MethodName = method;
 			Ok(handler.Add());
 			return handler;
@@ -480,7 +499,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(42.5M, read.TransactionAmount);
 			Assert.Equal(-7.5M, read.DrawerTransactions.Cast<IDrawerTransaction>().Single(d => d.TransactionType == CashDrawerTranType.CHANGE).TransactionAmount);
 			Assert.True(read.PaymentDistributions.Cast<IPaymentDistribution>().All(p => p.Status == TransactionStatus.COMPLETED));
-			Assert.Equal(new[] { setup.ChargeType + " " + tran.RegisterTransactionNumber }, ReceiptFormula.Payments.Where(p => p.StartsWith(setup.ChargeType)));
+			Assert.Equal(new[] { setup.ChargeType + " " + tran.RegisterTransactionNumber }, Formulas.Payments.Where(p => p.StartsWith(setup.ChargeType)));
 		}
 
 		[Fact]
@@ -528,7 +547,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(3, rows.Count(d => d.TransactionType == CashDrawerTranType.VOIDED));
 			Assert.Equal(0M, rows.Sum(d => d.TransactionAmount));
 			Assert.True(read.Charges.Cast<ICharge>().All(c => c.PaymentAmount == 0M));
-			Assert.Equal(new[] { setup.ChargeType + " " + tran.RegisterTransactionNumber }, ReceiptFormula.Reversals.Where(p => p.StartsWith(setup.ChargeType)));
+			Assert.Equal(new[] { setup.ChargeType + " " + tran.RegisterTransactionNumber }, Formulas.Reversals.Where(p => p.StartsWith(setup.ChargeType)));
 
 			Result again = read.VoidTransaction(Server.User, reason);
 			Assert.False(again.IsSuccess);
@@ -623,10 +642,7 @@ namespace Welririx.Cashiering.Tests
 		{
 			CashDrawer drawer = OpenDrawer();
 			RegisterTransaction tran = TransactionWithCharges(drawer, NewChargeSetup(), 30M);
-			IDrawerTransaction cash = ServerApplication.NewComponent<IDrawerTransaction>();
-			cash.Tender = CashDrawerTender.CASH;
-			cash.TransactionAmount = 30M;
-			Ok(tran.AddPayment(ref cash, false, false));
+			IDrawerTransaction cash = Taken(tran, CashDrawerTender.CASH, 30M);
 			ICharge charge = tran.Charges.Cast<ICharge>().Single();
 
 			PaymentDistribution added = Server.New<PaymentDistribution>("Welririx.Cashiering.PaymentDistribution");
