@@ -40,6 +40,24 @@ namespace Welririx.Cashiering.Tests
 		}
 	}
 
+	/// <summary>A card gateway for these tests: it approves whole amounts and declines any with cents.</summary>
+	public class WholeAmountGateway : IPaymentGatewayProvider
+	{
+		public Result AuthorizePayment(IMerchantAccount merchantAccount, IDrawerTransaction payment, IPaymentServerTransaction authorization)
+		{
+			bool whole = decimal.Truncate(payment.TransactionAmount) == payment.TransactionAmount;
+			authorization.TransactionStatus = whole ? TransactionStatus.APPROVED : TransactionStatus.Failed;
+			((PaymentServerTransaction)authorization).AuthorizationCode = whole ? "WA-" + decimal.Truncate(payment.TransactionAmount) : "";
+			return Result.Success;
+		}
+
+		public Result ReversePayment(IMerchantAccount merchantAccount, IDrawerTransaction paymentReversal, IPaymentServerTransaction reversalAuthorization)
+		{
+			reversalAuthorization.TransactionStatus = TransactionStatus.APPROVED;
+			return Result.Success;
+		}
+	}
+
 	/// <summary>Register transactions and payment distributions: P1–P12.</summary>
 	public class RegisterTransactionTests
 	{
@@ -203,19 +221,16 @@ namespace Welririx.Cashiering.Tests
 			}
 		}
 
-		/// <summary>Runs the action with the application started from a copy of config/ whose cash rounding step is set.</summary>
-		internal static void WithCashRounding(string step, Action action)
+		/// <summary>Runs the action with the application started from a copy of config/ that the edit changed.</summary>
+		internal static void WithConfig(Action<XmlElement> edit, Action action)
 		{
 			Assert.NotNull(Server.User);
 			string original = ServerApplication.ConfigFolder;
-			string folder = Path.Combine(Path.GetTempPath(), "wx-rounding-" + Guid.NewGuid().ToString("N"));
+			string folder = Path.Combine(Path.GetTempPath(), "wx-config-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			XmlDocument config = new XmlDocument();
 			config.Load(Path.Combine(original, ServerApplication.ConfigFileName));
-			XmlElement add = config.CreateElement("add");
-			add.SetAttribute("key", Welririx.Billing.BillingCommon.Rounding.IncrementSetting);
-			add.SetAttribute("value", step);
-			config.DocumentElement.SelectSingleNode("sysconfig").AppendChild(add);
+			edit(config.DocumentElement);
 			config.Save(Path.Combine(folder, ServerApplication.ConfigFileName));
 			ServerApplication.Start(folder);
 			try { action(); }
@@ -224,6 +239,18 @@ namespace Welririx.Cashiering.Tests
 				ServerApplication.Start(original);
 				Directory.Delete(folder, true);
 			}
+		}
+
+		/// <summary>Runs the action with the cash rounding step set in the sysconfig settings.</summary>
+		internal static void WithCashRounding(string step, Action action)
+		{
+			WithConfig(root =>
+			{
+				XmlElement add = root.OwnerDocument.CreateElement("add");
+				add.SetAttribute("key", Welririx.Billing.BillingCommon.Rounding.IncrementSetting);
+				add.SetAttribute("value", step);
+				root.SelectSingleNode("sysconfig").AppendChild(add);
+			}, action);
 		}
 
 		[Fact]
@@ -757,6 +784,59 @@ namespace Welririx.Cashiering.Tests
 			IRegisterTransactionEscrowPaymentLink link = Read(tran.RegisterTransactionNumber).EscrowPayments.Cast<IRegisterTransactionEscrowPaymentLink>().Single();
 			Assert.Equal(account.EscrowAccountKey, link.EscrowAccount.EscrowAccountKey);
 			Assert.Equal(40M, link.EscrowPayment.PaymentAmount);
+		}
+
+		[Fact]
+		public void CardPaymentIsDistributedOnlyWhenTheGatewayApprovesIt()
+		{
+			WithConfig(root =>
+			{
+				XmlElement section = root.OwnerDocument.CreateElement("paymentGatewayProvider");
+				XmlElement provider = root.OwnerDocument.CreateElement("provider");
+				provider.SetAttribute("name", "WholeAmounts");
+				provider.SetAttribute("moniker", typeof(WholeAmountGateway).FullName);
+				section.AppendChild(provider);
+				root.AppendChild(section);
+			}, () =>
+			{
+				PaymentProcessing processor = Server.New<PaymentProcessing>("Welririx.Cashiering.PaymentProcessing");
+				processor.Name = Server.Code("P");
+				Ok(processor.Add());
+				MerchantAccount account = Server.New<MerchantAccount>("Welririx.Cashiering.MerchantAccount");
+				account.AccountName = Server.Code("M");
+				account.PaymentProcessing = processor;
+				account.PaymentGatewayProvider = "WholeAmounts";
+				account.IsCredit = true;
+				Ok(account.Add());
+				CashDrawer drawer = OpenDrawer();
+				CashRegister register = (CashRegister)drawer.CashRegister;
+				((RegisterTenderSetup)register.CreditSetup).MerchantAccountKey = account;
+				Ok(register.Update());
+
+				RegisterTransaction tran = TransactionWithCharges(drawer, NewChargeSetup(), 30M, 12.5M);
+				IDrawerTransaction approved = Card(tran, 30M);
+				Assert.Equal(TransactionStatus.APPROVED, approved.PaymentServerTransaction.TransactionStatus);
+				Assert.Equal("WA-30", approved.CardAuthorization);
+				IDrawerTransaction declined = Card(tran, 12.5M);
+				Assert.Equal(TransactionStatus.Failed, declined.PaymentServerTransaction.TransactionStatus);
+				Assert.Equal(30M, tran.DistributionAmount);
+				Assert.Equal(30M, Distributed(tran, approved, tran.Charges.Cast<ICharge>().Single(c => c.Total == 30M)));
+				Assert.Equal(0M, tran.PaymentDistributions.Cast<IPaymentDistribution>().Where(p => p.DrawerTransaction.TransactionNumber == declined.TransactionNumber).Sum(p => p.DistributionAmount));
+				Assert.Equal(30M, Read(tran.RegisterTransactionNumber).DrawerTransactions.Cast<IDrawerTransaction>().Where(d => d.Tender == CashDrawerTender.CREDIT_CARD).Sum(d => d.TransactionAmount));
+			});
+		}
+
+		private static IDrawerTransaction Card(RegisterTransaction tran, decimal amount)
+		{
+			IDrawerTransaction card = ServerApplication.NewComponent<IDrawerTransaction>();
+			card.Tender = CashDrawerTender.CREDIT_CARD;
+			card.TransactionAmount = amount;
+			card.CardNumber = "4111111111111111";
+			card.CardType = "VISA";
+			card.CardholderName = "Ann Lee";
+			card.CardExpirationDate = DateTime.Today.AddYears(2);
+			Ok(tran.AddPayment(ref card, false));
+			return card;
 		}
 	}
 }
