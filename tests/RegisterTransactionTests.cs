@@ -307,7 +307,7 @@ namespace Welririx.Cashiering.Tests
 		}
 
 		[Fact]
-		public void ChangeIsRoundedToTheCashStep()
+		public void CashIsRoundedToTheStepInPaymentsAndChange()
 		{
 			WithCashRounding("0.05", () =>
 			{
@@ -324,6 +324,22 @@ namespace Welririx.Cashiering.Tests
 				Assert.Equal(-0.02M, rounding.DistributionAmount);
 				Assert.Equal(-0.02M, read.RoundAmount);
 				Assert.Equal(9.97M, read.DistributionAmount);
+
+				RegisterTransaction shortBy2 = TransactionWithCharges(drawer, NewChargeSetup(underpay: false), 10.02M);
+				Pay(shortBy2, CashDrawerTender.CASH, 10M);
+				Ok(shortBy2.FinishTransaction());
+				read = Read(shortBy2.RegisterTransactionNumber);
+				Assert.Equal(10.02M, read.Charges.Cast<ICharge>().Single().PaymentAmount);
+				Assert.Equal(-0.02M, read.RoundAmount);
+				Assert.Equal(0M, read.Change);
+
+				RegisterTransaction over = TransactionWithCharges(drawer, NewChargeSetup(), 42.48M);
+				Pay(over, CashDrawerTender.CASH, 50M);
+				Ok(over.FinishTransaction());
+				read = Read(over.RegisterTransactionNumber);
+				Assert.Equal(7.5M, read.Change);
+				Assert.Equal(0.02M, read.RoundAmount);
+				Assert.Equal(42.5M, read.TransactionAmount);
 			});
 		}
 
