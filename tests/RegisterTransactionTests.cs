@@ -287,10 +287,12 @@ namespace Welririx.Cashiering.Tests
 			check.CheckNumber = "2201";
 			check.TransactionAmount = 0M;
 			RegisterTransaction refused = Server.New<RegisterTransaction>("Welririx.Cashiering.RegisterTransaction");
-			Assert.False(refused.AddExchangeTenderTransaction(check).IsSuccess);
+			Assert.Equal("Missing or Invalid Values.", refused.AddExchangeTenderTransaction(check)[0].Message);
+			check.TransactionAmount = 40M;
+			refused.AssociatedEmployee = Server.User.Employee;
+			Assert.Equal("Employee ID cannot equal Cashier ID.", refused.AddExchangeTenderTransaction(check)[0].Message);
 			Assert.True(refused.RegisterTransactionNumber < 1000);
 
-			check.TransactionAmount = 40M;
 			RegisterTransaction tran = Server.New<RegisterTransaction>("Welririx.Cashiering.RegisterTransaction");
 			Ok(tran.AddExchangeTenderTransaction(check));
 			RegisterTransaction read = Read(tran.RegisterTransactionNumber);
