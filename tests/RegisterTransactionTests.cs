@@ -40,24 +40,6 @@ namespace Welririx.Cashiering.Tests
 		}
 	}
 
-	/// <summary>A card gateway for these tests: it approves whole amounts and declines any with cents.</summary>
-	public class WholeAmountGateway : IPaymentGatewayProvider
-	{
-		public Result AuthorizePayment(IMerchantAccount merchantAccount, IDrawerTransaction payment, IPaymentServerTransaction authorization)
-		{
-			bool whole = decimal.Truncate(payment.TransactionAmount) == payment.TransactionAmount;
-			authorization.TransactionStatus = whole ? TransactionStatus.APPROVED : TransactionStatus.Failed;
-			((PaymentServerTransaction)authorization).AuthorizationCode = whole ? "WA-" + decimal.Truncate(payment.TransactionAmount) : "";
-			return Result.Success;
-		}
-
-		public Result ReversePayment(IMerchantAccount merchantAccount, IDrawerTransaction paymentReversal, IPaymentServerTransaction reversalAuthorization)
-		{
-			reversalAuthorization.TransactionStatus = TransactionStatus.APPROVED;
-			return Result.Success;
-		}
-	}
-
 	/// <summary>Register transactions and payment distributions: P1–P12.</summary>
 	public class RegisterTransactionTests
 	{
@@ -807,41 +789,30 @@ namespace Welririx.Cashiering.Tests
 		[Fact]
 		public void CardPaymentIsDistributedOnlyWhenTheGatewayApprovesIt()
 		{
-			WithConfig(root =>
-			{
-				XmlElement section = root.OwnerDocument.CreateElement("paymentGatewayProvider");
-				XmlElement provider = root.OwnerDocument.CreateElement("provider");
-				provider.SetAttribute("name", "WholeAmounts");
-				provider.SetAttribute("moniker", typeof(WholeAmountGateway).FullName);
-				section.AppendChild(provider);
-				root.AppendChild(section);
-			}, () =>
-			{
-				PaymentProcessing processor = Server.New<PaymentProcessing>("Welririx.Cashiering.PaymentProcessing");
-				processor.Name = Server.Code("P");
-				Ok(processor.Add());
-				MerchantAccount account = Server.New<MerchantAccount>("Welririx.Cashiering.MerchantAccount");
-				account.AccountName = Server.Code("M");
-				account.PaymentProcessing = processor;
-				account.PaymentGatewayProvider = "WholeAmounts";
-				account.IsCredit = true;
-				Ok(account.Add());
-				CashDrawer drawer = OpenDrawer();
-				CashRegister register = (CashRegister)drawer.CashRegister;
-				((RegisterTenderSetup)register.CreditSetup).MerchantAccountKey = account;
-				Ok(register.Update());
+			PaymentProcessing processor = Server.New<PaymentProcessing>("Welririx.Cashiering.PaymentProcessing");
+			processor.Name = Server.Code("P");
+			Ok(processor.Add());
+			MerchantAccount account = Server.New<MerchantAccount>("Welririx.Cashiering.MerchantAccount");
+			account.AccountName = Server.Code("M");
+			account.PaymentProcessing = processor;
+			account.PaymentGatewayProvider = "CardGateway";
+			account.IsCredit = true;
+			Ok(account.Add());
+			CashDrawer drawer = OpenDrawer();
+			CashRegister register = (CashRegister)drawer.CashRegister;
+			((RegisterTenderSetup)register.CreditSetup).MerchantAccountKey = account;
+			Ok(register.Update());
 
-				RegisterTransaction tran = TransactionWithCharges(drawer, NewChargeSetup(), 30M, 12.5M);
-				IDrawerTransaction approved = Card(tran, 30M);
-				Assert.Equal(TransactionStatus.APPROVED, approved.PaymentServerTransaction.TransactionStatus);
-				Assert.Equal("WA-30", approved.CardAuthorization);
-				IDrawerTransaction declined = Card(tran, 12.5M);
-				Assert.Equal(TransactionStatus.Failed, declined.PaymentServerTransaction.TransactionStatus);
-				Assert.Equal(30M, tran.DistributionAmount);
-				Assert.Equal(30M, Distributed(tran, approved, tran.Charges.Cast<ICharge>().Single(c => c.Total == 30M)));
-				Assert.Equal(0M, tran.PaymentDistributions.Cast<IPaymentDistribution>().Where(p => p.DrawerTransaction.TransactionNumber == declined.TransactionNumber).Sum(p => p.DistributionAmount));
-				Assert.Equal(30M, Read(tran.RegisterTransactionNumber).DrawerTransactions.Cast<IDrawerTransaction>().Where(d => d.Tender == CashDrawerTender.CREDIT_CARD).Sum(d => d.TransactionAmount));
-			});
+			RegisterTransaction tran = TransactionWithCharges(drawer, NewChargeSetup(), 30M, 12.5M);
+			IDrawerTransaction approved = Card(tran, 30M);
+			Assert.Equal(TransactionStatus.APPROVED, approved.PaymentServerTransaction.TransactionStatus);
+			Assert.Equal(approved.PaymentServerTransaction.AuthorizationCode, approved.CardAuthorization);
+			IDrawerTransaction declined = Card(tran, 5012.5M);
+			Assert.Equal(TransactionStatus.Failed, declined.PaymentServerTransaction.TransactionStatus);
+			Assert.Equal(30M, tran.DistributionAmount);
+			Assert.Equal(30M, Distributed(tran, approved, tran.Charges.Cast<ICharge>().Single(c => c.Total == 30M)));
+			Assert.Equal(0M, tran.PaymentDistributions.Cast<IPaymentDistribution>().Where(p => p.DrawerTransaction.TransactionNumber == declined.TransactionNumber).Sum(p => p.DistributionAmount));
+			Assert.Equal(30M, Read(tran.RegisterTransactionNumber).DrawerTransactions.Cast<IDrawerTransaction>().Where(d => d.Tender == CashDrawerTender.CREDIT_CARD).Sum(d => d.TransactionAmount));
 		}
 
 		private static IDrawerTransaction Card(RegisterTransaction tran, decimal amount)
