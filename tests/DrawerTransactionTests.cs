@@ -327,22 +327,31 @@ namespace Welririx.Cashiering.Tests
 		[Fact]
 		public void CardPaymentIsAuthorizedThroughTheProviderOfItsMerchantAccount()
 		{
-			MerchantAccount account = NewMerchantAccount("NoSuchGateway");
+			MerchantAccount account = NewMerchantAccount("CardGateway");
 			Till till = NewTill(account);
 			DrawerTransaction card = NewCard(till, 40m, "4111111111111111", "VISA");
 			Ok(card.Add());
-
-			// No provider of that name resolves, so the gateway call fails and the attempt is kept as failed.
-			Result r = card.AuthorizeDrawerTransaction();
-			Assert.Equal(-1L, r[0].Code);
+			Ok(card.AuthorizeDrawerTransaction());
 			int key = ReadRow(card.TransactionNumber).PaymentServerTransaction.PaymentServerTransactionKey;
 			PaymentServerTransaction attempt = Read<PaymentServerTransaction>("Welririx.Cashiering.PaymentServerTransaction", p => p.PaymentServerTransactionKey = key);
-			Assert.Equal(TransactionStatus.Failed, attempt.TransactionStatus);
+			Assert.Equal(TransactionStatus.Approved, attempt.TransactionStatus);
 			Assert.Equal(PaymentServerTransactionType.Sale, attempt.TransactionType);
 			Assert.Equal(40m, attempt.TransactionAmout);
 			Assert.Equal(account.MerchantAccountKey, attempt.MerchantAccount.MerchantAccountKey);
-			Assert.Equal("N", attempt.IsCardSwiped);
+			Assert.Equal(attempt.AuthorizationCode, ReadRow(card.TransactionNumber).CardAuthorization);
 			Assert.False(card.IsVoided);
+
+			// The stand-in declines a sale above its limit: the payment is offset by a void row.
+			DrawerTransaction declined = NewCard(till, 6000m, "4111111111111111", "VISA");
+			Ok(declined.Add());
+			declined.AuthorizeDrawerTransaction();
+			Assert.True(declined.IsVoided);
+
+			// A provider that does not resolve fails the call and keeps the attempt as failed.
+			DrawerTransaction unknown = NewCard(NewTill(NewMerchantAccount("NoSuchGateway")), 40m, "4111111111111111", "VISA");
+			Ok(unknown.Add());
+			Assert.Equal(-1L, unknown.AuthorizeDrawerTransaction()[0].Code);
+			Assert.False(unknown.IsVoided);
 
 			// A tender without a merchant account never reaches the gateway.
 			DrawerTransaction cash = Pay(till, CashDrawerTender.Cash, 5m);
