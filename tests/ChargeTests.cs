@@ -334,6 +334,19 @@ namespace Welririx.Cashiering.Tests
 			List<ICharge> found = Search(search).Cast<ICharge>().ToList();
 			Assert.Equal(new[] { "Billing.OneOff", "Billing.Bill" }, found.Select(c => c.ChargeSetup.ChargeType));
 			Assert.Equal(new[] { 10m, 75m }, found.Select(c => c.Total));
+
+			// By the account's address: the hand-written criteria name the account table.
+			string street = Server.Code("Oak");
+			int address = Convert.ToInt32(Sql("INSERT INTO property.address (addrkey, houseno, streetname, city) VALUES (nextval('property.zeq_address'), '7', @p0, 'Springfield') RETURNING addrkey", street));
+			Sql("UPDATE billing.account SET addrkey = @p0 WHERE accountkey = @p1", address, acct);
+			Charge byAddress = NewSearch();
+			byAddress.Search_Family = ProductFamily.UtilityBilling;
+			byAddress.Search_LocationType = "Address";
+			byAddress.Search_AccountStatus = Welririx.Billing.AccountStatus.Active;
+			IChargeCollection atAddress = Server.New<IChargeCollection>("Welririx.Cashiering.ChargeCollection");
+			Result r = byAddress.SearchInternalCharges(new Dictionary<string, string> { { "STREETNAME", street.ToLower() } }, ref atAddress);
+			Assert.True(r.IsSuccess, r.ToString());
+			Assert.Equal(new[] { 10m, 75m }, atAddress.Cast<ICharge>().Select(c => c.Total));
 		}
 
 		// C3 donation, priced and escrow top-up charges

@@ -70,7 +70,7 @@ namespace Welririx.Core.Business
 					if (IsNull(c.Name)) continue;
 					object v = GetDataValue(c.Name);
 					if (v == null) continue;
-					filter.Add("t0." + c.Name + " = " + q.Parameter(ValueConverter.ToDb(v, c)));
+					filter.Add(q.Root + "." + c.Name + " = " + q.Parameter(ValueConverter.ToDb(v, c)));
 				}
 				if (Parent != null && filter.Count == 0 && (wheres == null || wheres.Count == 0)) return Take(new DataTable());
 				string sql = q.Select(null, wheres, filter, MaxRecords);

@@ -287,10 +287,27 @@ namespace Welririx.Core.Data
 		private bool _multiplies;
 		public List<DBParameter> Parameters { get; private set; }
 
+		private readonly HashSet<string> _aliases = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
 		public QueryBuilder(SchemaTable root)
 		{
 			_root = root;
+			_aliases.Add(root.Name);
 			Parameters = new List<DBParameter>();
+		}
+
+		/// <summary>The root table's alias: its own name, so that hand-written fragments can name it.</summary>
+		public string Root
+		{
+			get { return _root.Name; }
+		}
+
+		/// <summary>A joined table's alias: its own name the first time, else a numbered one.</summary>
+		private string NewAlias(SchemaTable table)
+		{
+			string alias = table.Name;
+			while (!_aliases.Add(alias)) alias = "t" + _aliases.Count;
+			return alias;
 		}
 
 		public string Parameter(object value)
@@ -310,7 +327,7 @@ namespace Welririx.Core.Data
 		{
 			string[] parts = path.Split('.');
 			SchemaTable table = _root;
-			string alias = "t0";
+			string alias = Root;
 			int i = 0;
 			if (parts.Length > 1)
 			{
@@ -343,7 +360,7 @@ namespace Welririx.Core.Data
 				string nextAlias;
 				if (!_joins.TryGetValue(key, out nextAlias))
 				{
-					nextAlias = "t" + (_joins.Count + 1);
+					nextAlias = NewAlias(next);
 					_joins[key] = nextAlias;
 					_joinSql.Add(" LEFT JOIN " + next.QualifiedName + " " + nextAlias + " ON " + nextAlias + "." + (column.FKeyColName ?? column.Name) + " = " + key);
 				}
@@ -374,7 +391,7 @@ namespace Welririx.Core.Data
 			string alias;
 			if (!_joins.TryGetValue(key, out alias))
 			{
-				alias = "t" + (_joins.Count + 1);
+				alias = NewAlias(child);
 				_joins[key] = alias;
 				_joinSql.Add(" LEFT JOIN " + child.QualifiedName + " " + alias + " ON " + alias + "." + back.Name + " = " + parentAlias + "." + (back.FKeyColName ?? back.Name));
 			}
@@ -388,17 +405,17 @@ namespace Welririx.Core.Data
 			string key = "table:" + other.Name;
 			string alias;
 			if (_joins.TryGetValue(key, out alias)) return alias;
-			alias = "t" + (_joins.Count + 1);
+			alias = NewAlias(other);
 			_joins[key] = alias;
 			SchemaColumn fk = _root.ColumnList.FirstOrDefault(c => SchemaRegistry.Find(c.FKey) == other);
 			if (fk != null)
 			{
-				_joinSql.Add(" LEFT JOIN " + other.QualifiedName + " " + alias + " ON " + alias + "." + (fk.FKeyColName ?? fk.Name) + " = t0." + fk.Name);
+				_joinSql.Add(" LEFT JOIN " + other.QualifiedName + " " + alias + " ON " + alias + "." + (fk.FKeyColName ?? fk.Name) + " = " + Root + "." + fk.Name);
 				return alias;
 			}
 			SchemaColumn back = other.ColumnList.FirstOrDefault(c => SchemaRegistry.Find(c.FKey) == _root);
 			if (back == null) throw new ArgumentException("No relation between " + _root.Name + " and " + other.Name);
-			_joinSql.Add(" LEFT JOIN " + other.QualifiedName + " " + alias + " ON " + alias + "." + back.Name + " = t0." + (back.FKeyColName ?? back.Name));
+			_joinSql.Add(" LEFT JOIN " + other.QualifiedName + " " + alias + " ON " + alias + "." + back.Name + " = " + Root + "." + (back.FKeyColName ?? back.Name));
 			_multiplies = true;
 			return alias;
 		}
@@ -443,13 +460,13 @@ namespace Welririx.Core.Data
 			}
 			else
 			{
-				list = "t0.*";
+				list = Root + ".*";
 			}
-			string sql = "SELECT " + (_multiplies && !aggregate ? "DISTINCT " : "") + list + " FROM " + _root.QualifiedName + " t0"
+			string sql = "SELECT " + (_multiplies && !aggregate ? "DISTINCT " : "") + list + " FROM " + _root.QualifiedName + " " + Root
 				+ string.Concat(_joinSql.ToArray())
 				+ (conditions.Count > 0 ? " WHERE " + string.Join(" AND ", conditions.ToArray()) : "");
-			if (!aggregate && list == "t0.*" && _root.PrimaryKeyColl.Count > 0)
-				sql += " ORDER BY " + string.Join(", ", _root.PrimaryKeyColl.Cast<object>().Select(k => "t0." + k).ToArray());
+			if (!aggregate && list == Root + ".*" && _root.PrimaryKeyColl.Count > 0)
+				sql += " ORDER BY " + string.Join(", ", _root.PrimaryKeyColl.Cast<object>().Select(k => Root + "." + k).ToArray());
 			if (maxRecords > 0) sql += " LIMIT " + maxRecords;
 			return sql;
 		}
