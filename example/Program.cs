@@ -5,7 +5,10 @@ using Welririx.Core.AccessControl;
 
 namespace Welririx.Cashiering.Example
 {
-	/// <summary>The start: runs the server application from config/, signs ADMIN in and keeps a few code tables.</summary>
+	/// <summary>
+	/// The start: runs the server application from config/, signs ADMIN in, keeps a code table, opens a
+	/// register and a cash drawer, sells two charges for cash and prints the receipt.
+	/// </summary>
 	public static class Program
 	{
 		public static int Main(string[] args)
@@ -13,33 +16,68 @@ namespace Welririx.Cashiering.Example
 			ServerApplication.Start();
 			IAccessUser user = ServerApplication.SignIn(args.Length > 0 ? args[0] : "ADMIN");
 			Console.WriteLine("Signed in as " + user.Employee.EmployeeID + (user.Employee.IsSupervisor ? " (supervisor)" : ""));
+			string tag = DateTime.Now.ToString("HHmmss");
 
-			string code = "EX" + DateTime.Now.ToString("HHmmss");
-			VoidReason reason = (VoidReason)ServerApplication.NewComponent("Welririx.Cashiering.VoidReason", user);
-			reason.Code = code;
-			reason.Description = "Customer changed their mind";
-			Console.WriteLine("Add void reason " + code + ": " + Describe(reason.Add()));
+			IVoidReason reason = ServerApplication.NewComponent<IVoidReason>();
+			reason.Code = "EX" + tag;
+			Report("Add void reason " + reason.Code, reason.Add());
 
-			ICashRegisterType type = ServerApplication.NewComponent<ICashRegisterType>();
-			type.Code = code;
-			Console.WriteLine("Add cash register type " + code + ": " + Describe(type.Add()));
+			RegisterGroupSetup group = (RegisterGroupSetup)ServerApplication.NewComponent("Welririx.Cashiering.RegisterGroupSetup", user);
+			group.RegisterGroup = "Front " + tag;
+			group.ReceiptHeader = "CITY HALL";
+			group.ReceiptFooter = "THANK YOU";
+			Report("Add register group " + group.RegisterGroup, group.Add());
+			CashRegister register = (CashRegister)ServerApplication.NewComponent("Welririx.Cashiering.CashRegister", user);
+			register.RegisterID = "REG" + tag;
+			register.RegisterGroupSetupKey = group;
+			Report("Add cash register " + register.RegisterID + " with its tender setups", register.Add());
 
-			CheckValidation bank = (CheckValidation)ServerApplication.NewComponent("Welririx.Cashiering.CheckValidation", user);
-			bank.BankName = "First Local Bank";
-			bank.BankRoutingNumber = "021000021";
-			Console.WriteLine("Add check-validation record: " + Describe(bank.Add()) + ", key " + bank.CheckValidationKey);
+			CashDrawer drawer = (CashDrawer)ServerApplication.NewComponent("Welririx.Cashiering.CashDrawer", user);
+			drawer.CashRegister = register;
+			drawer.Cashier = user.Employee;
+			drawer.CashInAmount = 100m;
+			drawer.StopDateTime = DateTime.Now.AddHours(8);
+			Report("Add cash drawer", drawer.Add());
+			Report("Count in 100.00", drawer.CountIn(100m));
+			Report("Log in to the drawer", drawer.Login());
 
-			VoidReasonCollection reasons = (VoidReasonCollection)ServerApplication.NewComponent("Welririx.Cashiering.VoidReasonCollection", user);
-			reasons.Load();
-			Console.WriteLine("Void reasons now stored: " + reasons.Count);
+			ChargeGroup chargeGroup = (ChargeGroup)ServerApplication.NewComponent("Welririx.Cashiering.ChargeGroup", user);
+			chargeGroup.Code = "CG" + tag;
+			Report("Add charge group " + chargeGroup.Code, chargeGroup.Add());
+			ChargeSetup setup = (ChargeSetup)ServerApplication.NewComponent("Welririx.Cashiering.ChargeSetup", user);
+			setup.ChargeType = "Permit" + tag;
+			setup.Description = "Permit fee";
+			setup.ChargeGroup = chargeGroup;
+			setup.TenderAllowed = (short)CashieringTenderType.AllTender;
+			Report("Add charge setup " + setup.ChargeType, setup.Add());
 
-			Console.WriteLine("Delete void reason " + code + ": " + Describe(reason.Delete()));
+			RegisterTransaction sale = (RegisterTransaction)ServerApplication.NewComponent("Welririx.Cashiering.RegisterTransaction", user);
+			sale.CashDrawer = drawer;
+			foreach (decimal amount in new[] { 30m, 12.5m })
+			{
+				Charge charge = (Charge)ServerApplication.NewComponent("Welririx.Cashiering.Charge", user);
+				charge.ChargeSetup = setup;
+				charge.ChargeDetails = "Permit " + amount.ToString("0.00");
+				charge.UnitPrice = amount;
+				charge.Subtotal = amount;
+				charge.Total = amount;
+				charge.TenderType = setup.TenderAllowed;
+				Report("Add charge of " + amount.ToString("0.00"), sale.AddCharge(charge));
+			}
+			IDrawerTransaction cash = ServerApplication.NewComponent<IDrawerTransaction>();
+			cash.Tender = CashDrawerTender.CASH;
+			cash.TransactionAmount = 50m;
+			Report("Take 50.00 cash", sale.AddPayment(ref cash, false));
+			Report("Finish the sale", sale.FinishTransaction());
+			Console.WriteLine(sale.ReceiptDisplay_Text);
+
+			Console.WriteLine("Cash in the drawer: " + drawer.Balances.Cash.Balance.ToString("0.00"));
 			return 0;
 		}
 
-		private static string Describe(Result r)
+		private static void Report(string what, Result r)
 		{
-			return r.IsSuccess ? "ok" : "failed (" + r.Message + ")";
+			Console.WriteLine(what + ": " + (r.IsSuccess ? "ok" : "failed (" + r.Message + ")"));
 		}
 	}
 }
