@@ -51,12 +51,22 @@ namespace Welririx.Cashiering.Tests
 			return Convert.ToInt32(Sql("INSERT INTO resources.contact (cntctkey, idkey) VALUES (nextval('resources.zeq_contact'), @p0) RETURNING cntctkey", id));
 		}
 
-		/// <summary>A register transaction row (the registers' area makes real ones) to hang charges on, paid by a contact.</summary>
+		/// <summary>A saved register transaction on a newly opened drawer, to hang charges on, paid by a contact.</summary>
 		private static IRegisterTransaction NewRegisterTransaction(int payer = 1)
 		{
-			IRegisterTransaction rt = ServerApplication.NewComponent<IRegisterTransaction>();
-			rt.RegisterTransactionNumber = Convert.ToInt32(Sql("INSERT INTO cashiering.registertransaction (regtranno, tranby, status, trantype, contact, trandttm) "
-				+ "VALUES (nextval('cashiering.zeq_registertransaction'), 'ADMIN', 'O', 'P', @p0, now()) RETURNING regtranno", payer));
+			CashDrawer drawer = RegisterTransactionTests.OpenDrawer();
+			Welririx.Resources.Contact contact = Server.New<Welririx.Resources.Contact>("Welririx.Resources.Contact");
+			contact.ContactKey = payer;
+			RegisterTransaction rt = Server.New<RegisterTransaction>("Welririx.Cashiering.RegisterTransaction");
+			rt.CashDrawer = drawer;
+			rt.CashRegister = drawer.CashRegister;
+			rt.Cashier = Server.User.Employee;
+			rt.Contact = contact;
+			rt.TransactionType = CashRegTranType.PAYMENT;
+			rt.Status = CashRegTranStatus.OPEN;
+			rt.TransactionDateTime = DateTime.Now;
+			Result r = rt.AddRegisterTransaction();
+			Assert.True(r.IsSuccess, r.ToString());
 			return rt;
 		}
 
@@ -107,12 +117,22 @@ namespace Welririx.Cashiering.Tests
 			return charge;
 		}
 
-		/// <summary>A drawer transaction row (the drawers' area makes real ones) of a register transaction.</summary>
+		/// <summary>A payment of a register transaction in its drawer.</summary>
 		private static IDrawerTransaction NewDrawerTransaction(IRegisterTransaction rt, string tender, decimal amount)
 		{
-			IDrawerTransaction dt = ServerApplication.NewComponent<IDrawerTransaction>();
-			dt.TransactionNumber = Convert.ToInt32(Sql("INSERT INTO cashiering.drawertransaction (drwrtranno, regtranno, tender, tranamt, trandttm, tranby, cashier) "
-				+ "VALUES (nextval('cashiering.zeq_drawertransaction'), @p0, @p1, @p2, now(), 'ADMIN', 'ADMIN') RETURNING drwrtranno", rt.RegisterTransactionNumber, tender, amount));
+			DrawerTransaction dt = Server.New<DrawerTransaction>("Welririx.Cashiering.DrawerTransaction");
+			dt.CashDrawer = rt.CashDrawer;
+			dt.CashRegister = rt.CashRegister;
+			dt.RegisterTransaction = rt;
+			dt.TransactionBy = Server.User.Employee;
+			dt.Cashier = Server.User.Employee;
+			dt.Tender = (CashDrawerTender)tender[0];
+			dt.TransactionType = CashDrawerTranType.Payment;
+			dt.TransactionAmount = amount;
+			dt.TransactionDateTime = DateTime.Now;
+			if (dt.Tender == CashDrawerTender.Check) dt.CheckNumber = "1042";
+			Result r = dt.Add();
+			Assert.True(r.IsSuccess, r.ToString());
 			return dt;
 		}
 
