@@ -1218,6 +1218,11 @@ INSERT INTO cashiering.draweradjustmentreason (code) VALUES (' ');
 -- setup seed
 -- a charge type is offered once per selection button (SelectionChargeBase: CHARGETYPE and SELECTIONKEY are UNIQUE)
 ALTER TABLE cashiering.selectioncharge ADD UNIQUE (chargetype, selectionkey);
+-- a register ID, a register group's name and a contact of a charge are UNIQUE too (CashRegisterBase,
+-- RegisterGroupSetupBase, ChargeContactLinkBase)
+ALTER TABLE cashiering.cashregister ADD UNIQUE (regid);
+ALTER TABLE cashiering.registergroupsetup ADD UNIQUE (registergroup);
+ALTER TABLE cashiering.chargecontact ADD UNIQUE (charge, contact);
 -- the null record of the selection tree is nobody's child, so it is no button of the top level
 UPDATE cashiering.selectionsetup SET parentkey = NULL WHERE selectionkey = 1;
 

@@ -415,12 +415,12 @@ namespace Welririx.Cashiering {
                 else if (SearchParcel && Search_ParcelID != string.Empty) {
                     // A parcel search also matches accounts on the direct children of the matching
                     // parcels. PRCLHIER is joined once, so grandchildren are not included.
-                    FinalStatement += " AND ACCOUNT.PARCELKEY IN (";
+                    FinalStatement += " AND (ACCOUNT.PARCELKEY IN (";
                     FinalStatement += "    SELECT DISTINCT SUB.PKEY PRCLKEY ";
                     FinalStatement += "    FROM ";
                     FinalStatement += "        (SELECT PARCEL.PRCLKEY PKEY ";
                     FinalStatement += "        FROM PROPERTY.PARCEL PARCEL ";
-                    FinalStatement += "        WHERE PARCEL.PRCLKEY>1";
+                    FinalStatement += "        WHERE PARCEL.PRCLKEY>1 " + strPrclWhere;
                     FinalStatement += "        UNION";
                     FinalStatement += "        SELECT CHILDPARCEL.CHILDKEY PKEY ";
                     FinalStatement += "        FROM PROPERTY.PARCEL PARCEL ";
@@ -434,7 +434,7 @@ namespace Welririx.Cashiering {
                         FinalStatement += "    FROM PROPERTY.PARCEL PARCEL ";
                         FinalStatement += "    INNER JOIN PROPERTY.ADDRPRCL ADDRPARCEL ON (ADDRPARCEL.PRCLKEY = PARCEL.PRCLKEY) ";
                         FinalStatement += "    WHERE ADDRPARCEL.PRCLKEY>1 AND ADDRPARCEL.ADDRKEY >1 AND UPPER(PARCEL.PRCLID) LIKE '" + Search_ParcelID.Replace("'", "''").ToUpper() + "'";
-                        FinalStatement += "    )";
+                        FinalStatement += "    )) ";
 
                     }
                     else {

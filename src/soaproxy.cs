@@ -31,6 +31,7 @@ namespace Welririx.Cashiering
 
             // Read the WSDL file describing a service.
             ServiceDescription description = ServiceDescription.Read(stream);
+            stream.Close();
 
             ServiceDescriptionImporter importer = new ServiceDescriptionImporter();
 		    // Only the SOAP 1.2 binding is imported, so a service without one cannot be imported.

@@ -1,7 +1,8 @@
 // STAND-IN for the card payment gateway (an outside server). It answers from the request alone:
 // a sale is approved when the card number (digits only) passes the Luhn check and the amount is
-// above 0 and at most 5,000.00, and declined otherwise; a reversal is approved when the card number
-// passes the Luhn check. The answer is written into the payment server transaction and saved.
+// above 0 and at most 5,000.00, and declined otherwise; a reversal is approved when the payment that
+// it reverses (the void row's ReferenceTransactionNumber) carries a gateway record that was approved,
+// and declined otherwise. The answer is written into the payment server transaction and saved.
 using System;
 using System.Linq;
 using Welririx.Core;
@@ -25,9 +26,12 @@ namespace Welririx.Cashiering.Stubs
 
 		public Result ReversePayment(IMerchantAccount merchantAccount, IDrawerTransaction paymentReversal, IPaymentServerTransaction reversalAuthorization)
 		{
-			string digits = Digits(paymentReversal.CardNumber);
-			return Answer(reversalAuthorization, digits, paymentReversal.TransactionAmount,
-				PassesLuhn(digits) ? null : "Declined: card number fails the check digit", "R");
+			DrawerTransaction reversal = paymentReversal as DrawerTransaction;
+			IDrawerTransaction payment = reversal == null ? null : reversal.ReferenceTransactionNumber;
+			bool approved = payment != null && payment.PaymentServerTransaction != null
+				&& payment.PaymentServerTransaction.TransactionStatus == TransactionStatus.Approved;
+			return Answer(reversalAuthorization, Digits(paymentReversal.CardNumber), paymentReversal.TransactionAmount,
+				approved ? null : "Declined: no approved sale to reverse", "R");
 		}
 
 		private static Result Answer(IPaymentServerTransaction record, string digits, decimal amount, string refusal, string kind)

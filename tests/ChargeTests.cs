@@ -44,6 +44,16 @@ namespace Welririx.Cashiering.Tests
 			return number;
 		}
 
+		/// <summary>An active utility-billing account on a parcel with one unpaid water bill of the amount; returns its key.</summary>
+		private static int UtilityAccount(string number, decimal amount, int parcel)
+		{
+			int bt = Convert.ToInt32(Sql("INSERT INTO billing.billtype (billtypekey, billtype, billingfamily) VALUES (nextval('billing.zeq_billtype'), 'WATER', 'U') RETURNING billtypekey"));
+			int acct = Convert.ToInt32(Sql("INSERT INTO billing.account (accountkey, accountnumber, accountstatus, parcelkey) VALUES (nextval('billing.zeq_account'), @p0, 'A', @p1) RETURNING accountkey", number, parcel));
+			int bill = Convert.ToInt32(Sql("INSERT INTO billing.bill (billkey, billno, accountkey, billtypekey, ispaid, duedate) VALUES (nextval('billing.zeq_bill'), @p0, @p1, @p2, 'N', now()) RETURNING billkey", number, acct, bt));
+			Sql("INSERT INTO billing.lineitem (lineitemkey, billkey, amount, unpaidamt) VALUES (nextval('billing.zeq_lineitem'), @p0, @p1, @p1)", bill, amount);
+			return acct;
+		}
+
 		/// <summary>A contact with a name of its own; returns its key.</summary>
 		private static int NewContact(string last)
 		{
@@ -312,6 +322,22 @@ namespace Welririx.Cashiering.Tests
 			search.Search_ParcelID = parent.ToLower();
 			Assert.Equal(17m, Search(search).Cast<ICharge>().Single().Total);
 
+			// Utility billing: the accounts on the parcel and on its child, not one on another parcel.
+			int elsewhere = Convert.ToInt32(Sql("INSERT INTO property.parcel (prclkey, prclid) VALUES (nextval('property.zeq_parcel'), @p0) RETURNING prclkey", Server.Code("P")));
+			UtilityAccount(Server.Code("UB"), 11m, parcel);
+			UtilityAccount(Server.Code("UB"), 12m, child);
+			UtilityAccount(Server.Code("UB"), 13m, elsewhere);
+			foreach (ProductFamily family in new[] { ProductFamily.UtilityBilling, ProductFamily.AllLicenses })
+			{
+				search = NewSearch();
+				search.Search_Family = family;
+				search.Search_LocationType = "Parcel";
+				search.Search_ParcelID = parent;
+				search.Search_AccountStatus = Welririx.Billing.AccountStatus.Active;
+				decimal[] expected = family == ProductFamily.UtilityBilling ? new[] { 11m, 12m } : new[] { 11m, 12m, 17m };
+				Assert.Equal(expected, Search(search).Cast<ICharge>().Select(c => c.Total).OrderBy(t => t));
+			}
+
 			search = NewSearch();
 			search.Search_Family = ProductFamily.BusinessLicense;
 			search.Search_LocationType = "Property";
@@ -339,10 +365,7 @@ namespace Welririx.Cashiering.Tests
 		public void UtilityBillingSearchFindsBillsButNoFeesWithoutTheCdrBillingLicence()
 		{
 			string number = Server.Code("UB");
-			int bt = Convert.ToInt32(Sql("INSERT INTO billing.billtype (billtypekey, billtype, billingfamily) VALUES (nextval('billing.zeq_billtype'), 'WATER', 'U') RETURNING billtypekey"));
-			int acct = Convert.ToInt32(Sql("INSERT INTO billing.account (accountkey, accountnumber, accountstatus) VALUES (nextval('billing.zeq_account'), @p0, 'A') RETURNING accountkey", number));
-			int bill = Convert.ToInt32(Sql("INSERT INTO billing.bill (billkey, billno, accountkey, billtypekey, ispaid, duedate) VALUES (nextval('billing.zeq_bill'), @p0, @p1, @p2, 'N', now()) RETURNING billkey", number, acct, bt));
-			Sql("INSERT INTO billing.lineitem (lineitemkey, billkey, amount, unpaidamt) VALUES (nextval('billing.zeq_lineitem'), @p0, 75, 75)", bill);
+			int acct = UtilityAccount(number, 75m, 1);
 			Sql("INSERT INTO billing.accttran (accttrankey, accountkey, lineitemkey, typeindicator, sourcekey, description, unpaidamt) VALUES (nextval('billing.zeq_accttran'), @p0, 1, 'O', 1, 'Meter', 10)", acct);
 			CdrApplication(1, "GENERAL", "OPEN", 1m);
 			Charge search = NewSearch();

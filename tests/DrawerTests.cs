@@ -317,7 +317,6 @@ namespace Welririx.Cashiering.Tests
 			template.CashRegister = register;
 			template.DefaultRegisterGroup = register.RegisterGroupSetupKey;
 			template.CashInAmount = 75m;
-			template.DrawerStatus = CashDrawerStatus.Initialized;
 			template.StartTime = DateTime.Today.AddHours(8);
 			template.StopTime = DateTime.Today.AddHours(17);
 			Result r = template.Add();
@@ -344,7 +343,9 @@ namespace Welririx.Cashiering.Tests
 			Assert.Contains(templates.Cast<IDrawerGeneration>(), t => ((DrawerGeneration)t).DrawerGenerationKey == template.DrawerGenerationKey);
 			DataSet ds;
 			Assert.True(template.SearchDrawerGeneration(Server.User.GetProvider(), out ds).IsSuccess);
-			Assert.Equal(register.RegisterID, ds.Tables[0].Select("DrawerGenerationKey = " + template.DrawerGenerationKey)[0]["RegisterID"]);
+			DataRow saved = ds.Tables[0].Select("DrawerGenerationKey = " + template.DrawerGenerationKey)[0];
+			Assert.Equal(register.RegisterID, saved["RegisterID"]);
+			Assert.Equal("I", saved["DrawerStatus"]);
 
 			ICashieringSetup setup = Setup();
 			DateTime day = DateTime.Today.AddDays(3);

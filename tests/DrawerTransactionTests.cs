@@ -341,6 +341,13 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(attempt.AuthorizationCode, ReadRow(card.TransactionNumber).CardAuthorization);
 			Assert.False(card.IsVoided);
 
+			// Voiding the approved sale (its stored number is only the last four digits) is reversed at the gateway.
+			decimal refunded;
+			Ok(ReadRow(card.TransactionNumber).ReverseDrawerTransaction(till.Sale, out refunded, Server.User, null));
+			DrawerTransaction reversal = Rows(c => c.ReferenceTransactionNumber = card.TransactionNumber).Cast<DrawerTransaction>().Single();
+			Assert.Equal(TransactionStatus.Approved, reversal.PaymentServerTransaction.TransactionStatus);
+			Assert.True(card.IsVoided);
+
 			// The stand-in declines a sale above its limit: the payment is offset by a void row.
 			DrawerTransaction declined = NewCard(till, 6000m, "4111111111111111", "VISA");
 			Ok(declined.Add());

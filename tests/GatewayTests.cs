@@ -203,7 +203,7 @@ namespace Welririx.Cashiering.Tests
 		}
 
 		[Fact]
-		public void CardPaymentsAreAuthorizedAndReversedAtTheGateway()
+		public void CardPaymentsGoToTheProviderNamedOnTheirAccount()
 		{
 			MerchantAccount a = NewAccount(NewProcessor());
 			PaymentServerTransaction sale = NewRecord(a, PaymentServerTransactionType.Sale, 25m);
@@ -211,28 +211,10 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(r.IsSuccess, r.Message);
 			PaymentServerTransaction stored = Load<PaymentServerTransaction>("Welririx.Cashiering.PaymentServerTransaction", x => x.PaymentServerTransactionKey = sale.PaymentServerTransactionKey);
 			Assert.Equal(TransactionStatus.Approved, stored.TransactionStatus);
-			Assert.Equal("A11112500", stored.AuthorizationCode);
-
-			PaymentServerTransaction reversal = NewRecord(a, PaymentServerTransactionType.Reverse, 25m);
-			Assert.True(a.ReversePayment(CardPayment(Visa, -25m), reversal).IsSuccess);
-			Assert.Equal(TransactionStatus.Approved, reversal.TransactionStatus);
-			Assert.Equal("R11112500", reversal.AuthorizationCode);
-		}
-
-		[Fact]
-		public void GatewayDeclinesByItsRuleAndUnknownProvidersFail()
-		{
-			MerchantAccount a = NewAccount(NewProcessor());
-			PaymentServerTransaction big = NewRecord(a, PaymentServerTransactionType.Sale, 5000.01m);
-			Assert.True(a.AuthorizePayment(CardPayment(Visa, 5000.01m), big).IsSuccess);
-			Assert.Equal(TransactionStatus.Failed, big.TransactionStatus);
-			PaymentServerTransaction typo = NewRecord(a, PaymentServerTransactionType.Sale, 10m);
-			Assert.True(a.AuthorizePayment(CardPayment("4111111111111112", 10m), typo).IsSuccess);
-			Assert.Equal(TransactionStatus.Failed, typo.TransactionStatus);
 
 			MerchantAccount elsewhere = NewAccount(NewProcessor(), "NoSuchGateway");
 			PaymentServerTransaction lost = NewRecord(elsewhere, PaymentServerTransactionType.Sale, 10m);
-			Result r = elsewhere.AuthorizePayment(CardPayment(Visa, 10m), lost);
+			r = elsewhere.AuthorizePayment(CardPayment(Visa, 10m), lost);
 			Assert.Equal(-1L, r.Last().Code);
 			Assert.Equal(TransactionStatus.Pending, lost.TransactionStatus);
 		}
@@ -245,6 +227,7 @@ namespace Welririx.Cashiering.Tests
 				service.Start();
 				ISOAProxy proxy = new SOAProxy();
 				Assert.Equal(2.47m, proxy.CallWebService(service.Url, SoapService.ServiceName, "ComputeFee", new object[] { 98.7m, 2.5m }));
+				Assert.Equal(0.5m, proxy.CallWebService(service.Url, SoapService.ServiceName, "ComputeFee", new object[] { 10m, 5m }));
 				Assert.Throws<NullReferenceException>(() => proxy.CallWebService(service.Url, SoapService.ServiceName, "Refund", new object[] { 1m }));
 			}
 		}

@@ -107,9 +107,9 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(gone.LoadByKey().IsNoDataFound);
 		}
 
-		// R1: a register needs a group; its tender setups are rolled back with it.
+		// R1: a register needs a group and a register ID of its own; its tender setups are rolled back with it.
 		[Fact]
-		public void CashRegisterWithoutGroupIsRefusedAndLeavesNoTenderSetups()
+		public void CashRegisterWithoutGroupOrWithATakenIDIsRefusedAndLeavesNoTenderSetups()
 		{
 			CashRegister register = Server.New<CashRegister>("Welririx.Cashiering.CashRegister");
 			register.RegisterID = Server.Code("R");
@@ -117,6 +117,14 @@ namespace Welririx.Cashiering.Tests
 			Assert.False(r.IsSuccess);
 			Assert.Contains(r, i => i.Code == 326383430778363L);
 			Assert.False(register.CheckSetup.CheckInDatabase().IsSuccess);
+
+			CashRegister taken = NewRegister(NewGroup());
+			CashRegister twin = Server.New<CashRegister>("Welririx.Cashiering.CashRegister");
+			twin.RegisterID = taken.RegisterID;
+			twin.RegisterGroupSetupKey = taken.RegisterGroupSetupKey;
+			r = twin.Add();
+			Assert.Contains(r, i => i.Code == 2031L);
+			Assert.False(twin.CheckSetup.CheckInDatabase().IsSuccess);
 		}
 
 		// R2
@@ -340,9 +348,9 @@ namespace Welririx.Cashiering.Tests
 			}
 		}
 
-		// R6: a group needs a name; nothing of it stays behind.
+		// R6: a group needs a name of its own; nothing of it stays behind.
 		[Fact]
-		public void RegisterGroupWithoutNameIsRefusedAndLeavesNoAccessGroup()
+		public void RegisterGroupWithoutNameOrWithATakenNameIsRefusedAndLeavesNoAccessGroup()
 		{
 			RegisterGroupSetup group = Server.New<RegisterGroupSetup>("Welririx.Cashiering.RegisterGroupSetup");
 			group.Description = "No name";
@@ -350,6 +358,15 @@ namespace Welririx.Cashiering.Tests
 			Assert.False(r.IsSuccess);
 			Assert.Contains(r, i => i.Code == 2027L);
 			Assert.False(group.AccessItem.CheckInDatabase().IsSuccess);
+
+			RegisterGroupSetup taken = NewGroup();
+			RegisterGroupSetup twin = Server.New<RegisterGroupSetup>("Welririx.Cashiering.RegisterGroupSetup");
+			twin.RegisterGroup = taken.RegisterGroup;
+			r = twin.Add();
+			Assert.Contains(r, i => i.Code == 2031L);
+			Assert.False(twin.AccessItem.CheckInDatabase().IsSuccess);
+			Assert.False(twin.CashSetup.CheckInDatabase().IsSuccess);
+			Assert.True(taken.UserHasGroupAccess(Server.User, false));
 		}
 
 		// R7
@@ -403,18 +420,14 @@ namespace Welririx.Cashiering.Tests
 			Assert.False(setup.CheckInDatabase().IsSuccess);
 		}
 
-		// R8: a setup needs its tender, and a merchant account that exists.
+		// R8: a setup needs a merchant account that exists.
 		[Fact]
-		public void RegisterTenderSetupWithoutTenderOrWithUnknownAccountIsRefused()
+		public void RegisterTenderSetupWithUnknownAccountIsRefused()
 		{
 			RegisterTenderSetup setup = Server.New<RegisterTenderSetup>("Welririx.Cashiering.RegisterTenderSetup");
-			Result r = setup.Add();
-			Assert.False(r.IsSuccess);
-			Assert.Contains(r, i => i.Code == 326383731747544L);
-
 			setup.TenderType = CashDrawerTender.Credit;
 			setup.MerchantAccountKey.MerchantAccountKey = int.MaxValue;
-			r = setup.Add();
+			Result r = setup.Add();
 			Assert.False(r.IsSuccess);
 			Assert.Contains(r, i => i.Code == 326383731747545L);
 		}

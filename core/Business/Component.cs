@@ -129,8 +129,24 @@ namespace Welririx.Core.Business
 			return new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "", Convert.ToString(value)));
 		}
 
+		/// <summary>
+		/// Called last by the generated defaults: a column that they give a value other than the null
+		/// default of its type counts as set, and one that they give the null default as null.
+		/// </summary>
 		public virtual void SetDefaultValues()
 		{
+			SchemaTable t = Schema;
+			if (t == null || UnderlyingDataStore == null) return;
+			_suppressAutoLoad++;
+			try
+			{
+				foreach (SchemaColumn c in t.ColumnList)
+				{
+					object v = GetDataValue(c.Name);
+					if (IsEmptyValue(v) || Equals(v, NullDefault.For(v.GetType()))) UnderlyingDataStore.SetNull(c.Name); else UnderlyingDataStore.SetNotNull(c.Name);
+				}
+			}
+			finally { _suppressAutoLoad--; }
 		}
 
 		public bool IsNull(string column)

@@ -37,6 +37,11 @@ namespace Welririx.Core.Business
 			return false;
 		}
 
+		/// <summary>A collection's defaults filter nothing: only the values set on it narrow its Load.</summary>
+		public override void SetDefaultValues()
+		{
+		}
+
 		public override Result LoadByKey()
 		{
 			return Load();
