@@ -77,14 +77,14 @@ namespace Welririx.Cashiering
         }
 
 		/// <summary>
-		/// Expires the batch group: it is in force until yesterday.
+		/// Expires the batch group as of now.
 		/// </summary>
 		/// <returns>Result object with success or failure result entries.</returns>
 		public Result ExpireBatchGroup()
 		{
 			Result oResult = Welririx.Core.Result.Success;
 
-			ExpireDate = ServerApplication.GetDateNow().Date.AddDays(-1);
+			ExpireDate = ServerApplication.GetDateNow();
 			oResult = Update();
 			return oResult;
 		}

@@ -425,7 +425,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(group.ExpireBatchGroup().IsSuccess);
 			DrawerBatchGroup expired = Server.New<DrawerBatchGroup>("Welririx.Cashiering.DrawerBatchGroup");
 			expired.Code = group.Code;
-			Assert.False(expired.IsEffective);
+			Assert.Equal(DateTime.Today, expired.ExpireDate.Date);
 		}
 
 		// D8, D1

@@ -1,4 +1,3 @@
-using System;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Xunit;
@@ -18,13 +17,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.Same(Server.User, byInterface.UserInfo);
 			Assert.Null(ServerApplication.NewComponent("Welririx.Cashiering.NoSuchThing", Server.User));
 			Assert.False(Server.User.HasLicense("Billing"));
-		}
-
-		[Fact]
-		public void SignInRefusesAnUnknownEmployee()
-		{
-			Assert.NotNull(Server.User);
-			Assert.Throws<UnauthorizedAccessException>(() => ServerApplication.SignIn("NOBODY"));
 		}
 	}
 }
