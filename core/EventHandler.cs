@@ -32,8 +32,6 @@ namespace Welririx.Core
 		protected override Result GetTheSchemaTable(out SchemaTable table) { return GetSchemaTable(out table); }
 
 		public int HandlerKey { get { return Get<int>("HANDLERKEY"); } set { Set("HANDLERKEY", value); } }
-		public string Moniker { get { return Get<string>("MONIKER"); } set { Set("MONIKER", value); } }
-		public string EventName { get { return Get<string>("EVENTNAME"); } set { Set("EVENTNAME", value); } }
 		public string ClassName { get { return Get<string>("CLASSNAME"); } set { Set("CLASSNAME", value); } }
 		public string MethodName { get { return Get<string>("METHODNAME"); } set { Set("METHODNAME", value); } }
 

@@ -123,11 +123,6 @@ namespace Welririx.Core
 			get { return string.Join("; ", _items.ConvertAll(i => i.ToString()).ToArray()); }
 		}
 
-		public int Count
-		{
-			get { return _items.Count; }
-		}
-
 		public ResultItem this[int index]
 		{
 			get { return _items[index]; }

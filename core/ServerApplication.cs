@@ -85,18 +85,6 @@ namespace Welririx.Core
 
 		private static readonly List<IAccessUser> SignedIn = new List<IAccessUser>();
 
-		/// <summary>Ends a user's session; the current user falls back to the one signed in before, or none.</summary>
-		public static void SignOut(IAccessUser user)
-		{
-			lock (SignedIn)
-			{
-				SignedIn.Remove(user);
-				if (user == CurrentUser) CurrentUser = SignedIn.Count == 0 ? null : SignedIn[SignedIn.Count - 1];
-			}
-			IDisposable d = user as IDisposable;
-			if (d != null) d.Dispose();
-		}
-
 		/// <summary>A setting of the sysconfig section.</summary>
 		public static string GetSetting(string key)
 		{

@@ -10,16 +10,9 @@ using Xunit;
 namespace Welririx.Cashiering.Tests
 {
 	/// <summary>The register jobs R1–R9: registers, register groups and their access groups, hardware, tenders, log.</summary>
-	public class RegisterTests : IDisposable
+	public class RegisterTests
 	{
 		private const string Groups = "Cashiering/Register Groups/";
-		private readonly System.Collections.Generic.List<IAccessUser> _cashiers = new System.Collections.Generic.List<IAccessUser>();
-
-		/// <summary>Signs the cashiers of the test out, so ADMIN is the current user again.</summary>
-		public void Dispose()
-		{
-			foreach (IAccessUser cashier in _cashiers) ServerApplication.SignOut(cashier);
-		}
 
 		private static RegisterGroupSetup NewGroup()
 		{
@@ -63,16 +56,13 @@ namespace Welririx.Cashiering.Tests
 			return drawer;
 		}
 
-		/// <summary>A new employee without any access right, signed in until the test ends.</summary>
-		private IAccessUser SignInCashier()
+		/// <summary>A new employee without any access right, signed in.</summary>
+		private static IAccessUser SignInCashier()
 		{
 			Employee cashier = Server.New<Employee>("Welririx.Resources.Employee");
 			cashier.EmployeeID = Server.Code("E");
-			cashier.Name = "Cashier";
 			Assert.True(cashier.Add().IsSuccess);
-			IAccessUser user = ServerApplication.SignIn(cashier.EmployeeID);
-			_cashiers.Add(user);
-			return user;
+			return ServerApplication.SignIn(cashier.EmployeeID);
 		}
 
 		private static int[] Keys(DataSet ds)

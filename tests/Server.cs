@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Welririx.Cashiering.Tests
 {
-	/// <summary>Starts the server application from config/ and signs the seeded employee ADMIN in, once for all tests.</summary>
+	/// <summary>Starts the server application from config/ and signs the seeded employee ADMIN in, again whenever another user was signed in since.</summary>
 	public static class Server
 	{
 		private static IAccessUser _user;
@@ -17,11 +17,7 @@ namespace Welririx.Cashiering.Tests
 		{
 			get
 			{
-				if (_user == null)
-				{
-					ServerApplication.Start();
-					_user = ServerApplication.SignIn("ADMIN");
-				}
+				if (_user == null || ServerApplication.CurrentUser != _user) _user = ServerApplication.SignIn("ADMIN");
 				return _user;
 			}
 		}

@@ -706,11 +706,6 @@ namespace Welririx.Core.Business
 			}
 		}
 
-		protected IEnumerable<IComponent> Children
-		{
-			get { return _children.Values; }
-		}
-
 		internal Component Parent
 		{
 			get { return _parent; }

@@ -155,10 +155,5 @@ namespace Welririx.Core.Business
 			IsLoaded = false;
 			return Result.Success;
 		}
-
-		public Result LoadByID()
-		{
-			return Load();
-		}
 	}
 }

@@ -30,7 +30,6 @@ namespace Welririx.Core.Data
 		private readonly List<DBParameter> _list = new List<DBParameter>();
 
 		public void Add(DBParameter parameter) { _list.Add(parameter); }
-		public int Count { get { return _list.Count; } }
 		public IEnumerator<DBParameter> GetEnumerator() { return _list.GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return _list.GetEnumerator(); }
 	}
@@ -53,7 +52,6 @@ namespace Welririx.Core.Data
 			_connection.Open();
 		}
 
-		public bool InTransaction { get { return _transaction != null; } }
 
 		public int GetInt(object value)
 		{

@@ -487,11 +487,8 @@ namespace Welririx.Core.Data
 	/// <summary>Builds query schemas from common IDs.</summary>
 	public class SchemaLoader
 	{
-		private readonly CDBProvider _provider;
-
 		public SchemaLoader(CDBProvider provider)
 		{
-			_provider = provider;
 		}
 
 		public Result GenerateSchemaByCommonID(string family, string commonId, ref CDBSchema schema)

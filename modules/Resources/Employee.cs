@@ -53,12 +53,6 @@ namespace Welririx.Resources
 			set { SetDataValue("EMPID", value ?? NullDefault.StringDefault); }
 		}
 
-		public virtual string Name
-		{
-			get { if (CanAutoLoad("EMPNAME")) LoadByKey(); return _data.EMPNAME; }
-			set { if (CanAutoLoad("EMPNAME")) LoadByKey(); SetDataValue("EMPNAME", value ?? NullDefault.StringDefault); }
-		}
-
 		public virtual bool IsSupervisor
 		{
 			get { if (CanAutoLoad("SUPERVISOR")) LoadByKey(); return _data.SUPERVISOR == "Y"; }

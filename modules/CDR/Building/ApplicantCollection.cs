@@ -20,13 +20,6 @@ namespace Welririx.CDR.Building
 		public override string SystemLicense { get { return "CDR"; } }
 		public override IComponentData UnderlyingDataStore { get { return _data; } }
 
-		/// <summary>Loads only the rows whose APBLDGKEY equals this value.</summary>
-		public virtual int BuildingApplication
-		{
-			get { return _data.APBLDGKEY; }
-			set { SetDataValue("APBLDGKEY", value); }
-		}
-
 		public override object GetDataValue(string name)
 		{
 			switch (name.ToUpper())

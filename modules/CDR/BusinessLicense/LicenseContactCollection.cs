@@ -20,13 +20,6 @@ namespace Welririx.CDR.BusinessLicense
 		public override string SystemLicense { get { return "CDR"; } }
 		public override IComponentData UnderlyingDataStore { get { return _data; } }
 
-		/// <summary>Loads only the rows whose APLICKEY equals this value.</summary>
-		public virtual int LicenseApplication
-		{
-			get { return _data.APLICKEY; }
-			set { SetDataValue("APLICKEY", value); }
-		}
-
 		public override object GetDataValue(string name)
 		{
 			switch (name.ToUpper())

@@ -20,13 +20,6 @@ namespace Welririx.CDR.CodeEnforcement
 		public override string SystemLicense { get { return "CDR"; } }
 		public override IComponentData UnderlyingDataStore { get { return _data; } }
 
-		/// <summary>Loads only the rows whose APCASEKEY equals this value.</summary>
-		public virtual int Case
-		{
-			get { return _data.APCASEKEY; }
-			set { SetDataValue("APCASEKEY", value); }
-		}
-
 		public override object GetDataValue(string name)
 		{
 			switch (name.ToUpper())

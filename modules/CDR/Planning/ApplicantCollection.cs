@@ -20,13 +20,6 @@ namespace Welririx.CDR.Planning
 		public override string SystemLicense { get { return "CDR"; } }
 		public override IComponentData UnderlyingDataStore { get { return _data; } }
 
-		/// <summary>Loads only the rows whose APPLANKEY equals this value.</summary>
-		public virtual int PlanningApplication
-		{
-			get { return _data.APPLANKEY; }
-			set { SetDataValue("APPLANKEY", value); }
-		}
-
 		public override object GetDataValue(string name)
 		{
 			switch (name.ToUpper())

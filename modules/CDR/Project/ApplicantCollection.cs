@@ -20,13 +20,6 @@ namespace Welririx.CDR.Project
 		public override string SystemLicense { get { return "CDR"; } }
 		public override IComponentData UnderlyingDataStore { get { return _data; } }
 
-		/// <summary>Loads only the rows whose APPROJKEY equals this value.</summary>
-		public virtual int ProjectApplication
-		{
-			get { return _data.APPROJKEY; }
-			set { SetDataValue("APPROJKEY", value); }
-		}
-
 		public override object GetDataValue(string name)
 		{
 			switch (name.ToUpper())

@@ -20,13 +20,6 @@ namespace Welririx.CDR.TradeLicense
 		public override string SystemLicense { get { return "CDR"; } }
 		public override IComponentData UnderlyingDataStore { get { return _data; } }
 
-		/// <summary>Loads only the rows whose APTRADEKEY equals this value.</summary>
-		public virtual int TradeLicense
-		{
-			get { return _data.APTRADEKEY; }
-			set { SetDataValue("APTRADEKEY", value); }
-		}
-
 		public override object GetDataValue(string name)
 		{
 			switch (name.ToUpper())

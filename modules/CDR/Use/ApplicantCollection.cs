@@ -20,13 +20,6 @@ namespace Welririx.CDR.Use
 		public override string SystemLicense { get { return "CDR"; } }
 		public override IComponentData UnderlyingDataStore { get { return _data; } }
 
-		/// <summary>Loads only the rows whose APUSEKEY equals this value.</summary>
-		public virtual int UseApplication
-		{
-			get { return _data.APUSEKEY; }
-			set { SetDataValue("APUSEKEY", value); }
-		}
-
 		public override object GetDataValue(string name)
 		{
 			switch (name.ToUpper())
