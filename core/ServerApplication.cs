@@ -78,12 +78,9 @@ namespace Welririx.Core
 				throw new UnauthorizedAccessException("No employee " + employeeId);
 			}
 			UserInfo user = new UserInfo(employeeId, provider);
-			lock (SignedIn) SignedIn.Add(user);
 			CurrentUser = user;
 			return user;
 		}
-
-		private static readonly List<IAccessUser> SignedIn = new List<IAccessUser>();
 
 		/// <summary>A setting of the sysconfig section.</summary>
 		public static string GetSetting(string key)

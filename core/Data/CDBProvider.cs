@@ -52,7 +52,6 @@ namespace Welririx.Core.Data
 			_connection.Open();
 		}
 
-
 		public int GetInt(object value)
 		{
 			return Welririx.Core.Converter.CastToInt(value);
