@@ -328,9 +328,11 @@ namespace Welririx.Cashiering
 		{
 			IRegisterTenderSetup returnSetup = null;
 
-			// Cash is not mapped, so a cash tender, like any other unmapped tender, returns null.
+			// Any unmapped tender returns null.
 			if (tender == CashDrawerTender.Check)
 				returnSetup = this.CheckSetup;
+			else if (tender == CashDrawerTender.Cash)
+				returnSetup = this.CashSetup;
 			else if (tender == CashDrawerTender.Credit)
 				returnSetup = this.CreditSetup;
 			else if (tender == CashDrawerTender.Debit)

@@ -190,6 +190,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Null(read.GetHardwareSetup(POSHardwaretype.Scanner, false));
 
 			Assert.Equal(register.CheckSetup.RegistertenderSetupKey, read.GetSetupForTender(CashDrawerTender.Check).RegistertenderSetupKey);
+			Assert.Equal(register.CashSetup.RegistertenderSetupKey, read.GetSetupForTender(CashDrawerTender.Cash).RegistertenderSetupKey);
 			Assert.Equal(register.CreditSetup.RegistertenderSetupKey, read.GetSetupForTender(CashDrawerTender.CreditCard).RegistertenderSetupKey);
 			Assert.Equal(register.EscrowSetup.RegistertenderSetupKey, read.GetSetupForTender(CashDrawerTender.Escrow).RegistertenderSetupKey);
 		}
