@@ -243,10 +243,10 @@ namespace Welririx.Cashiering
 						//Take the account from the application when billing is licensed
 						if (UserInfo.HasLicense("CDR Billing"))
 						{
-							// This writes the account onto the current InternalCharge, not onto
-							// the copy. The copy then replaces it at the end of the case.
-							InternalCharge.Account.AccountKey = intCharge.Application.Account;
-							InternalCharge.Account.LoadByKey();
+							// This writes the account onto the copy, which then replaces
+							// InternalCharge at the end of the case.
+							intCharge.Account.AccountKey = intCharge.Application.Account;
+							intCharge.Account.LoadByKey();
 						}
 						result += intCharge.Add();
 						InternalCharge = intCharge;
