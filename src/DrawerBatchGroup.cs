@@ -33,10 +33,6 @@ namespace Welririx.Cashiering
 
 				if (_name == null)
 				{
-					_name = "";
-				}
-				else
-				{
 					_name = Code + "_" + EffectiveDate.Ticks;
 				}
 				return _name;
