@@ -71,9 +71,10 @@ namespace Welririx.Cashiering
 			// Add, Update and Delete each pass their own tag to begin, commit and roll back, and
 			// all three calls in one method must use the same tag.
 			res = this.BeginTransaction("A_1020_1477");
+			bool transactionBegun = res.IsSuccess;
 
 			// The results accumulate, so if the begin or either budget load fails, AddInternal
-			// never runs and no commit or rollback happens here.
+			// never runs and a begun transaction is rolled back.
 			res += OverageBudgetNumber.LoadByID();
 			res += ShortageBudgetNumber.LoadByID();
 
@@ -104,6 +105,10 @@ namespace Welririx.Cashiering
 					res = res + new Result(2031, ResultSeverity.Error, exception);
 				}
 			}
+			else if (transactionBegun)
+			{
+				res = res + this.RollBackTransaction("A_1020_1477");
+			}
 
 			return res;
 		}
@@ -113,6 +118,7 @@ namespace Welririx.Cashiering
 			Result res = Result.Success;
 
 			res = this.BeginTransaction("U_1020_1477");
+			bool transactionBegun = res.IsSuccess;
 
 			res += OverageBudgetNumber.LoadByID();
 			res += ShortageBudgetNumber.LoadByID();
@@ -137,6 +143,10 @@ namespace Welririx.Cashiering
 					res = res + this.RollBackTransaction("U_1020_1477");
 					res = res + new Result(2032, ResultSeverity.Error, exception);
 				}
+			}
+			else if (transactionBegun)
+			{
+				res = res + this.RollBackTransaction("U_1020_1477");
 			}
 
 			return res;
