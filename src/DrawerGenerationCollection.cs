@@ -28,17 +28,28 @@ namespace Welririx.Cashiering
 
             IComponent component = null;
 
-            // The outcome of the lookup is added to result but not checked before component is
-            // cast and read on the next lines.
+            // The outcome of the lookup is added to result, and a missing template ends the
+            // method before component is cast and read.
             result += this.FindByKey(drawerToGenerate, ref component);
 
-            // The calendar day comes from drawerDate and the clock time from the template, so both
-            // ends always fall on the same day. A template of 22:00 to 06:00 gives a stop earlier
-            // than its start rather than rolling into the next day.
+            if (component == null)
+            {
+                string strMessage = "";
+                result += base.LoadLocalString(ref strMessage, "InvalidDrawerTemplate");
+                result += new Result(21L, ResultSeverity.Error, strMessage);
+                return result;
+            }
+
+            // The calendar day comes from drawerDate and the clock time from the template. A
+            // template of 22:00 to 06:00 rolls the stop into the next day.
             DateTime startTime = new DateTime(drawerDate.Year, drawerDate.Month, drawerDate.Day, ((IDrawerGeneration)component).StartTime.Hour, ((IDrawerGeneration)component).StartTime.Minute, ((IDrawerGeneration)component).StartTime.Second);
             // Example: drawerDate 2 March with a template of 08:00:00 to 17:30:00 gives 2 March
             // 08:00:00 to 2 March 17:30:00.
             DateTime stopTime = new DateTime(drawerDate.Year, drawerDate.Month, drawerDate.Day, ((IDrawerGeneration)component).StopTime.Hour, ((IDrawerGeneration)component).StopTime.Minute, ((IDrawerGeneration)component).StopTime.Second);
+            if (stopTime < startTime)
+            {
+                stopTime = stopTime.AddDays(1);
+            }
 
             result += GenerateDrawer(ref cashSetup, drawerToGenerate, startTime, stopTime);
 
@@ -195,25 +206,25 @@ namespace Welririx.Cashiering
             DBOperativeCollection fourthOperativeCollection = new DBOperativeCollection();
 
             // The query matches drawers for this employee whose status is neither 'C' nor 'P' and
-            // whose stop is after the requested start. At least one of the three nested pairs
-            // below must also hold.
+            // whose stop is after the requested start and whose start is before the requested
+            // stop. At least one of the three nested pairs below must also hold.
             secondaryOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.Cashier.EmployeeID", ComparisonOperator.Equal, cashier.EmployeeID));
 
             secondaryOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.DrawerStatus", ComparisonOperator.NotEqual, 'C'));
             secondaryOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.DrawerStatus", ComparisonOperator.NotEqual, 'P'));
 
             secondaryOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StopDateTime", ComparisonOperator.GreaterThan, start));
+            secondaryOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StartDateTime", ComparisonOperator.LessThan, stop));
 
             // Pair one matches a drawer that starts at or after the requested start. Example: a
             // request of 08:00 to 17:00 matches an existing drawer from 09:00 to 12:00.
             thirdOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StartDateTime", ComparisonOperator.GreaterThanOrEqual, start));
             thirdOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StopDateTime", ComparisonOperator.GreaterThan, start));
 
-            // Pair two matches a drawer that starts at or after the requested stop. Combined with
-            // the stop-after-start filter above, this also matches drawers that lie wholly later
-            // in time.
-            fourthOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StartDateTime", ComparisonOperator.GreaterThanOrEqual, stop));
-            fourthOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StopDateTime", ComparisonOperator.GreaterThan, stop));
+            // Pair two matches a drawer that starts before the requested start and ends after
+            // the requested start.
+            fourthOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StartDateTime", ComparisonOperator.LessThan, start));
+            fourthOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StopDateTime", ComparisonOperator.GreaterThan, start));
 
             // Pair three matches a drawer that starts after the requested start and ends at or
             // after the requested stop.
@@ -265,12 +276,13 @@ namespace Welririx.Cashiering
             primaryOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.DrawerStatus", ComparisonOperator.NotEqual, 'C'));
             primaryOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.DrawerStatus", ComparisonOperator.NotEqual, 'P'));
             primaryOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StopDateTime", ComparisonOperator.GreaterThan, start));
+            primaryOperativeCollection.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StartDateTime", ComparisonOperator.LessThan, stop));
 
             thirdOperativeCollectionP.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StartDateTime", ComparisonOperator.GreaterThanOrEqual, start));
             thirdOperativeCollectionP.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StopDateTime", ComparisonOperator.GreaterThan, start));
 
-            fourthOperativeCollectionP.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StartDateTime", ComparisonOperator.GreaterThanOrEqual, stop));
-            fourthOperativeCollectionP.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StopDateTime", ComparisonOperator.GreaterThan, stop));
+            fourthOperativeCollectionP.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StartDateTime", ComparisonOperator.LessThan, start));
+            fourthOperativeCollectionP.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StopDateTime", ComparisonOperator.GreaterThan, start));
 
             fifthOperativeCollectionP.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StartDateTime", ComparisonOperator.GreaterThan, start));
             fifthOperativeCollectionP.Add(new IDOperativeByCommonID("Cashiering", "CashDrawer.StopDateTime", ComparisonOperator.GreaterThanOrEqual, stop));

@@ -364,6 +364,17 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(made.OverageBudgetNumber.IsNullRec);
 
 			Assert.Equal(21L, templates.GenerateDrawer(ref setup, template.DrawerGenerationKey, day)[0].Code);
+			// A drawer that starts before the requested span and ends inside it overlaps; one wholly later does not.
+			Assert.Equal(21L, templates.GenerateDrawer(ref setup, template.DrawerGenerationKey, day.AddHours(12), day.AddHours(20))[0].Code);
+			Assert.True(templates.GenerateDrawer(ref setup, template.DrawerGenerationKey, day.AddDays(-1)).IsSuccess);
+			// A night template's stop rolls into the next day.
+			template.StartTime = DateTime.Today.AddHours(22);
+			template.StopTime = DateTime.Today.AddHours(6);
+			Assert.True(template.Update().IsSuccess);
+			Assert.True(templates.LoadDrawerGenerationsForUser().IsSuccess);
+			Assert.True(templates.GenerateDrawer(ref setup, template.DrawerGenerationKey, day.AddDays(1)).IsSuccess);
+			Assert.True(drawers.Load().IsSuccess);
+			Assert.Contains(drawers.Cast<CashDrawer>(), d => d.StartDateTime == day.AddDays(1).AddHours(22) && d.StopDateTime == day.AddDays(2).AddHours(6));
 			Assert.True(template.Delete().IsSuccess);
 		}
 
