@@ -962,7 +962,7 @@ namespace Welririx.Cashiering
 						oResult += Update();
 
 						// A non-approved status after a successful round trip, for example a
-						// decline, is offset by a negative credit void row so that the drawer
+						// decline, is offset by a negative void row of the same tender so that the drawer
 						// total nets to zero for this payment.
 						if (this.PaymentServerTransaction.TransactionStatus != TransactionStatus.Approved)
 							oResult += CreateReversalTransaction();
@@ -975,7 +975,7 @@ namespace Welririx.Cashiering
 
 		/// <summary>
 		/// Builds a void row for the negated amount that references this transaction. The tender is
-		/// always Credit, whatever tender the original used.
+		/// the same tender the original used.
 		/// </summary>
 		private Result CreateReversalTransaction()
 		{
@@ -983,7 +983,7 @@ namespace Welririx.Cashiering
 			IDrawerTransaction rDifference = ServerApplication.NewComponent<IDrawerTransaction>();
 			rDifference.ReferenceTransactionNumber = this;
 			rDifference.TransactionAmount = TransactionAmount * -1;
-			rDifference.Tender = CashDrawerTender.Credit;
+			rDifference.Tender = Tender;
 			rDifference.CardNumber = CardNumber;
 			rDifference.TransactionType = CashDrawerTranType.Void;
 			rDifference.RegisterTransaction = RegisterTransaction;

@@ -353,6 +353,14 @@ namespace Welririx.Cashiering.Tests
 			Ok(declined.Add());
 			declined.AuthorizeDrawerTransaction();
 			Assert.True(declined.IsVoided);
+			// A declined debit sale is offset in its own tender.
+			till.Register.DebitSetup.MerchantAccountKey.MerchantAccountKey = account.MerchantAccountKey;
+			Ok(till.Register.DebitSetup.Update());
+			DrawerTransaction debit = NewRow(till, CashDrawerTender.Debit, 6000m);
+			debit.CardNumber = "4111111111111111";
+			Ok(debit.Add());
+			debit.AuthorizeDrawerTransaction();
+			Assert.Equal(CashDrawerTender.Debit, Rows(c => c.ReferenceTransactionNumber = debit.TransactionNumber).Cast<DrawerTransaction>().Single().Tender);
 
 			// A provider that does not resolve fails the call and keeps the attempt as failed.
 			DrawerTransaction unknown = NewCard(NewTill(NewMerchantAccount("NoSuchGateway")), 40m, "4111111111111111", "VISA");
