@@ -163,8 +163,9 @@ namespace Welririx.Cashiering
 				    if( oEscrowAccount == null ) continue;
 
 				    oEscrowAccount.EscrowAccountKey = oEscrowPaymentLink.EscrowAccount.EscrowAccountKey;
-				    oResult = oEscrowAccount.LoadByKey();
-				    if( oResult.IsSuccess )
+				    Result oLoadResult = oEscrowAccount.LoadByKey();
+				    oResult += oLoadResult;
+				    if( oLoadResult.IsSuccess )
 				    {
 					    Welririx.Resources.IEscrowTransaction oEscrowTran = (Welririx.Resources.IEscrowTransaction) ServerApplication.NewComponent(
 						    "Welririx.Resources.EscrowTransaction", null, this.UserInfo );
