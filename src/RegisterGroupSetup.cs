@@ -506,6 +506,9 @@ namespace Welririx.Cashiering
                                  break;
 
                               oResult = item.UpdateRegister();
+
+                              if (!oResult.IsSuccess)
+                                 break;
                             
                            }
 
