@@ -467,7 +467,7 @@ namespace Welririx.Cashiering
 			// The required check fails when the drawer is the null record, even though key 1 is a
 			// valid stored value. Choosing no drawer therefore blocks validation of the register
 			// log.
-			if (CashDrawerKey.IsNullRec || this.IsNull("DRWRKEY") || !childResults.IsSuccess ) 
+			if (CashDrawerKey == null || CashDrawerKey.IsNullRec || this.IsNull("DRWRKEY") || !childResults.IsSuccess ) 
 			{
         		// The child's own results are added only when this reference fails, so a passing
         		// drawer adds no entries.
@@ -476,11 +476,12 @@ namespace Welririx.Cashiering
 			}
 			
 			// Check the required fields of the RegisterKey if necessary
+			childResults = Result.Success;
 			if(RegisterKey != null)
 				childResults = RegisterKey.CheckRequiredIDs( );
 		   
 			// The register uses the same rule as the drawer: the null record counts as missing.
-			if (RegisterKey.IsNullRec || this.IsNull("REGKEY") || !childResults.IsSuccess ) 
+			if (RegisterKey == null || RegisterKey.IsNullRec || this.IsNull("REGKEY") || !childResults.IsSuccess ) 
 			{
         		res = res.Add(childResults);
 				res = res.Add( new Result( 326381823732812L, ResultSeverity.ValidationError, LoadLocalString( "Component_ErrorRequired", new string[] { "RegisterKey", "RegisterLog" } ) ) );
