@@ -24,14 +24,14 @@ namespace Welririx.Cashiering
         [SecurityPermission(SecurityAction.Demand, Unrestricted = true)]
         public object CallWebService(String webServiceAsmxUrl, String serviceName, String methodName, Object[] args)
         {
-            System.Net.WebClient client = new System.Net.WebClient();
-            
+            ServiceDescription description;
+            using (System.Net.WebClient client = new System.Net.WebClient())
             // Connect to the service
-            System.IO.Stream stream = client.OpenRead(webServiceAsmxUrl + "?wsdl");
-
-            // Read the WSDL file describing a service.
-            ServiceDescription description = ServiceDescription.Read(stream);
-            stream.Close();
+            using (System.IO.Stream stream = client.OpenRead(webServiceAsmxUrl + "?wsdl"))
+            {
+                // Read the WSDL file describing a service.
+                description = ServiceDescription.Read(stream);
+            }
 
             ServiceDescriptionImporter importer = new ServiceDescriptionImporter();
 		    // Only the SOAP 1.2 binding is imported, so a service without one cannot be imported.
