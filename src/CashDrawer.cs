@@ -900,7 +900,8 @@ namespace Welririx.Cashiering
 			// because the combined result is no longer a success.
 			result+=ValidateChildObjects();
 
-			result += this.BeginTransaction("A_1020_1420");
+			if(result.IsSuccess)
+				result += this.BeginTransaction("A_1020_1420");
 
 			if(result.IsSuccess)
 			{
