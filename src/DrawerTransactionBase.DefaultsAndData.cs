@@ -88,7 +88,7 @@ namespace Welririx.Cashiering
 		{
 			#region Public Members
 
-			// The column names that the property accessors of DrawerTransactionBase.3.cs read.
+			// The column names that the property accessors of DrawerTransactionBase.ValidationAndTransactionProperties.cs read.
 			public string Column_ADJREAS { get { return "ADJREAS"; } }
 			public string Column_ADJTYPE { get { return "ADJTYPE"; } }
 			public string Column_AUTH { get { return "AUTH"; } }
