@@ -154,7 +154,7 @@ namespace Welririx.Cashiering
 				}
 						
 				r = base.GetChild("Welririx.Cashiering.DrawerBatchGroup", "BatchGroup", out b);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((IDrawerBatchGroup)b).Code = _cashDrawerBaseData.BATCHGROUP;
 				}
@@ -308,7 +308,7 @@ namespace Welririx.Cashiering
 				}
 						
 				r = base.GetChild("Welririx.Resources.Employee", "Cashier", out b);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((Welririx.Resources.IEmployee)b).EmployeeID = _cashDrawerBaseData.CASHIER;
 				}
@@ -507,7 +507,7 @@ namespace Welririx.Cashiering
 				}
 						
 				r = base.GetChild("Welririx.Cashiering.CashRegister", "CashRegister", out b);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((ICashRegister)b).CashRegisterKey = _cashDrawerBaseData.REGKEY;
 				}
@@ -706,7 +706,7 @@ namespace Welririx.Cashiering
 				}
 						
 				r = base.GetChild("Welririx.Resources.Employee", "CountedInBy", out b);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((Welririx.Resources.IEmployee)b).EmployeeID = _cashDrawerBaseData.CTINBY;
 				}
@@ -815,7 +815,7 @@ namespace Welririx.Cashiering
 				}
 						
 				r = base.GetChild("Welririx.Resources.Employee", "CountedOutBy", out b);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((Welririx.Resources.IEmployee)b).EmployeeID = _cashDrawerBaseData.CTOUTBY;
 				}
@@ -1104,7 +1104,7 @@ namespace Welririx.Cashiering
 				}
 						
 				r = base.GetChild("Welririx.Cashiering.RegisterGroupSetup", "DefaultRegisterGroup", out b);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((IRegisterGroupSetup)b).RegisterGroupSetupKey = _cashDrawerBaseData.DEFAULTREGISTERGROUPKEY;
 				}
@@ -1203,7 +1203,7 @@ namespace Welririx.Cashiering
 			{
 				Welririx.Core.Business.IComponent collection;
 				Welririx.Core.Result r = base.GetChild("Welririx.Cashiering.DrawerTransactionCollection", "DrawerTransactions", out collection);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((IDrawerTransactionCollection)collection).CashDrawer = _cashDrawerBaseData.DRWRKEY;
 				}
@@ -1413,7 +1413,7 @@ namespace Welririx.Cashiering
 				}
 						
 				r = base.GetChild("Welririx.Resources.BudgetNumber", "OverageBudgetNumber", out b);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((Welririx.Resources.IBudgetNumber)b).BudgetNumberKey = _cashDrawerBaseData.OBGTNO;
 				}
@@ -1463,7 +1463,7 @@ namespace Welririx.Cashiering
 			{
 				Welririx.Core.Business.IComponent collection;
 				Welririx.Core.Result r = base.GetChild("Welririx.Cashiering.RegisterLogCollection", "RegisterLog", out collection);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((IRegisterLogCollection)collection).CashDrawerKey = _cashDrawerBaseData.DRWRKEY;
 				}
@@ -1492,7 +1492,7 @@ namespace Welririx.Cashiering
 				}
 						
 				r = base.GetChild("Welririx.Resources.BudgetNumber", "ShortageBudgetNumber", out b);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((Welririx.Resources.IBudgetNumber)b).BudgetNumberKey = _cashDrawerBaseData.SBGTNO;
 				}
@@ -1736,7 +1736,7 @@ namespace Welririx.Cashiering
 				}
 						
 				r = base.GetChild("Welririx.Cashiering.CashDrawerType", "Type", out b);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((ICashDrawerType)b).Code = _cashDrawerBaseData.DRWRTYPE;
 				}
@@ -1800,7 +1800,7 @@ namespace Welririx.Cashiering
 				}
 						
 				r = base.GetChild("Welririx.Billing.PaymentBatch", "UtilityPaymentBatch", out b);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((Welririx.Billing.IPaymentBatch)b).BatchKey = _cashDrawerBaseData.CBATCHKEY;
 				}

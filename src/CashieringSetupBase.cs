@@ -379,7 +379,7 @@ namespace Welririx.Cashiering
 
 				// EPMIgnoreResult
 				r = GetChild("Welririx.Resources.BudgetNumber", "CashBudgetNumber", ref comp, true);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((Welririx.Resources.IBudgetNumberBase)comp).BudgetNumberKey = _cashieringSetupBaseData.CASHBGTNO;
 				}
@@ -1133,7 +1133,7 @@ namespace Welririx.Cashiering
 
 				// EPMIgnoreResult
 				r = GetChild("Welririx.Core.EventHandler", "ReceiptFormulaKey", ref comp, true);
-				if (r[0].Code == 30)
+				if (r[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((Welririx.Core.IEventHandlerBase)comp).HandlerKey = _cashieringSetupBaseData.RECEIPTFRMLAKEY;
 				}

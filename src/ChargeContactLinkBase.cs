@@ -140,7 +140,7 @@ namespace Welririx.Cashiering
                  _chargeContactLinkBaseData.SetNotNull("CHARGE");
               }
               res = GetChild(@"Welririx.Cashiering.Charge", @"Charge", ref component, true); 
-              if ( res[0].Code == 30 ) // Null Record
+              if ( res[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB ) // Null Record
               {
                  ((IChargeBase)(ICharge)component).ChargeKey = _chargeContactLinkBaseData.CHARGE;
               }
@@ -258,7 +258,7 @@ namespace Welririx.Cashiering
                  _chargeContactLinkBaseData.SetNotNull("CONTACT");
               }
               res = GetChild(@"Welririx.Resources.Contact", @"Contact", ref component, true); 
-              if ( res[0].Code == 30 ) // Null Record
+              if ( res[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB ) // Null Record
               {
                  ((Welririx.Resources.IContactBase)(Welririx.Resources.IContact)component).ContactKey = _chargeContactLinkBaseData.CONTACT;
               }

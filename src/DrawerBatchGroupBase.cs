@@ -78,7 +78,7 @@ namespace Welririx.Cashiering
 				}
 				
 				result = this.GetChild("Welririx.Billing.PayBatchSource", "BatchSource", ref tmpRef, true);
-				if (result[0].Code == 30)
+				if (result[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{	// Child object was created
                     ((IPayBatchSource)tmpRef).Code = _drawerBatchGroupBaseData.SRC;
 				}

@@ -242,7 +242,7 @@ namespace Welririx.Cashiering
 				    _drawerGenerationBaseData.SetNotNull("CASHIER");
 				}
 				oResult = GetChild("Welririx.Resources.Employee", "Cashier", out oItem);
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				    ((IEmployeeBase)(IEmployee)oItem).EmployeeID = _drawerGenerationBaseData.CASHIER;
 				else if (oItem != null)
 				{
@@ -406,7 +406,7 @@ namespace Welririx.Cashiering
 				    _drawerGenerationBaseData.SetNotNull("REGKEY");
 				}
 				oResult = GetChild("Welririx.Cashiering.CashRegister", "CashRegister", out oItem);
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				    ((ICashRegisterBase)(ICashRegister)oItem).CashRegisterKey = _drawerGenerationBaseData.REGKEY;
 				else if (oItem != null)
 				{
@@ -472,7 +472,7 @@ namespace Welririx.Cashiering
 				    _drawerGenerationBaseData.SetNotNull("DEFAULTREGISTERGROUPKEY");
 				}
 				oResult = GetChild("Welririx.Cashiering.RegisterGroupSetup", "DefaultRegisterGroup", out oItem);
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				    ((IRegisterGroupSetupBase)(IRegisterGroupSetup)oItem).RegisterGroupSetupKey = _drawerGenerationBaseData.DEFAULTREGISTERGROUPKEY;
 				else if (oItem != null)
 				{
@@ -587,7 +587,7 @@ namespace Welririx.Cashiering
 				    _drawerGenerationBaseData.SetNotNull("BATCHGROUP");
 				}
 				oResult = GetChild("Welririx.Cashiering.DrawerBatchGroup", "DrawerBatchGroup", out oItem);
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				    ((IComponentCode)(IDrawerBatchGroup)oItem).Code = _drawerGenerationBaseData.BATCHGROUP;
 				else if (oItem != null)
 				{
@@ -749,7 +749,7 @@ namespace Welririx.Cashiering
 				    _drawerGenerationBaseData.SetNotNull("DRWRTYPE");
 				}
 				oResult = GetChild("Welririx.Cashiering.CashDrawerType", "DrawerType", out oItem);
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				    ((IComponentCode)(ICashDrawerType)oItem).Code = _drawerGenerationBaseData.DRWRTYPE;
 				else if (oItem != null)
 				{
@@ -864,7 +864,7 @@ namespace Welririx.Cashiering
 				    _drawerGenerationBaseData.SetNotNull("OBGTNO");
 				}
 				oResult = GetChild("Welririx.Resources.BudgetNumber", "OverageBudgetNumber", out oItem);
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				    ((IBudgetNumberBase)(IBudgetNumber)oItem).BudgetNumberKey = _drawerGenerationBaseData.OBGTNO;
 				else if (oItem != null)
 				{
@@ -930,7 +930,7 @@ namespace Welririx.Cashiering
 				    _drawerGenerationBaseData.SetNotNull("SBGTNO");
 				}
 				oResult = GetChild("Welririx.Resources.BudgetNumber", "ShortageBudgetNumber", out oItem);
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				    ((IBudgetNumberBase)(IBudgetNumber)oItem).BudgetNumberKey = _drawerGenerationBaseData.SBGTNO;
 				else if (oItem != null)
 				{
@@ -996,7 +996,7 @@ namespace Welririx.Cashiering
 				    _drawerGenerationBaseData.SetNotNull("SRC");
 				}
 				oResult = GetChild("Welririx.Billing.PaymentSource", "Source", out oItem);
-				if (oResult[0].Code == 30)
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				    ((IComponentCode)(Welririx.Billing.IPaymentSource)oItem).Code = _drawerGenerationBaseData.SRC;
 				else if (oItem != null)
 				{

@@ -470,7 +470,7 @@ namespace Welririx.Cashiering {
                 // Result code 30 from GetChild makes the child take its ID from the stored column.
                 // Any other result makes the column take the ID from the child and raises a change
                 // notice. Only result[0] is inspected, so GetChild must return at least one entry.
-                if ((result[0].Code == 30)) {
+                if ((result[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)) {
                     ((Welririx.Resources.IEmployee)(child)).EmployeeID = _drawerTransactionBaseData.TRANBY;
                 } else {
                     if ((child != null)) {
@@ -690,7 +690,7 @@ namespace Welririx.Cashiering {
                              );
                 // Result code 30 pushes the stored ID into the child. Any other result copies the
                 // child's ID back into VOIDEDBY and raises a notice.
-                if ((result[0].Code == 30)) {
+                if ((result[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)) {
                     ((Welririx.Resources.IEmployee)(child)).EmployeeID = _drawerTransactionBaseData.VOIDEDBY;
                 } else {
                     if ((child != null)) {
@@ -751,7 +751,7 @@ namespace Welririx.Cashiering {
                              );
                 // Code 30 copies the stored code into the child through IComponentCode. Any other
                 // result copies the child's code back into VOIDREAS and raises a notice.
-                if ((result[0].Code == 30)) {
+                if ((result[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)) {
                     ((Welririx.Core.Business.IComponentCode)((System.Object)(child))).Code = _drawerTransactionBaseData.VOIDREAS;
                 } else {
                     if ((child != null)) {

@@ -143,7 +143,7 @@ namespace Welririx.Cashiering
 
 				childResult = base.GetChild("Welririx.Cashiering.DrawerAdjustmentReason", "AdjustmentReason", ref childComponent, true);
 
-			    if (childResult[0].Code == 30)
+			    if (childResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((IDrawerAdjustmentReason)childComponent).Code = this._drawerTransactionBaseData.ADJREAS;
 				} else if (childComponent != null) {
@@ -203,7 +203,7 @@ namespace Welririx.Cashiering
 
 				childResult = base.GetChild("Welririx.Cashiering.DrawerAdjustmentType", "AdjustmentType", ref childComponent, true);
 
-			    if (childResult[0].Code == 30)
+			    if (childResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((IDrawerAdjustmentType)childComponent).Code = this._drawerTransactionBaseData.ADJTYPE;
 				} else if (childComponent != null) {
@@ -263,7 +263,7 @@ namespace Welririx.Cashiering
 
 				childResult = base.GetChild("Welririx.Cashiering.Authorization", "Authorization", ref childComponent, true);
 
-			    if (childResult[0].Code == 30)
+			    if (childResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((IAuthorization)childComponent).Code = this._drawerTransactionBaseData.AUTH;
 				} else if (childComponent != null) {
@@ -323,7 +323,7 @@ namespace Welririx.Cashiering
 
 				childResult = base.GetChild("Welririx.Resources.BudgetNumber", "BudgetNumber", ref childComponent, true);
 
-			    if (childResult[0].Code == 30)
+			    if (childResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((Welririx.Resources.IBudgetNumber)childComponent).BudgetNumberKey = this._drawerTransactionBaseData.BGTNO;
 				} else if (childComponent != null) {
@@ -725,7 +725,7 @@ namespace Welririx.Cashiering
 
 				childResult = base.GetChild("Welririx.Cashiering.CashDrawer", "CashDrawer", ref childComponent, true);
 
-			    if (childResult[0].Code == 30)
+			    if (childResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((ICashDrawer)childComponent).CashDrawerKey = this._drawerTransactionBaseData.DRWRKEY;
 				} else if (childComponent != null) {
@@ -785,7 +785,7 @@ namespace Welririx.Cashiering
 
 				childResult = base.GetChild("Welririx.Resources.Employee", "Cashier", ref childComponent, true);
 
-			    if (childResult[0].Code == 30)
+			    if (childResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((Welririx.Resources.IEmployee)childComponent).EmployeeID = this._drawerTransactionBaseData.CASHIER;
 				} else if (childComponent != null) {
@@ -845,7 +845,7 @@ namespace Welririx.Cashiering
 
 				childResult = base.GetChild("Welririx.Cashiering.CashRegister", "CashRegister", ref childComponent, true);
 
-			    if (childResult[0].Code == 30)
+			    if (childResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((ICashRegister)childComponent).CashRegisterKey = this._drawerTransactionBaseData.REGKEY;
 				} else if (childComponent != null) {

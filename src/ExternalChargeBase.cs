@@ -183,7 +183,7 @@ namespace Welririx.Cashiering
 				"ChargeSetup",
 				ref oComponent,
 				true);	// auto create
-			    if (oResult[0].Code == 30)
+			    if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((IChargeSetupBase)oComponent).ChargeType = _externalChargeBaseData.CHARGESETUP;
 				}

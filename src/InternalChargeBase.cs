@@ -471,7 +471,7 @@ namespace Welririx.Cashiering //Internal Charge
 					_internalChargeBaseData.SetNotNull("ACCTKEY");
 				}
 				oResult = GetChild("Welririx.Billing.Account", "Account", ref oTemp, true);
-				if (oResult[0].Code == 30) // 30 means no component loaded from database
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB) // 30 means no component loaded from database
 				{
 					((IAccountBase)(IAccount)oTemp).AccountKey = _internalChargeBaseData.ACCTKEY; // Display default null record
 				}
@@ -573,7 +573,7 @@ namespace Welririx.Cashiering //Internal Charge
 					_internalChargeBaseData.SetNotNull("ADJUSTMENTKEY");
 				}
 				oResult = GetChild("Welririx.Billing.Adjustment", "AdjustmentKey", ref oTemp, true);
-				if (oResult[0].Code == 30) // 30 means no component loaded from database
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB) // 30 means no component loaded from database
 				{
 					((IAdjustmentBase)(IAdjustment)oTemp).AdjustmentKey = _internalChargeBaseData.ADJUSTMENTKEY; // Display default null record
 				}
@@ -633,7 +633,7 @@ namespace Welririx.Cashiering //Internal Charge
 					_internalChargeBaseData.SetNotNull("APKEY");
 				}
 				oResult = GetChild("Welririx.CDR.Application", "Application", ref oTemp, true);
-				if (oResult[0].Code == 30) // 30 means no component loaded from database
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB) // 30 means no component loaded from database
 				{
 					((IApplicationBase)(IApplication)oTemp).ApplicationKey = _internalChargeBaseData.APKEY; // Display default null record
 				}
@@ -693,7 +693,7 @@ namespace Welririx.Cashiering //Internal Charge
 					_internalChargeBaseData.SetNotNull("BILLKEY");
 				}
 				oResult = GetChild("Welririx.Billing.Bill", "Bill", ref oTemp, true);
-				if (oResult[0].Code == 30) // 30 means no component loaded from database
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB) // 30 means no component loaded from database
 				{
 					((IBillBase)(IBill)oTemp).BillKey = _internalChargeBaseData.BILLKEY; // Display default null record
 				}
@@ -753,7 +753,7 @@ namespace Welririx.Cashiering //Internal Charge
 					_internalChargeBaseData.SetNotNull("DEPOSITADJKEY");
 				}
 				oResult = GetChild("Welririx.Billing.DepositAdjustment", "DepositAdjKey", ref oTemp, true);
-				if (oResult[0].Code == 30) // 30 means no component loaded from database
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB) // 30 means no component loaded from database
 				{
 					((IDepositAdjustmentBase)(IDepositAdjustment)oTemp).DepositAdjustmentKey = _internalChargeBaseData.DEPOSITADJKEY; // Display default null record
 				}
@@ -813,7 +813,7 @@ namespace Welririx.Cashiering //Internal Charge
 					_internalChargeBaseData.SetNotNull("DEPOSITKEY");
 				}
 				oResult = GetChild("Welririx.Billing.DepositCharge", "DepositKey", ref oTemp, true);
-				if (oResult[0].Code == 30) // 30 means no component loaded from database
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB) // 30 means no component loaded from database
 				{
 					((IDepositChargeBase)(IDepositCharge)oTemp).DepositChargeKey = _internalChargeBaseData.DEPOSITKEY; // Display default null record
 				}
@@ -873,7 +873,7 @@ namespace Welririx.Cashiering //Internal Charge
 					_internalChargeBaseData.SetNotNull("ESCROWACCT");
 				}
 				oResult = GetChild("Welririx.Resources.EscrowAccount", "EscrowAccount", ref oTemp, true);
-				if (oResult[0].Code == 30) // 30 means no component loaded from database
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB) // 30 means no component loaded from database
 				{
 					((IEscrowAccountBase)(IEscrowAccount)oTemp).EscrowAccountKey = _internalChargeBaseData.ESCROWACCT; // Display default null record
 				}
@@ -933,7 +933,7 @@ namespace Welririx.Cashiering //Internal Charge
 					_internalChargeBaseData.SetNotNull("APFEEKEY");
 				}
 				oResult = GetChild("Welririx.CDR.Fee", "Fee", ref oTemp, true);
-				if (oResult[0].Code == 30) // 30 means no component loaded from database
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB) // 30 means no component loaded from database
 				{
 					((IFeeBase)(IFee)oTemp).ApplicationFeeKey = _internalChargeBaseData.APFEEKEY; // Display default null record
 				}
@@ -1036,7 +1036,7 @@ namespace Welririx.Cashiering //Internal Charge
 					_internalChargeBaseData.SetNotNull("LINEITEMKEY");
 				}
 				oResult = GetChild("Welririx.Billing.LineItem", "LineItemKey", ref oTemp, true);
-				if (oResult[0].Code == 30) // 30 means no component loaded from database
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB) // 30 means no component loaded from database
 				{
 					((ILineItemBase)(ILineItem)oTemp).LineItemKey = _internalChargeBaseData.LINEITEMKEY; // Display default null record
 				}
@@ -1096,7 +1096,7 @@ namespace Welririx.Cashiering //Internal Charge
 					_internalChargeBaseData.SetNotNull("ONEOFFKEY");
 				}
 				oResult = GetChild("Welririx.Billing.OneoffCharge", "OneOffKey", ref oTemp, true);
-				if (oResult[0].Code == 30) // 30 means no component loaded from database
+				if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB) // 30 means no component loaded from database
 				{
 					((IOneoffChargeBase)(IOneoffCharge)oTemp).OneoffChargeKey = _internalChargeBaseData.ONEOFFKEY; // Display default null record
 				}

@@ -214,7 +214,7 @@ namespace Welririx.Cashiering
                 }
 
                 oCreateResult = GetChild("Welririx.Cashiering.Charge", "Charge", ref oValue, true);
-                if (oCreateResult[0].Code == 30)  // Is Not Created Yet
+                if (oCreateResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)  // Is Not Created Yet
                     ((IChargeBase)((ICharge)oValue)).ChargeKey = _paymentDistributionBaseData.CHGKEY;
                 else if (oValue != null)
                 {
@@ -358,7 +358,7 @@ namespace Welririx.Cashiering
                 }
 
                 oCreateResult = GetChild("Welririx.Cashiering.DrawerTransaction", "DrawerTransaction", ref oValue, true);
-                if (oCreateResult[0].Code == 30)  // Is Not Created Yet
+                if (oCreateResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)  // Is Not Created Yet
                     ((IDrawerTransactionBase)((IDrawerTransaction)oValue)).TransactionNumber = _paymentDistributionBaseData.DRWRTRANNO;
                 else if (oValue != null)
                 {
@@ -418,7 +418,7 @@ namespace Welririx.Cashiering
                 }
 
                 oCreateResult = GetChild("Welririx.Cashiering.PaymentServerTransaction", "PaymentServerTransaction", ref oValue, true);
-                if (oCreateResult[0].Code == 30)  // Is Not Created Yet
+                if (oCreateResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)  // Is Not Created Yet
                     ((IPaymentServerTransactionBase)((IPaymentServerTransaction)oValue)).PaymentServerTransactionKey = _paymentDistributionBaseData.PAYSERVERTRANKEY;
                 else if (oValue != null)
                 {
@@ -478,7 +478,7 @@ namespace Welririx.Cashiering
                 }
 
                 oCreateResult = GetChild("Welririx.Cashiering.PaymentDistribution", "ReferenceDistribution", ref oValue, true);
-                if (oCreateResult[0].Code == 30)  // Is Not Created Yet
+                if (oCreateResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)  // Is Not Created Yet
                     ((IPaymentDistributionBase)((IPaymentDistribution)oValue)).DistributionKey = _paymentDistributionBaseData.REFPD;
                 else if (oValue != null)
                 {
@@ -538,7 +538,7 @@ namespace Welririx.Cashiering
                 }
 
                 oCreateResult = GetChild("Welririx.Cashiering.RegisterTransaction", "RegisterTransaction", ref oValue, true);
-                if (oCreateResult[0].Code == 30)  // Is Not Created Yet
+                if (oCreateResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)  // Is Not Created Yet
                     ((IRegisterTransactionBase)((IRegisterTransaction)oValue)).RegisterTransactionNumber = _paymentDistributionBaseData.REGTRANNO;
                 else if (oValue != null)
                 {

@@ -100,7 +100,7 @@ namespace Welririx.Cashiering
                 // A result code of 30 from GetChild means the child was not filled from an
                 // existing object, so the child is given this record's key. Any other result makes
                 // the child the source, and its key is copied back here.
-                if ( oResult[0].Code == 30 )
+                if ( oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB )
                     ((ICashDrawerBase)cCustomerKey).CashDrawerKey = _registerLogBaseData.DRWRKEY;
                 else if ( cCustomerKey != null )
                 {
@@ -173,7 +173,7 @@ namespace Welririx.Cashiering
                 // Populate the component even if it equals the null record. This is so that the object
                 // has a default populated instead of being empty.
                 oResult = GetChild("Welririx.Resources.Employee", "Cashier", ref cCustomerKey, true);	
-                if ( oResult[0].Code == 30 )
+                if ( oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB )
                     ((IEmployeeBase)cCustomerKey).EmployeeID = _registerLogBaseData.CASHIER;
                 else if ( cCustomerKey != null )
                 {
@@ -239,7 +239,7 @@ namespace Welririx.Cashiering
                 // Populate the component even if it equals the null record. This is so that the object
                 // has a default populated instead of being empty.
                 oResult = GetChild("Welririx.Cashiering.CashRegister", "RegisterKey", ref cCustomerKey, true);	
-                if ( oResult[0].Code == 30 )
+                if ( oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB )
                     ((ICashRegisterBase)cCustomerKey).CashRegisterKey = _registerLogBaseData.REGKEY;
                 else if ( cCustomerKey != null )
                 {

@@ -265,7 +265,7 @@ namespace Welririx.Cashiering
 					result = base.GetChild( "Welririx.Cashiering.MerchantAccount", "MerchantAccountKey", ref child, true);
 				}
 
-				if (result[0].Code == 30)
+				if (result[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
 				{
 					((IMerchantAccountBase)child).MerchantAccountKey = _registerTenderSetupBaseData.MERCHANTACCOUNTKEY;
 				}

@@ -744,7 +744,7 @@ namespace Welririx.Cashiering
                     _selectionChargeBaseData.SetNotNull("CHARGETYPE");
                 }
                 oResult = GetChild("Welririx.Cashiering.ChargeSetup", "ChargeSetup", ref oComponent, true);
-                if (oResult[0].Code == 30)
+                if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
                 {
                     ((IChargeSetupBase)(IChargeSetup)oComponent).ChargeType = _selectionChargeBaseData.CHARGETYPE;
                 }
@@ -840,7 +840,7 @@ namespace Welririx.Cashiering
                     _selectionChargeBaseData.SetNotNull("SELECTIONKEY");
                 }
                 oResult = GetChild("Welririx.Cashiering.SelectionSetup", "SelectionSetup", ref oComponent, true);
-                if (oResult[0].Code == 30)
+                if (oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB)
                 {
                     ((ISelectionSetupBase)(ISelectionSetup)oComponent).SelectionKey = _selectionChargeBaseData.SELECTIONKEY;
                 }
