@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Welririx.Cashiering.Tests
 {
-	/// <summary>The charges: C1-C9.</summary>
+	/// <summary>The charges.</summary>
 	public class ChargeTests
 	{
 		#region Set-up helpers
@@ -184,7 +184,7 @@ namespace Welririx.Cashiering.Tests
 
 		#endregion
 
-		// C1 charges: add with internal charge and contacts, delete, external charges one by one and as a batch
+		// Charges: add with internal charge and contacts, delete, external charges one by one and as a batch
 
 		[Fact]
 		public void ChargesAreAddedWithTheirInternalChargeAndContactsAndDeleted()
@@ -249,7 +249,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(0L, Sql("SELECT count(*) FROM cashiering.charge WHERE regtranno = @p0", rt.RegisterTransactionNumber));
 		}
 
-		// C2 searching payable charges
+		// Searching payable charges
 
 		[Fact]
 		public void SearchFindsUnpaidFeesOfTwoFamilies()
@@ -392,7 +392,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(new[] { 10m, 75m }, atAddress.Cast<ICharge>().Select(c => c.Total));
 		}
 
-		// C3 donation, priced and escrow top-up charges
+		// Donation, priced and escrow top-up charges
 
 		[Fact]
 		public void ChargesArePricedFromSetupsWithTax()
@@ -444,7 +444,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(holder, link.Contact.ContactKey);
 		}
 
-		// C4 copies, parents and children, picks, totals, contacts, duplicates, display values
+		// Copies, parents and children, picks, totals, contacts, duplicates, display values
 
 		[Fact]
 		public void ChargesAreCopiedWithContactsAndBackOfficeRecords()
@@ -543,7 +543,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal("Over", fee.ChargeStatus);
 		}
 
-		// C5 charge setups
+		// Charge setups
 
 		[Fact]
 		public void ChargeSetupsAreMaintained()
@@ -621,7 +621,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(NullDefault.DateTimeDefault, read.ExpireDate);
 		}
 
-		// C6 posting payments to the back office
+		// Posting payments to the back office
 
 		[Fact]
 		public void PaidFeesArePostedToTheirApplication()
@@ -683,7 +683,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Empty(ChargeSetup.ActionQueue);
 		}
 
-		// C7 charge-contact links
+		// Charge-contact links
 
 		[Fact]
 		public void ChargeContactLinksAreMaintained()
@@ -718,7 +718,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.False(link.Add().IsSuccess);
 		}
 
-		// C8 internal and external charges
+		// Internal and external charges
 
 		[Fact]
 		public void InternalAndExternalChargesAreMaintained()
@@ -760,7 +760,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(326382568028333L, outer.Add()[0].Code);
 		}
 
-		// C9 charge groups
+		// Charge groups
 
 		[Fact]
 		public void ChargeGroupsAreListed()

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Welririx.Cashiering.Tests
 {
-	/// <summary>The code tables: S2, S3, S7, S8, S9, S10.</summary>
+	/// <summary>The code tables.</summary>
 	public class CodeTableTests
 	{
 		[Fact]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Welririx.Cashiering.Tests
 {
-	/// <summary>Cash drawers: D1–D8.</summary>
+	/// <summary>Cash drawers.</summary>
 	public class DrawerTests
 	{
 		internal static CashRegister NewRegister()
@@ -77,7 +77,6 @@ namespace Welririx.Cashiering.Tests
 			return ds.Tables[0].Rows.Cast<DataRow>().Select(row => Convert.ToInt32(row[0])).ToArray();
 		}
 
-		// D1
 		[Fact]
 		public void DrawersAreAddedUpdatedAndLoadedButNeverDeleted()
 		{
@@ -98,7 +97,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(read.CheckInDatabase().IsSuccess);
 		}
 
-		// D1
 		[Fact]
 		public void DrawerOnAnUnknownRegisterIsRefused()
 		{
@@ -109,7 +107,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.False(drawer.IsLoaded);
 		}
 
-		// D2
 		[Fact]
 		public void DrawerGoesFromCountInThroughLogInAndOutToClosed()
 		{
@@ -136,7 +133,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal("None", closed.Action);
 		}
 
-		// D2
 		[Fact]
 		public void WrongCountInAmountAndLogOutOfAClosedDrawerChangeNothing()
 		{
@@ -151,7 +147,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(CashDrawerStatus.Closed, Reload(drawer.CashDrawerKey).DrawerStatus);
 		}
 
-		// D2, D3
 		[Fact]
 		public void ShortCountLeavesDrawerPendingUntilAdjustedAndClosedBySupervisor()
 		{
@@ -182,7 +177,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(CashDrawerStatus.Closed, Reload(drawer.CashDrawerKey).DrawerStatus);
 		}
 
-		// D4
 		[Fact]
 		public void BalancesAddCashInPaymentsAdjustmentsAndDepositsPerTender()
 		{
@@ -214,7 +208,6 @@ namespace Welririx.Cashiering.Tests
 			read.CashLimitAmt = 0m;
 			Assert.False(read.IsOverCashAmount);
 		}
-			// D4
 		[Fact]
 		public void BalancesCountCompletedSalesButNotSuspendedOrIncompleteOnes()
 		{
@@ -235,7 +228,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(10m, Reload(drawer.CashDrawerKey).CashBalance);
 		}
 
-		// D5
 		[Fact]
 		public void DrawersAreFoundByCashierStatusAndRegister()
 		{
@@ -281,7 +273,6 @@ namespace Welririx.Cashiering.Tests
 			return drawers.Cast<ICashDrawer>().Select(d => d.CashDrawerKey).ToArray();
 		}
 
-		// D6
 		[Fact]
 		public void DrawerListsFollowStatusAndTimeWindow()
 		{
@@ -324,7 +315,6 @@ namespace Welririx.Cashiering.Tests
 			return template;
 		}
 
-		// D7, D1
 		[Fact]
 		public void TemplatesAreMaintainedAndGenerateADrawerForADay()
 		{
@@ -378,7 +368,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(template.Delete().IsSuccess);
 		}
 
-		// D7
 		[Fact]
 		public void TemplateWithoutDefaultRegisterGroupGeneratesNothing()
 		{
@@ -393,7 +382,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.Contains(r, item => item.Code == 326382602908613L && item.Message == "The drawer template names no default register group.");
 		}
 
-		// D8
 		[Fact]
 		public void BatchGroupsAreKeptAndGiveDrawersBillingBatches()
 		{
@@ -439,7 +427,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(DateTime.Today, expired.ExpireDate.Date);
 		}
 
-		// D8, D1
 		[Fact]
 		public void BatchGroupPathsNeedTheBillingLicence()
 		{

@@ -10,7 +10,7 @@ using CardTypeCheck = Welririx.Core.ConfigurationNew.Derived.PaymentGatewayProvi
 
 namespace Welririx.Cashiering.Tests
 {
-	/// <summary>Drawer transactions: T1-T7.</summary>
+	/// <summary>Drawer transactions.</summary>
 	public class DrawerTransactionTests
 	{
 		#region Set-up
@@ -199,7 +199,7 @@ namespace Welririx.Cashiering.Tests
 
 		#endregion
 
-		#region T1 maintain, links
+		#region Maintain, links
 
 		[Fact]
 		public void DrawerTransactionsAreMaintainedWithTheirLinks()
@@ -273,7 +273,7 @@ namespace Welririx.Cashiering.Tests
 
 		#endregion
 
-		#region T2 card data
+		#region Card data
 
 		[Fact]
 		public void CardDataIsKeptByTheCardDataSettingAndTracksAreText()
@@ -322,7 +322,7 @@ namespace Welririx.Cashiering.Tests
 
 		#endregion
 
-		#region T3 authorize at the gateway
+		#region Authorize at the gateway
 
 		[Fact]
 		public void CardPaymentIsAuthorizedThroughTheProviderOfItsMerchantAccount()
@@ -376,7 +376,7 @@ namespace Welririx.Cashiering.Tests
 
 		#endregion
 
-		#region T4 reverse, IsVoided
+		#region Reverse, IsVoided
 
 		[Fact]
 		public void ReversingAPaymentVoidsItsDistributionsAndCharges()
@@ -470,7 +470,7 @@ namespace Welririx.Cashiering.Tests
 
 		#endregion
 
-		#region T5 totals
+		#region Totals
 
 		/// <summary>Cash 20 and 5.50, check 12, debit 7, a cash deposit of -10 and a cash adjustment of -1.</summary>
 		private static Till TillWithTakings()
@@ -547,7 +547,7 @@ namespace Welririx.Cashiering.Tests
 
 		#endregion
 
-		#region T6 distribution amounts
+		#region Distribution amounts
 
 		[Fact]
 		public void DistributedAmountsAddUpPerAccountApplicationAndFee()
@@ -582,7 +582,7 @@ namespace Welririx.Cashiering.Tests
 
 		#endregion
 
-		#region T7 batch add, copy, key clearing, clean-up
+		#region Batch add, copy, key clearing, clean-up
 
 		[Fact]
 		public void TransactionsAreCopiedAndAddedAsABatchToAnotherSale()

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Welririx.Cashiering.Tests
 {
-	/// <summary>Payment processors, merchant accounts, the card gateway and SOAP calls: G1–G6.</summary>
+	/// <summary>Payment processors, merchant accounts, the card gateway and SOAP calls.</summary>
 	public class GatewayTests
 	{
 		private const string Visa = "4111111111111111";

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Welririx.Cashiering.Tests
 {
-	/// <summary>The register jobs R1–R9: registers, register groups and their access groups, hardware, tenders, log.</summary>
+	/// <summary>Registers, register groups and their access groups, hardware, tenders, log.</summary>
 	public class RegisterTests
 	{
 		private const string Groups = "Cashiering/Register Groups/";
@@ -70,7 +70,6 @@ namespace Welririx.Cashiering.Tests
 			return ds.Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
 		}
 
-		// R1
 		[Fact]
 		public void CashRegisterIsMaintainedWithItsSixTenderSetups()
 		{
@@ -97,7 +96,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(gone.LoadByKey().IsNoDataFound);
 		}
 
-		// R1: a register needs a group and a register ID of its own; its tender setups are rolled back with it.
+		// A register needs a group and a register ID of its own; its tender setups are rolled back with it.
 		[Fact]
 		public void CashRegisterWithoutGroupOrWithATakenIDIsRefusedAndLeavesNoTenderSetups()
 		{
@@ -117,7 +116,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.False(twin.CheckSetup.CheckInDatabase().IsSuccess);
 		}
 
-		// R2
 		[Fact]
 		public void RegistersAreFoundBySupervisorKeyGroupAndRegisterID()
 		{
@@ -143,7 +141,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(new[] { group.RegisterGroupSetupKey }, Keys(ds));
 		}
 
-		// R3: drawers count when their span overlaps the period; open drawers count from their start.
+		// Drawers count when their span overlaps the period; open drawers count from their start.
 		[Fact]
 		public void CashInAndTransactionTotalsCoverTheDrawersOfThePeriod()
 		{
@@ -176,7 +174,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(12.5m, ds.Tables[0].Rows[0]["TOTAL"]);
 		}
 
-		// R4
 		[Fact]
 		public void HardwareAndTenderSetupsAreFoundForARegister()
 		{
@@ -207,7 +204,6 @@ namespace Welririx.Cashiering.Tests
 			return hardware;
 		}
 
-		// R5
 		[Fact]
 		public void RegistersOfAGroupAndRegistersAUserMayAccess()
 		{
@@ -232,7 +228,7 @@ namespace Welririx.Cashiering.Tests
 			}
 		}
 
-		// R6: the group's access group is created from Clone, renamed with the group and expired when it goes.
+		// The group's access group is created from Clone, renamed with the group and expired when it goes.
 		[Fact]
 		public void RegisterGroupIsMaintainedWithItsAccessGroup()
 		{
@@ -267,7 +263,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(admin.HaveAccRight(Groups + "Clone/Cash Register/Log In"));
 		}
 
-		// R6: Update copies the group's tender settings to the registers that follow the group, or to all of them.
+		// Update copies the group's tender settings to the registers that follow the group, or to all of them.
 		[Fact]
 		public void RegisterGroupPushesItsTenderSettingsToItsRegisters()
 		{
@@ -303,7 +299,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(now.IsUsingRegisterGroup);
 		}
 
-		// R6: the groups a user may use, read from the access tables.
+		// The groups a user may use, read from the access tables.
 		[Fact]
 		public void RegisterGroupsAUserMayAccess()
 		{
@@ -339,7 +335,7 @@ namespace Welririx.Cashiering.Tests
 			}
 		}
 
-		// R6: a group needs a name of its own; nothing of it stays behind.
+		// A group needs a name of its own; nothing of it stays behind.
 		[Fact]
 		public void RegisterGroupWithoutNameOrWithATakenNameIsRefusedAndLeavesNoAccessGroup()
 		{
@@ -360,7 +356,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(taken.UserHasGroupAccess(Server.User, false));
 		}
 
-		// R7
 		[Fact]
 		public void RegisterHardwareSetupsAreMaintained()
 		{
@@ -380,7 +375,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Empty(LoadRegister(register.CashRegisterKey).RegisterHardwareSetups.Cast<object>());
 		}
 
-		// R7: a device needs a register.
+		// A device needs a register.
 		[Fact]
 		public void RegisterHardwareSetupWithoutRegisterIsRefused()
 		{
@@ -391,7 +386,6 @@ namespace Welririx.Cashiering.Tests
 			Assert.Contains(r, i => i.Code == 326382253179043L);
 		}
 
-		// R8
 		[Fact]
 		public void RegisterTenderSetupsAreMaintained()
 		{
@@ -411,7 +405,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.False(setup.CheckInDatabase().IsSuccess);
 		}
 
-		// R8: a setup needs a merchant account that exists.
+		// A setup needs a merchant account that exists.
 		[Fact]
 		public void RegisterTenderSetupWithUnknownAccountIsRefused()
 		{
@@ -423,7 +417,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Contains(r, i => i.Code == 326383731747545L);
 		}
 
-		// R9: a cashier's log-on stays open until its stop time is set; log rows are never deleted.
+		// A cashier's log-on stays open until its stop time is set; log rows are never deleted.
 		[Fact]
 		public void RegisterLogRecordsACashiersLogOn()
 		{
@@ -453,7 +447,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(log.CheckInDatabase().IsSuccess);
 		}
 
-		// R9: a log row needs its drawer.
+		// A log row needs its drawer.
 		[Fact]
 		public void RegisterLogWithoutDrawerIsRefused()
 		{

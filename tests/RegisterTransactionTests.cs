@@ -40,7 +40,7 @@ namespace Welririx.Cashiering.Tests
 		}
 	}
 
-	/// <summary>Register transactions and payment distributions: P1–P12.</summary>
+	/// <summary>Register transactions and payment distributions.</summary>
 	public class RegisterTransactionTests
 	{
 		private static void Ok(Result r) { Assert.True(r.IsSuccess, r.Message); }

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Welririx.Cashiering.Tests
 {
-	/// <summary>The setup jobs: S1, S4, S5, S6.</summary>
+	/// <summary>The cashiering setup.</summary>
 	public class SetupTests
 	{
 		private static readonly Random Rnd = new Random();
