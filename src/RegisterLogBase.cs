@@ -84,7 +84,7 @@ namespace Welririx.Cashiering
 				if ( CanAutoLoad( "DRWRKEY" ) )
 					LoadByKey();
                 Result oResult = null;
-                IComponent cCustomerKey = null;
+                IComponent cCashDrawer = null;
                 // Default to foreign key 1 if not set, i.e., foreign component is at least at the null record
 				if (_registerLogBaseData.DRWRKEY == NullDefault.IntDefault) 
 				{
@@ -96,20 +96,20 @@ namespace Welririx.Cashiering
 				}
                 // Populate the component even if it equals the null record. This is so that the object
                 // has a default populated instead of being empty.
-                oResult = GetChild("Welririx.Cashiering.CashDrawer", "CashDrawerKey", ref cCustomerKey, true);	
+                oResult = GetChild("Welririx.Cashiering.CashDrawer", "CashDrawerKey", ref cCashDrawer, true);	
                 // A result code of 30 from GetChild means the child was not filled from an
                 // existing object, so the child is given this record's key. Any other result makes
                 // the child the source, and its key is copied back here.
                 if ( oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB )
-                    ((ICashDrawerBase)cCustomerKey).CashDrawerKey = _registerLogBaseData.DRWRKEY;
-                else if ( cCustomerKey != null )
+                    ((ICashDrawerBase)cCashDrawer).CashDrawerKey = _registerLogBaseData.DRWRKEY;
+                else if ( cCashDrawer != null )
                 {
                     // The key is copied from the child and a change is raised even if the value is
                     // the same, so listeners may see a notification on a plain read.
-                    _registerLogBaseData.DRWRKEY = ((ICashDrawerBase)cCustomerKey).CashDrawerKey;
+                    _registerLogBaseData.DRWRKEY = ((ICashDrawerBase)cCashDrawer).CashDrawerKey;
                     InternalOnPropertyChanged("DRWRKEY", (object)_registerLogBaseData.DRWRKEY);
                 }
-                return (ICashDrawer)cCustomerKey;
+                return (ICashDrawer)cCashDrawer;
 			}
 			// Summary:
 			//	 If the set value of the cash drawer key key equals 0, then set it to 1 so
@@ -161,7 +161,7 @@ namespace Welririx.Cashiering
 				if ( CanAutoLoad( "CASHIER" ) )
 					LoadByKey();
                 Result oResult = null;
-                IComponent cCustomerKey = null;
+                IComponent cCashier = null;
                 // Default to foreign key ' ' if not set, i.e., foreign component is at least at the null record
 				if (_registerLogBaseData.CASHIER == NullDefault.StringDefault) 
 				{
@@ -172,15 +172,15 @@ namespace Welririx.Cashiering
 				}
                 // Populate the component even if it equals the null record. This is so that the object
                 // has a default populated instead of being empty.
-                oResult = GetChild("Welririx.Resources.Employee", "Cashier", ref cCustomerKey, true);	
+                oResult = GetChild("Welririx.Resources.Employee", "Cashier", ref cCashier, true);	
                 if ( oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB )
-                    ((IEmployeeBase)cCustomerKey).EmployeeID = _registerLogBaseData.CASHIER;
-                else if ( cCustomerKey != null )
+                    ((IEmployeeBase)cCashier).EmployeeID = _registerLogBaseData.CASHIER;
+                else if ( cCashier != null )
                 {
-                    _registerLogBaseData.CASHIER = ((IEmployeeBase)cCustomerKey).EmployeeID;
+                    _registerLogBaseData.CASHIER = ((IEmployeeBase)cCashier).EmployeeID;
                     InternalOnPropertyChanged("CASHIER", (object)_registerLogBaseData.CASHIER);
                 }
-                return (IEmployee)cCustomerKey;
+                return (IEmployee)cCashier;
 			}
 			// Summary:
 			//	 If the set value of the cashier key equals "", then set it to ' ' so
@@ -227,7 +227,7 @@ namespace Welririx.Cashiering
 				if ( CanAutoLoad( "REGKEY" ) )
 					LoadByKey();
                 Result oResult = null;
-                IComponent cCustomerKey = null;
+                IComponent cRegister = null;
                 // Default to foreign key 1 if not set, i.e., foreign component is at least at the null record
 				if (_registerLogBaseData.REGKEY == NullDefault.IntDefault) 
 				{
@@ -238,15 +238,15 @@ namespace Welririx.Cashiering
 				}
                 // Populate the component even if it equals the null record. This is so that the object
                 // has a default populated instead of being empty.
-                oResult = GetChild("Welririx.Cashiering.CashRegister", "RegisterKey", ref cCustomerKey, true);	
+                oResult = GetChild("Welririx.Cashiering.CashRegister", "RegisterKey", ref cRegister, true);	
                 if ( oResult[0].Code == StatusCodes.CHILD_COMPONENT_NOT_IN_DB )
-                    ((ICashRegisterBase)cCustomerKey).CashRegisterKey = _registerLogBaseData.REGKEY;
-                else if ( cCustomerKey != null )
+                    ((ICashRegisterBase)cRegister).CashRegisterKey = _registerLogBaseData.REGKEY;
+                else if ( cRegister != null )
                 {
-                    _registerLogBaseData.REGKEY = ((ICashRegisterBase)cCustomerKey).CashRegisterKey;
+                    _registerLogBaseData.REGKEY = ((ICashRegisterBase)cRegister).CashRegisterKey;
                     InternalOnPropertyChanged("REGKEY", (object)_registerLogBaseData.REGKEY);
                 }
-                return (ICashRegister)cCustomerKey;
+                return (ICashRegister)cRegister;
 			}
 			// Summary:
 			//	 If the set value of the cash register key equals 0, then set it to 1 so
