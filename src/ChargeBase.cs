@@ -771,24 +771,24 @@ namespace Welririx.Cashiering {
         /// </summary>
         protected override Result CheckAllRequired() {
             Result rslt = Result.Success;
-            Result empID = Result.Success;
+            Result childResult = Result.Success;
             rslt = base.CheckAllRequired();
             if ((this.ChargeSetup != null)) {
-                empID = ((IComponent)(this.ChargeSetup)).CheckRequiredIDs();
+                childResult = ((IComponent)(this.ChargeSetup)).CheckRequiredIDs();
             }
             if ((((IComponent)(this.ChargeSetup)).IsNullRec || this.IsNull("CHARGESETUP")) 
-                        || (!(empID.IsSuccess))) {
-                rslt = rslt.Add(empID);
+                        || (!(childResult.IsSuccess))) {
+                rslt = rslt.Add(childResult);
                 rslt = rslt.Add(new Result(ResultConstants.ComponentErrorRequired, ResultSeverity.Error, this.LoadLocalString("Component_ErrorRequired", new string[] {
                                 "ChargeSetup",
                                 "Charge"})));
             }
             if ((this.RegisterTransaction != null)) {
-                empID = ((IComponent)(this.RegisterTransaction)).CheckRequiredIDs();
+                childResult = ((IComponent)(this.RegisterTransaction)).CheckRequiredIDs();
             }
             if ((((IComponent)(this.RegisterTransaction)).IsNullRec || this.IsNull("REGTRANNO")) 
-                        || (!(empID.IsSuccess))) {
-                rslt = rslt.Add(empID);
+                        || (!(childResult.IsSuccess))) {
+                rslt = rslt.Add(childResult);
                 rslt = rslt.Add(new Result(ResultConstants.ComponentErrorRequired, ResultSeverity.Error, this.LoadLocalString("Component_ErrorRequired", new string[] {
                                 "RegisterTransaction",
                                 "Charge"})));
@@ -807,14 +807,14 @@ namespace Welririx.Cashiering {
         /// </returns>
         protected override Result CheckChildrenInDatabase() {
             Result rslt = Result.Success;
-            Result empID = Result.Success;
+            Result childResult = Result.Success;
             rslt = base.CheckChildrenInDatabase();
             if ((this.ChargeSetup != null)) {
-                empID = ((IComponent)(this.ChargeSetup)).CheckInDatabase();
-                if (!(empID.IsSuccess)) {
+                childResult = ((IComponent)(this.ChargeSetup)).CheckInDatabase();
+                if (!(childResult.IsSuccess)) {
                     rslt = rslt.Add(new Result(ResultConstants.ComponentErrorInvalidRecord, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidRecord", new string[] {
                                     "ChargeSetup"})));
-                    rslt = rslt.Add(empID);
+                    rslt = rslt.Add(childResult);
                 }
                 else if (this.IsDirty("CHARGESETUP") 
                             && ((!((IComponent)(this.ChargeSetup)).IsEffective) 
@@ -827,11 +827,11 @@ namespace Welririx.Cashiering {
                 }
             }
             if ((this.Contact != null)) {
-                empID = ((IComponent)(this.Contact)).CheckInDatabase();
-                if (!(empID.IsSuccess)) {
+                childResult = ((IComponent)(this.Contact)).CheckInDatabase();
+                if (!(childResult.IsSuccess)) {
                     rslt = rslt.Add(new Result(ResultConstants.ComponentErrorInvalidRecord, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidRecord", new string[] {
                                     "Contact"})));
-                    rslt = rslt.Add(empID);
+                    rslt = rslt.Add(childResult);
                 }
                 else if (this.IsDirty("CONTID") 
                             && ((!((IComponent)(this.Contact)).IsEffective) 
@@ -844,11 +844,11 @@ namespace Welririx.Cashiering {
                 }
             }
             if ((this.ExternalCharge != null)) {
-                empID = ((IComponent)(this.ExternalCharge)).CheckInDatabase();
-                if (!(empID.IsSuccess)) {
+                childResult = ((IComponent)(this.ExternalCharge)).CheckInDatabase();
+                if (!(childResult.IsSuccess)) {
                     rslt = rslt.Add(new Result(ResultConstants.ComponentErrorInvalidRecord, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidRecord", new string[] {
                                     "ExternalCharge"})));
-                    rslt = rslt.Add(empID);
+                    rslt = rslt.Add(childResult);
                 }
                 else if (this.IsDirty("EXTCHGKEY") 
                             && ((!((IComponent)(this.ExternalCharge)).IsEffective) 
@@ -861,11 +861,11 @@ namespace Welririx.Cashiering {
                 }
             }
             if ((this.InternalCharge != null)) {
-                empID = ((IComponent)(this.InternalCharge)).CheckInDatabase();
-                if (!(empID.IsSuccess)) {
+                childResult = ((IComponent)(this.InternalCharge)).CheckInDatabase();
+                if (!(childResult.IsSuccess)) {
                     rslt = rslt.Add(new Result(ResultConstants.ComponentErrorInvalidRecord, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidRecord", new string[] {
                                     "InternalCharge"})));
-                    rslt = rslt.Add(empID);
+                    rslt = rslt.Add(childResult);
                 }
                 else if (this.IsDirty("INTERNALCHARGE") 
                             && ((!((IComponent)(this.InternalCharge)).IsEffective) 
@@ -878,11 +878,11 @@ namespace Welririx.Cashiering {
                 }
             }
             if ((this.RegisterTransaction != null)) {
-                empID = ((IComponent)(this.RegisterTransaction)).CheckInDatabase();
-                if (!(empID.IsSuccess)) {
+                childResult = ((IComponent)(this.RegisterTransaction)).CheckInDatabase();
+                if (!(childResult.IsSuccess)) {
                     rslt = rslt.Add(new Result(ResultConstants.ComponentErrorInvalidRecord, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidRecord", new string[] {
                                     "RegisterTransaction"})));
-                    rslt = rslt.Add(empID);
+                    rslt = rslt.Add(childResult);
                 }
                 else if (this.IsDirty("REGTRANNO") 
                             && ((!((IComponent)(this.RegisterTransaction)).IsEffective) 
