@@ -600,8 +600,9 @@ namespace Welririx.Cashiering
                     ForceTextToMultipleLines(ref DetailRows, charge.ParentRecordDisplay, 17);
                     ForceTextToMultipleLines(ref DetailRows, charge.ChargeDetails, 17);
 
-                    // At least one of the parent record display and the charge details must be
-                    // non-empty. Otherwise there is no row to take.
+                    // When both the parent record display and the charge details are empty, the
+                    // amounts go on a row with an empty description.
+                    if (DetailRows.Count == 0) DetailRows.Add(string.Empty);
                     string LastRow = DetailRows[DetailRows.Count - 1];
                     DetailRows.RemoveAt(DetailRows.Count - 1);
                     string ChargeDetailRow = string.Format("{0,-17}{1,11}{2,11}{3}{4}",
@@ -687,9 +688,9 @@ namespace Welririx.Cashiering
         {
             get
             {
-                // The HTML receipt is the text receipt with spaces and new lines turned into HTML
-                // equivalents, set in a monospaced font so the columns stay aligned.
-                string receipt = this.ReceiptDisplay_Text;
+                // The HTML receipt is the HTML-encoded text receipt with spaces and new lines turned
+                // into HTML equivalents, set in a monospaced font so the columns stay aligned.
+                string receipt = System.Net.WebUtility.HtmlEncode(this.ReceiptDisplay_Text);
                 receipt = receipt.Replace(" ", "&nbsp").Replace("\n", "<br />");
 
                 return @"<p style=""font-family:Courier;font-size:10pt;"">" + receipt + "</p>";

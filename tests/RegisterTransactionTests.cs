@@ -597,7 +597,7 @@ namespace Welririx.Cashiering.Tests
 			RegisterTransaction tran = Server.New<RegisterTransaction>("Welririx.Cashiering.RegisterTransaction");
 			tran.CashDrawer = drawer;
 			tran.Contact = payer;
-			Ok(tran.AddCharge(NewCharge(setup, 30M, "Dog licence")));
+			Ok(tran.AddCharge(NewCharge(setup, 30M, "Dog <b>tag</b>")));
 			Charge taxed = NewCharge(setup, 21.6M, "Building permit fee");
 			taxed.Subtotal = 20M;
 			taxed.TaxRate = 0.08;
@@ -620,12 +620,17 @@ namespace Welririx.Cashiering.Tests
 			Assert.StartsWith("CITY HALL\n \nRegister ID: " + drawer.CashRegister.RegisterID + "\nCashier: ADMIN\n", text);
 			Assert.Contains("\nTran # " + tran.RegisterTransactionNumber + "\nPayer: Ann Lee\n", text);
 			Assert.DoesNotContain("Receipt #", text);
-			Assert.Contains(string.Format("{0,-17}{1,11}{2,11}\n", "Dog licence", c(30M), c(30M)), text);
+			Assert.Contains(string.Format("{0,-17}{1,11}{2,11}\n", "Dog <b>tag</b>", c(30M), c(30M)), text);
 			Assert.Contains("Building permit f\n" + string.Format("{0,-17}{1,11}{2,11}*\n", "ee", c(21.6M), c(21.6M)), text);
 			Assert.Contains(string.Format("{0,-28}{1,11}\n", "CHECK #1042", c(20M)) + string.Format("{0,-28}{1,11}\n", "CASH", c(40M)) + "-", text);
 			Assert.Contains(string.Format("{0,-17}{1,22}\n", "Subtotal:", c(50M)) + string.Format("{0,-17}{1,22}\n", "Tax:", c(1.6M)), text);
 			Assert.EndsWith(string.Format("{0,-17}{1,22}\n", "Change:", c(8.4M)) + "\nTHANK YOU\n", text);
-			Assert.Equal("<p style=\"font-family:Courier;font-size:10pt;\">" + text.Replace(" ", "&nbsp").Replace("\n", "<br />") + "</p>", read.ReceiptDisplay_HTML);
+			Assert.Equal("<p style=\"font-family:Courier;font-size:10pt;\">" + System.Net.WebUtility.HtmlEncode(text).Replace(" ", "&nbsp").Replace("\n", "<br />") + "</p>", read.ReceiptDisplay_HTML);
+
+			RegisterTransaction blank = Server.New<RegisterTransaction>("Welririx.Cashiering.RegisterTransaction");
+			blank.CashDrawer = drawer;
+			Ok(blank.AddCharge(NewCharge(setup, 5M, string.Empty)));
+			Assert.Contains(string.Format("PAID\n{0,-17}{1,11}{2,11}\n-", "", c(5M), c(0M)), blank.ReceiptDisplay_Text);
 		}
 
 		[Fact]
