@@ -1407,6 +1407,7 @@ namespace Welririx.Cashiering
 		public Result Adjust(IDrawerTransaction drawerTransaction)
 		{
 			Result result=Result.Success;
+			Result adjustResult=Result.Success;
 
 			// Only a supervisor session creates adjustment records. For any other user, the method
 			// only calls Update.
@@ -1419,8 +1420,8 @@ namespace Welririx.Cashiering
 				foreach(CashDrawerTender drawerTender in new CashDrawerTender[] { CashDrawerTender.Cash, CashDrawerTender.Check, CashDrawerTender.Miscellaneous, CashDrawerTender.DebitCard, CashDrawerTender.CreditCard, CashDrawerTender.Escrow })
 				{
 					// The result is reset for every tender, so a failure on one tender does not
-					// stop later tenders from being adjusted. Only the last tender's outcome, plus
-					// Update, reaches the caller.
+					// stop later tenders from being adjusted. Each tender's adjustment outcome is
+					// kept in adjustResult and reaches the caller with Update's.
 					result=Result.Success;
 					bool bAdjustmentDone=false;
 					decimal decAdjustmentAmt=0, decCountedTotal=0,decComputedTotal=0;
@@ -1569,14 +1570,14 @@ namespace Welririx.Cashiering
 								}
 							}
 
-							result+=drawerTransaction.AddDrawerTransaction();
+							adjustResult+=drawerTransaction.AddDrawerTransaction();
 						}
 					}	
 				}
 			 }					
 			 
 			// Update runs whether or not any adjustment was written.
-			result+=Update();
+			result+=adjustResult+Update();
 			return result;
 		}
 
