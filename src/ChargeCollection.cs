@@ -360,11 +360,10 @@ namespace Welririx.Cashiering
         /// <returns>The decimal total charge amount.</returns>
         public decimal CalculateSelectedChargeTotal()
         {
-            // Despite the name, every charge is summed, selected or not.
             decimal dcTotal = 0.00M;
             foreach (ICharge oCharge in this)
             {
-                dcTotal += oCharge.Total;
+                if (oCharge.IsSelectedForPayment) dcTotal += oCharge.Total;
             }
             return dcTotal;
         }

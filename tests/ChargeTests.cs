@@ -502,7 +502,7 @@ namespace Welririx.Cashiering.Tests
 			Assert.Equal(new[] { 20m, 10m }, picked.Cast<ICharge>().Select(c => c.Total));
 			Assert.True(all.GetChargesByTender(CashDrawerTender.Check, out picked).IsSuccess);
 			Assert.Equal(new[] { 30m, 20m }, picked.Cast<ICharge>().Select(c => c.Total));
-			Assert.Equal(60m, all.CalculateSelectedChargeTotal());
+			Assert.Equal(30m, all.CalculateSelectedChargeTotal());
 		}
 
 		[Fact]
