@@ -655,10 +655,9 @@ namespace Welririx.Cashiering {
                  (UserInfo.HasLicense("Utility Billing") && HasChargeSetup("Billing"))) {
                  // The AR flag is read from this object's TenderType, not from the setup. When it
                  // is set, AR is taken out of the new charge's tenders, so such charges cannot be
-                 // paid on account. The subtraction is correct only if the setup's TenderAllowed
-                 // also includes the AR bit.
+                 // paid on account.
                  if ((this.TenderType & (short)CashieringTenderType.ARTender) == (short)CashieringTenderType.ARTender) {
-                    oExternalCharge.TenderType = (short)(Convert.ToInt16(oExternalCharge.TenderType) - Convert.ToInt16(CashieringTenderType.ARTender));
+                    oExternalCharge.TenderType = (short)(Convert.ToInt16(oExternalCharge.TenderType) & ~Convert.ToInt16(CashieringTenderType.ARTender));
                  }
              }
 
