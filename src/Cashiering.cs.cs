@@ -28,7 +28,7 @@ namespace Welririx.Cashiering{
             Result res = Result.Success;
 
             DBOperativeCollection dbOperativeWhere = new DBOperativeCollection();
-            AddDrawersToMonitorOperatives(availStatus, dbOperativeWhere);
+            AddDrawersToMonitorOperatives(availStatus, dbOperativeWhere, registerGroup);
 
             res = res + Load(dbOperativeWhere);
 
@@ -36,7 +36,7 @@ namespace Welririx.Cashiering{
         }
 
         [ClientVisibility(ClientVisibility.VisibilityLevel.ServerOnly)]
-        public void AddDrawersToMonitorOperatives(CashDrawerStatus[] availStatus, DBOperativeCollection whereClause)
+        public void AddDrawersToMonitorOperatives(CashDrawerStatus[] availStatus, DBOperativeCollection whereClause, string registerGroup = "")
         {
             // A null status array stays null, so no status filter is added and drawers of every
             // status are loaded.
@@ -44,7 +44,7 @@ namespace Welririx.Cashiering{
             AddDrawerStatusOperatives(availStatusList, ref whereClause);
             // Assert is applied to the register-group result here, while the other loaders add it
             // to their returned Result instead.
-            AddRegisterGroupAccessOperatives(UserInfo, String.Empty, String.Empty, ref whereClause).Assert();
+            AddRegisterGroupAccessOperatives(UserInfo, registerGroup, String.Empty, ref whereClause).Assert();
         }
         [ClientVisibility(ClientVisibility.VisibilityLevel.ServerOnly)]
         public Result LoadActiveDrawers(ICashieringSetup cashieringSetup,

@@ -299,6 +299,10 @@ namespace Welririx.Cashiering.Tests
 			Assert.True(drawers.LoadDrawersToMonitor(string.Empty, new[] { CashDrawerStatus.Activated }).IsSuccess);
 			Assert.Contains(active.CashDrawerKey, Keys(drawers));
 			Assert.DoesNotContain(fresh.CashDrawerKey, Keys(drawers));
+			CashDrawer elsewhere = NewActiveDrawer();
+			Assert.True(drawers.LoadDrawersToMonitor(register.RegisterGroupSetupKey.RegisterGroup, new[] { CashDrawerStatus.Activated }).IsSuccess);
+			Assert.Contains(active.CashDrawerKey, Keys(drawers));
+			Assert.DoesNotContain(elsewhere.CashDrawerKey, Keys(drawers));
 		}
 
 		private static DrawerGeneration NewTemplate(CashRegister register)
